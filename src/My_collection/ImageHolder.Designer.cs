@@ -86,7 +86,7 @@ namespace My_collection
 			InitializeComponent();
 			if(File.Exists(Application.StartupPath + "\\" + this.cmp_Default_Path + "\\" + this.Text)) {
 				try {
-					pb.Image = Image.FromFile(Application.StartupPath + "\\" + this.cmp_Default_Path + "\\" + this.Text);
+					pb.Image = Image.FromFile((Application.StartupPath + "\\" + this.cmp_Default_Path + "\\" + this.Text).Replace('\\', Path.DirectorySeparatorChar));
 					view.Enabled = true;
 				} catch {
 					pb.Image = null;
@@ -273,7 +273,7 @@ namespace My_collection
 			lblClose.LinkClicked+=new LinkLabelLinkClickedEventHandler(CloseForm);
 			frm.Controls.Add(lblClose);
 			frm.Show();
-			frm_pb.Image=Image.FromFile(Application.StartupPath + "\\" + this.cmp_Default_Path + "\\" + this.Text);
+			frm_pb.Image=Image.FromFile((Application.StartupPath + "\\" + this.cmp_Default_Path + "\\" + this.Text).Replace('\\', Path.DirectorySeparatorChar));
 			frm.Left=Convert.ToInt32(Convert.ToDouble(SystemInformation.VirtualScreen.Width)/2-Convert.ToDouble(frm.Width)/2);
 			frm.Top=Convert.ToInt32(Convert.ToDouble(SystemInformation.VirtualScreen.Height)/2-Convert.ToDouble(frm.Height)/2);
 		}

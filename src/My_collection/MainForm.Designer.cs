@@ -11,7 +11,7 @@ namespace My_collection
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.Timer timer1;
 
-        public WeifenLuo.WinFormsUI.DockPanel dockPanel;
+        public WeifenLuo.WinFormsUI.Docking.DockPanel dockPanel;
 		/// <summary>
 		/// Disposes resources used by the form.
 		/// </summary>
@@ -35,7 +35,7 @@ namespace My_collection
 		{
             this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.dockPanel = new WeifenLuo.WinFormsUI.DockPanel();
+            this.dockPanel = new WeifenLuo.WinFormsUI.Docking.DockPanel();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -46,10 +46,10 @@ namespace My_collection
             // dockPanel
             // 
             this.dockPanel.ActiveAutoHideContent = null;
-            this.dockPanel.AllowRedocking = false;
+            this.dockPanel.AllowEndUserDocking = false;
             this.dockPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dockPanel.DockLeftPortion = 0.12243D;
-            this.dockPanel.DocumentStyle = WeifenLuo.WinFormsUI.DocumentStyles.DockingWindow;
+            this.dockPanel.DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingWindow;
             this.dockPanel.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.World);
             this.dockPanel.Location = new System.Drawing.Point(0, 24);
             this.dockPanel.Name = "dockPanel";

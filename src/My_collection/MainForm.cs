@@ -6,7 +6,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO; 
-using WeifenLuo.WinFormsUI;
+using WeifenLuo.WinFormsUI.Docking;
+using teste;
 
 namespace My_collection
 {
@@ -89,6 +90,7 @@ namespace My_collection
         public MainForm()
         {
         	InitializeComponent();
+        	dockPanel.Theme = new StandInTheme();
         	imgDef = Application.StartupPath.ToString() + "\\default_img.png";
         	dirFich = Application.StartupPath.ToString() + "\\DefinitionFiles";
         }
@@ -105,14 +107,12 @@ namespace My_collection
         	this.dockPanel.SuspendLayout(true);
         	
             // frm DataBrowser
-            frm_DataBrowser.MdiParent = this;
             frm_DataBrowser.Main      = this;
             frm_DataBrowser.Cont      = frm_Container;
             frm_DataBrowser.Tools     = frm_CollectionTools;
             frm_DataBrowser.Show(dockPanel, DockState.DockBottom);
 
             // Form Container
-            frm_Container.MdiParent   = this;
             frm_Container.Main        = this;
             frm_Container.Tools       = frm_CollectionTools;
             frm_Container.DataBrowser = frm_DataBrowser;
@@ -126,7 +126,6 @@ namespace My_collection
             
             //frm_Tools
             frm_CollectionTools.Owner = this;
-            frm_CollectionTools.MdiParent = this;
             frm_CollectionTools.Main = this;
             frm_CollectionTools.Cont = frm_Container;
             frm_CollectionTools.DataBrowser = frm_DataBrowser;
@@ -140,14 +139,12 @@ namespace My_collection
             
             //Form PageOptions
             frm_PageOptions.Owner = this;
-            frm_PageOptions.MdiParent = this;
             frm_PageOptions.Cont      = frm_Container;
             frm_PageOptions.Tools     = frm_CollectionTools;
             frm_PageOptions.Show(dockPanel, DockState.DockLeft);
             this.PageOptions          = frm_PageOptions;
             this.PageOptions.DockState = DockState.Hidden;
             
-            frm_Param.MdiParent = this;
             this.Param = frm_Param;
             frm_Param.Show(dockPanel, DockState.Document);
             this.Param.DockState = DockState.Hidden;
@@ -222,7 +219,7 @@ namespace My_collection
 				        // Column order matters, because the registration loop reads dateInstalled
 				        // by position 2 and licenseRegistered by position 3. licenseRegistered is
 				        // fixed-width CHAR(24), so its values are trimmed before comparing.
-				        sqlQueryTXT = "CREATE TABLE sys_param_option ([imageFolder] varchar(100), [tips] char(1), [dateInstalled] VARCHAR(20), [licenseRegistered] CHAR(24), [nameRegistered] VARCHAR(50), [coRegistered] VARCHAR(50), [dateRegistered] VARCHAR(10), [email] VARCHAR(255) );";
+				        sqlQueryTXT = "CREATE TABLE sys_param_option ([imageFolder] varchar(100), [tips] char(1), [dateInstalled] VARCHAR(20), [licenseRegistered] CHAR(24), [nameRegistered] VARCHAR(50), [coRegistered] VARCHAR(50), [dateRegistered] VARCHAR(10), [email] VARCHAR(255), [buttonColor] VARCHAR(20), [formColor] VARCHAR(20) );";
 				        dbClass.ExecQuery(sqlQueryTXT, this.connectionString);
 		                
 				        // Create system tables si when not existed
@@ -296,7 +293,7 @@ namespace My_collection
 			                	// and its first six characters are compared with the six picked
 			                	// from the processor id; a decrypted value shorter than six
 			                	// throws.
-			                	CPUIdStr = crypt.BinaryTransform("CRYPT_KEY_PLACEHOLDER", crypt.HexToBin(CPUIdReg));
+			                	CPUIdStr = crypt.BinaryTransform("LICENSE_KEY_PLACEHOLDER", crypt.HexToBin(CPUIdReg));
 			            		if (CPUId == CPUIdStr.Substring(0,6))
 			                	{
 			                		achou_registro = true;
@@ -332,7 +329,7 @@ namespace My_collection
 			                		// and passed to Functions.writeFile.
 			                		data_registro = System.DateTime.Now.ToString("yyyy-MM-dd");
 									
-									string ee = crypt.BinaryTransform("CRYPT_KEY_PLACEHOLDER", data_registro);
+									string ee = crypt.BinaryTransform("LICENSE_KEY_PLACEHOLDER", data_registro);
 									string ff = crypt.BinToHex(ee);
 									
 		    				        sqlQueryTXT = "update sys_param_option set tips = 'Y', dateInstalled = '" + ff + "' where licenseRegistered = '" + CPUIdReg.Replace("'", "''") + "';";
@@ -361,7 +358,7 @@ namespace My_collection
 		                	else
 		                	{
 		                		data_registro = System.DateTime.Now.ToString("yyyy-MM-dd");
-								string ee = crypt.BinaryTransform("CRYPT_KEY_PLACEHOLDER", data_registro);
+								string ee = crypt.BinaryTransform("LICENSE_KEY_PLACEHOLDER", data_registro);
 								d = crypt.BinToHex(ee);
 		                	}
 		                	

@@ -136,7 +136,7 @@ namespace My_collection
 					  else 
 					  {
 						 // a license was registered after the encrypt function was created.
-					      strLicense = mycrypt.BinaryTransform("crypt-key-placeholder",mycrypt.HexToBin(strLicenseRegistered));
+					      strLicense = mycrypt.BinaryTransform("LICENSE_KEY_PLACEHOLDER",mycrypt.HexToBin(strLicenseRegistered));
 					      if (tempId == strLicense.Substring(0,6))
 					      {
 							valid = true;  
@@ -426,7 +426,7 @@ namespace My_collection
 			}
 			Crypt.AraCrypt mycrypt = new Crypt.AraCrypt();
 			// the token is the current time encrypted with the program key ...
-			string strToken = mycrypt.BinaryTransform("crypt-key-placeholder", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
+			string strToken = mycrypt.BinaryTransform("LICENSE_KEY_PLACEHOLDER", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
 			strToken = mycrypt.BinToHex(strToken);
 			string strUrl = "http://accounts.example/collection/createAccount.php?txtoken=" + strToken
 				+ "&name=" + Uri.EscapeDataString(txtNameRegistered.Text)

@@ -9,7 +9,7 @@ namespace My_collection
     using System.IO;
     using System.Windows.Forms;
 
-    using WeifenLuo.WinFormsUI;
+    using WeifenLuo.WinFormsUI.Docking;
 
     /// <summary>
     /// form container que é de fato o objeto principal da aplicação.
@@ -385,6 +385,16 @@ namespace My_collection
             {
                 this.lblFonteLetra.Text = this.fontDiag.Font.Name;
                 this.lblFonteLetra.Font = this.fontDiag.Font;
+            }
+        }
+
+        private void LblCmbFonteLetraClick(object sender, EventArgs e)
+        {
+            this.fontDiag.Font = this.lblCmbFonteLetra.Font;
+            if (this.fontDiag.ShowDialog() == DialogResult.OK)
+            {
+                this.lblCmbFonteLetra.Text = this.fontDiag.Font.Name;
+                this.lblCmbFonteLetra.Font = this.fontDiag.Font;
             }
         }
 

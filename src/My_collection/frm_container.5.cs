@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using System.Xml;
-using WeifenLuo.WinFormsUI;
+using WeifenLuo.WinFormsUI.Docking;
 using System.Drawing.Printing;
 
 namespace My_collection
@@ -380,7 +380,7 @@ namespace My_collection
 
                         // The file image is copied into a new Bitmap and then disposed, so the
                         // control does not keep the image file open.
-                        Image img = Image.FromFile(nomePIC);
+                        Image img = Image.FromFile(nomePIC.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                         
                         // Tag keeps the full image path built from dirFich, the collection name
                         // and the stored file name.

@@ -11,7 +11,7 @@ using System.Collections.Specialized;
 
 namespace My_collection
 {
-	public partial class frm_container: WeifenLuo.WinFormsUI.DockContent
+	public partial class frm_container: WeifenLuo.WinFormsUI.Docking.DockContent
 	{
 		//---------------------------------------- RECORDS REPORTS ---------------------------------------------------
 		

@@ -8,7 +8,7 @@ using System.Collections;
 
 namespace My_collection
 {
-    public partial class frm_container : WeifenLuo.WinFormsUI.DockContent
+    public partial class frm_container : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         private void PictureBox5Click(object sender, EventArgs e)
         {
@@ -60,8 +60,8 @@ namespace My_collection
             Tools.lblCollection.Text = ED.strCollection;
 
             //Make form visible for checking, and change file Path for Design Mode, with cold
-            DockState = WeifenLuo.WinFormsUI.DockState.Document;
-            Param.DockState = WeifenLuo.WinFormsUI.DockState.Document;
+            DockState = WeifenLuo.WinFormsUI.Docking.DockState.Document;
+            Param.DockState = WeifenLuo.WinFormsUI.Docking.DockState.Document;
             Activate();
 
             // The .cold definition file must already exist for the imported collection. Without it
@@ -799,6 +799,140 @@ namespace My_collection
             string[] slices = hint.Split(delimiter);
             addTextBox(null, "Custom",slices[0],slices[1]);
             return;
+        }
+        //Collection menu of the tools panel: Text = lname, Tag = id
+        public void MnCollectionClick(object sender, EventArgs e)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(connectionString);
+            conn.Open();
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("select name from sys_collection where id = ?;", conn);
+            cmd.Parameters.AddWithValue("@id", Convert.ToInt32(item.Tag));
+            string nome = cmd.ExecuteScalar().ToString();
+            conn.Close();
+            limpar();
+            abrirColeccao(nome, item.Tag.ToString());
+        }
+
+        public void MnNewCollectionClick(object sender, EventArgs e)
+        {
+            limpar();
+            Tools.lblCollection.Text = "";
+            Tools.id.Text = "";
+            Tools.txtNomeFich.Text = "";
+            Main.Text = "My Collections";
+            Tools.InicializaPropertiesToolbar("INIT");
+            Tools.newcollection.Text = "";
+            Tools.newcollection.Visible = true;
+            Tools.newcollection.Focus();
+        }
+
+        //Leaving the name box: creates a collection after <New Collection>, renames the current one after the rename button
+        public void NewcollectionLeave(object sender, EventArgs e)
+        {
+            string nome = Tools.newcollection.Text.Trim();
+            string antigo = Tools.lblCollection.Text;
+            Tools.newcollection.Visible = false;
+            if (nome == "" || nome == antigo)
+                return;
+            try
+            {
+                if (antigo != "")
+                {
+                    limpar();
+                    dbClass.RenameTable(antigo, nome, connectionString);
+                    ArrayList par = new ArrayList();
+                    par.Add(new string[] { "@name", nome });
+                    par.Add(new string[] { "@lname", nome });
+                    par.Add(new string[] { "@id", Tools.id.Text });
+                    dbClass.ExecQueryCommand("update sys_collection set name = ?, lname = ? where id = ?;", par, connectionString);
+                    string coldAntigo = Main.dirFich + "\\" + antigo + ".cold";
+                    if (File.Exists(coldAntigo))
+                    {
+                        string coldNovo = Main.dirFich + "\\" + nome + ".cold";
+                        File.Move(coldAntigo, coldNovo);
+                        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                        doc.Load(coldNovo);
+                        doc.SelectSingleNode("DefinitionFile/Template/Tipo").InnerText = nome;
+                        foreach (System.Xml.XmlNode node in doc.SelectNodes("DefinitionFile/*/DefaultPath"))
+                            node.InnerText = @"\images\" + nome;
+                        doc.Save(coldNovo);
+                    }
+                    foreach (string dir in new string[] { Main.dirFich + "\\images\\", Application.StartupPath + "\\images\\" })
+                    {
+                        if (Directory.Exists(dir + antigo))
+                            Directory.Move(dir + antigo, dir + nome);
+                    }
+                    abrirColeccao(nome, Tools.id.Text);
+                    return;
+                }
+                string origem = nome;
+                int n = 1;
+                if (dbClass.GetCollectionId(nome, connectionString) > 0)
+                {
+                    if (MessageBox.Show("The collection \"" + nome + "\" already exists.\r\nDo you wish to create a copy of it?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                        return;
+                    while (dbClass.GetCollectionId(nome, connectionString) > 0)
+                        nome = origem + "#" + (++n);
+                }
+                string coldOrigem = Main.dirFich + "\\" + origem + ".cold";
+                if (n > 1 && File.Exists(coldOrigem))
+                {
+                    File.Copy(coldOrigem, Main.dirFich + "\\" + nome + ".cold");
+                    ClsExternalData ED = new ClsExternalData();
+                    ED.strConn = connectionString;
+                    ED.strCollection = nome;
+                    ED.setTableDefinition(Main.dirFich + "\\" + nome + ".cold");
+                }
+                else
+                {
+                    dbClass.ExecQuery("CREATE TABLE [" + nome.Replace("]", "]]") + "] ([id] autoincrement, PRIMARY KEY ([id]));", connectionString);
+                    DataTable dt = dbClass.GetDados("select max(id) from sys_collection;", connectionString);
+                    int novoId = dt.Rows[0].ItemArray[0].ToString() == "" ? 1 : Int32.Parse(dt.Rows[0].ItemArray[0].ToString()) + 1;
+                    ArrayList par = new ArrayList();
+                    par.Add(new string[] { "@id", novoId.ToString() });
+                    par.Add(new string[] { "@name", nome });
+                    par.Add(new string[] { "@lname", nome });
+                    dbClass.ExecQueryCommand("insert into sys_collection values(?, ?, ?, 'N');", par, connectionString);
+                }
+                abrirColeccao(nome, dbClass.GetCollectionId(nome, connectionString).ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "My Collection - Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        //Makes the collection the one in use: opens its .cold in the mode sys_collection.inuse says, or an empty design page
+        private void abrirColeccao(string nome, string id)
+        {
+            Tools.lblCollection.Text = nome;
+            Tools.id.Text = id;
+            Tools.btChangeMode.Visible = true;
+            string sFileDefinition = Main.dirFich + "\\" + nome + ".cold";
+            if (!Directory.Exists(Main.dirFich))
+                Directory.CreateDirectory(Main.dirFich);
+            Main.currentMode = "DESIGN";
+            if (File.Exists(sFileDefinition))
+            {
+                AbrirFicheiro(sFileDefinition);
+                if (dbClass.GetStatus(Convert.ToInt32(id), connectionString) == "Y")
+                {
+                    GetMode(Main.currentMode);
+                    Main.currentMode = "DATA";
+                }
+            }
+            else
+            {
+                Param.title.Text = "";
+                Param.description.Text = "";
+                Param.CreatedUserId.Text = Presentation.UserId;
+                Param.CreatedUserName.Text = Presentation.UserName;
+                Tools.txtNomeFich.Text = sFileDefinition;
+                TabText = nome;
+                alterado = deveGuardar(false);
+            }
+            GetMode(Main.currentMode);
         }
     }
 }

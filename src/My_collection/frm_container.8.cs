@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI;
+using WeifenLuo.WinFormsUI.Docking;
 using System.Management;
 using System.Drawing;
 using ICSharpCode.SharpZipLib.Zip;

@@ -13,7 +13,7 @@ using ADOX;
 
 using System.Diagnostics.Eventing;
 using System.Management;
-using MyCollections;
+
 using My_collection;
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -22,7 +22,7 @@ using ICSharpCode.SharpZipLib.Zip;
 
 namespace My_collection
 {
-    public partial class frm_container : WeifenLuo.WinFormsUI.DockContent
+    public partial class frm_container : WeifenLuo.WinFormsUI.Docking.DockContent
     {
 
 
@@ -334,7 +334,7 @@ namespace My_collection
 
                     System.IO.File.Copy(lblImagem.Text, destPath, true);
 
-                    Image fileImg = Image.FromFile(destPath);
+                    Image fileImg = Image.FromFile(destPath.Replace('\\', Path.DirectorySeparatorChar));
                     picObject.Tag = destPath;
                     picObject.Image = new Bitmap(fileImg);
                     fileImg.Dispose();
@@ -704,7 +704,7 @@ namespace My_collection
 
                 System.IO.File.Copy(Main.imgDef, destPath, true);
 
-                Image fileImg = Image.FromFile(destPath);
+                Image fileImg = Image.FromFile(destPath.Replace('\\', Path.DirectorySeparatorChar));
                 picTmp.Tag = destPath;
                 picTmp.Image = new Bitmap(fileImg);
                 fileImg.Dispose();
@@ -726,7 +726,7 @@ namespace My_collection
 
                 System.IO.File.Copy(objClone.Tag.ToString(), destPath, true);
 
-                Image fileImg = Image.FromFile(destPath);
+                Image fileImg = Image.FromFile(destPath.Replace('\\', Path.DirectorySeparatorChar));
                 picTmp.Tag = destPath;
                 picTmp.Image = new Bitmap(fileImg);
                 fileImg.Dispose();

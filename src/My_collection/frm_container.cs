@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data;
 using CustomListView;
-using WeifenLuo.WinFormsUI;
+using WeifenLuo.WinFormsUI.Docking;
 using CustomAutoScrollPanel;
 
 namespace My_collection

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace My_collection
 {
-	public class frm_pageoption : WeifenLuo.WinFormsUI.DockContent
+	public class frm_pageoption : WeifenLuo.WinFormsUI.Docking.DockContent
 	{
 		/// <summary>
 		/// Page size in millimetres, as last passed to changePageSize, not in pixels.

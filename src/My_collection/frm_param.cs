@@ -6,7 +6,7 @@ namespace My_collection
 	/// <summary>
 	/// The text boxes are public, so code outside this panel can read and set them directly.
 	/// </summary>
-	public class frm_param : WeifenLuo.WinFormsUI.DockContent
+	public class frm_param : WeifenLuo.WinFormsUI.Docking.DockContent
 	{
 		System.ComponentModel.IContainer components;
 

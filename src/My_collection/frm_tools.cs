@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI;
+using WeifenLuo.WinFormsUI.Docking;
 
 namespace My_collection
 {
@@ -133,7 +133,7 @@ namespace My_collection
 				item.Tag = dt.Rows[i].ItemArray[0].ToString();
 				// A missing icon file in the startup folder makes the Bitmap constructor throw and
 				// the menu fails to open.
-				item.Image = new Bitmap(Application.StartupPath.ToString() + @"\note_edit.png");
+				item.Image = new Bitmap((Application.StartupPath.ToString() + @"\note_edit.png").Replace('\\', Path.DirectorySeparatorChar));
 				item.Click += this.Cont.MnCollectionClick;
 				this.contMenuCollection.Items.Add(item);
 			}
@@ -141,7 +141,7 @@ namespace My_collection
 			// The "<New Collection>" entry is always appended, even when the table is empty.
 			item = new ToolStripMenuItem();
 			item.Text = "<New Collection>";
-			item.Image = new Bitmap(Application.StartupPath.ToString() + @"\note_edit.png");
+			item.Image = new Bitmap((Application.StartupPath.ToString() + @"\note_edit.png").Replace('\\', Path.DirectorySeparatorChar));
 			item.Click += this.Cont.MnNewCollectionClick;
 			this.contMenuCollection.Items.Add(item);
 			this.contMenuCollection.Visible = true;
@@ -288,21 +288,21 @@ namespace My_collection
 			//Adicionar Numbers
 			ToolStripMenuItem item = new ToolStripMenuItem();
 			item.Text = "Number";
-			item.Image = new Bitmap(Application.StartupPath.ToString() + @"\page-add-32x32.png");
+			item.Image = new Bitmap((Application.StartupPath.ToString() + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
 			item.Click += Cont.MnTextBoxClick;
 			this.contMenuTextBox.Items.Add(item);
 
 			//Adicionar Texto
 			item = new ToolStripMenuItem();
 			item.Text = "Text";
-			item.Image = new Bitmap(Application.StartupPath.ToString() + @"\page-add-32x32.png");
+			item.Image = new Bitmap((Application.StartupPath.ToString() + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
 			item.Click += Cont.MnTextBoxClick;
 			this.contMenuTextBox.Items.Add(item);
 
 			//Adicionar Combo
 			item = new ToolStripMenuItem();
 			item.Text = "Combo";
-			item.Image = new Bitmap(Application.StartupPath.ToString() + @"\page-add-32x32.png");
+			item.Image = new Bitmap((Application.StartupPath.ToString() + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
 			item.Click += Cont.MnTextBoxClick;
 			this.contMenuTextBox.Items.Add(item);
 
@@ -335,7 +335,7 @@ namespace My_collection
 				// "X" and column 0 holds 7, Tag is "X@7".
 				item.Tag = dt.Rows[i].ItemArray[2].ToString() + "@" + dt.Rows[i].ItemArray[0].ToString();
 				item.ToolTipText = dt.Rows[i].ItemArray[2].ToString();
-				item.Image = new Bitmap(Application.StartupPath.ToString() + @"\process.png");
+				item.Image = new Bitmap((Application.StartupPath.ToString() + @"\process.png").Replace('\\', Path.DirectorySeparatorChar));
 				item.Click += Cont.MnTextBoxClick;
 				this.contMenuCustom.Items.Add(item);
 			}
@@ -1238,7 +1238,7 @@ namespace My_collection
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(176, 776);
 			this.Controls.Add(this.pnlTools);
-			this.DockableAreas = DockAreas.Float | DockAreas.DockLeft | DockAreas.DockTop | DockAreas.DockBottom | DockAreas.Document;
+			this.DockAreas = DockAreas.Float | DockAreas.DockLeft | DockAreas.DockTop | DockAreas.DockBottom | DockAreas.Document;
 			this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
 			this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
 			this.Name = "frm_tools";

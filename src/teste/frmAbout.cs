@@ -442,8 +442,9 @@ namespace teste
 			//stop showing
 			if(blnDown && Opacity == 0.00)
 			{
-				//hide form
-				this.Hide();
+				//hide form; Close ends the modal dialog as Hide does on Windows, and under Mono also
+				//enables the main form again
+				this.Close();
 			}
 
 			//begin showing
