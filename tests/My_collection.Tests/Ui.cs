@@ -9,7 +9,8 @@ using My_collection;
 
 namespace My_collection.Tests
 {
-	// Drives the program's modal dialogs from Application.Idle, which their modal loops raise.
+	// Drives the program's modal dialogs from Application.Idle, which their modal loops raise; the first
+	// handler given for a form's type answers it.
 	static class Ui
 	{
 		static readonly List<KeyValuePair<Type, Action<Form>>> handlers = new List<KeyValuePair<Type, Action<Form>>>();
@@ -33,6 +34,7 @@ namespace My_collection.Tests
 						if (h.Key == f.GetType()) {
 							seen.Add(f);
 							h.Value(f);
+							break;
 						}
 				}
 			};
@@ -56,6 +58,9 @@ namespace My_collection.Tests
 				if (Directory.Exists(Path.Combine(Application.StartupPath, d)))
 					Directory.Delete(Path.Combine(Application.StartupPath, d), true);
 			File.Delete(Path.Combine(Application.UserAppDataPath, "systemmc.ini"));
+			// The images the program loads from its folder (the test host's here).
+			foreach (string png in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.png"))
+				File.Copy(png, Path.Combine(Application.StartupPath, Path.GetFileName(png)), true);
 		}
 
 		static IEnumerable<Form> OpenFormsList()
