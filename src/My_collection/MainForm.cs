@@ -430,6 +430,9 @@ namespace My_collection
         
         void MainFormShown(object sender, EventArgs e)
         {
+        	// Mono raises Shown even when Load has closed the form (about dialog's Exit).
+        	if (this.IsDisposed)
+        		return;
         	// 182 pixels as a share of the window width keeps the tool panel about 182 px wide; at
         	// 939 px that is about 0.194. Converting to double avoids integer division, which
         	// would give 0.
@@ -444,6 +447,14 @@ namespace My_collection
             frm_p.Top = 0;
             frm_p.Left = 0;
             Cont.Presentation = frm_p;
+            
+            // Tips at startup, as the options (sys_param_option.tips) say
+            DataTable dtTips = dbClass.GetDados("select tips from sys_param_option;", connectionString);
+            if (frm_p.UserId != null && dtTips.Rows.Count > 0 && dtTips.Rows[0][0].ToString() == "Y")
+            {
+            	frm_tips frm_t = new frm_tips();
+            	frm_t.ShowDialog();
+            }
             
             // user_test is the account seeded into sys_auth on first run; that user is taken
             // straight to the options dialog.

@@ -106,9 +106,8 @@ namespace teste
 		/// </summary>
 		void BtnNextClick(object sender, EventArgs e)
 		{
-				// txtCurrentReading starts out empty from the designer, so the first click throws
-				// FormatException before any query runs.
-				int counter = int.Parse(txtCurrentReading.Text) + 1;
+				// txtCurrentReading starts out empty from the designer, which counts as 0.
+				int counter = (txtCurrentReading.Text == "" ? 0 : int.Parse(txtCurrentReading.Text)) + 1;
 				txtCurrentReading.Text =  counter.ToString();
 				
 				OleDbConnection conn = null;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using My_collection;
@@ -9,11 +10,12 @@ using My_collection;
 
 namespace My_collection.Tests
 {
-	// Drives the program's modal dialogs from Application.Idle, which their modal loops raise; the first
-	// handler given for a form's type answers it.
+	// Drives the program's modal dialogs from Application.Idle, which their modal loops raise; the latest
+	// handler given for a form's type answers it, else the last Start's.
 	static class Ui
 	{
 		static readonly List<KeyValuePair<Type, Action<Form>>> handlers = new List<KeyValuePair<Type, Action<Form>>>();
+		static readonly List<KeyValuePair<Type, Action<Form>>> defaults = new List<KeyValuePair<Type, Action<Form>>>();
 		static readonly HashSet<Form> seen = new HashSet<Form>();
 		public static readonly List<string> Messages = new List<string>();
 		public static DialogResult Answer = DialogResult.OK;
@@ -30,7 +32,7 @@ namespace My_collection.Tests
 						f.DialogResult = Answer;
 						continue;
 					}
-					foreach (KeyValuePair<Type, Action<Form>> h in handlers.ToArray())
+					foreach (KeyValuePair<Type, Action<Form>> h in handlers.Concat(defaults).ToArray())
 						if (h.Key == f.GetType()) {
 							seen.Add(f);
 							h.Value(f);
@@ -42,7 +44,12 @@ namespace My_collection.Tests
 
 		public static void On<T>(Action<T> act) where T : Form
 		{
-			handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
+			handlers.Insert(0, new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
+		}
+
+		static void Default<T>(Action<T> act) where T : Form
+		{
+			defaults.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
 		}
 
 		// A fresh program folder: no database, no definitions, no images, no install file.
@@ -72,9 +79,11 @@ namespace My_collection.Tests
 		// Starts the program as Program.Main does, answering the about dialog and the login.
 		public static MainForm Start(string user = "user_test", string pass = "password")
 		{
-			On<teste.frmAbout>(f => Call(f, "BtnOkClick"));
-			On<frm_presentation>(f => { f.txtUser.Text = user; f.txtPass.Text = pass; Call(f, "BtOkClick"); });
-			On<frm_Option>(f => f.Close());
+			defaults.Clear();
+			Default<teste.frmAbout>(f => Call(f, "BtnOkClick"));
+			Default<frm_presentation>(f => { f.txtUser.Text = user; f.txtPass.Text = pass; Call(f, "BtOkClick"); });
+			Default<teste.frm_tips>(f => f.Close());
+			Default<frm_Option>(f => f.Close());
 			MainForm main = new MainForm();
 			main.Show();
 			Pump();
