@@ -44,7 +44,7 @@ namespace MoedaExtenso
             {
                 boolNegativo = false;
             }
-            double dblVal = Convert.ToDouble(Math.Abs(Math.Floor(valor)));
+            double dblVal = Convert.ToDouble(Math.Floor(Math.Abs(valor)));
             if (dblVal > 0)
             {
                 // The value is padded to 18 digits. 1234567 becomes "000000000001234567", read as
@@ -148,7 +148,7 @@ namespace MoedaExtenso
             }
             // Adding 0.1 absorbs binary error. For 0.29 the product is 28.999…, and adding 0.1
             // gives 29.
-            iNumber = Convert.ToInt32(Math.Floor((valor - Math.Floor(valor)) * 100 + 0.1));
+            iNumber = Convert.ToInt32(Math.Floor((Math.Abs(valor) - Math.Floor(Math.Abs(valor))) * 100 + 0.1));
             if (iNumber > 0)
             {
                 // "Escudos", in any case, takes centavos. Every other currency takes cêntimos.
