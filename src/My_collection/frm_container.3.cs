@@ -428,9 +428,9 @@ namespace My_collection
 
             if (objName.Contains("objTextBox"))
             {
-                // Only the text box copy reads from sender, which must therefore be the XcTextBox
-                // itself so its field type, format and subtype carry over to the copy.
-                XcTextBox txtBoxActual = (XcTextBox)sender;
+                // Only the text box copy reads the field under the menu (txtObject), so its field
+                // type, format and subtype carry over to the copy.
+                XcTextBox txtBoxActual = this.txtObject;
                 this.addTextBox(null, txtBoxActual.XcFieldType, txtBoxActual.XcFormat, txtBoxActual.XcFieldSubType);
             }
         }

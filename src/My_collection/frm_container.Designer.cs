@@ -48,28 +48,28 @@ namespace My_collection
                     {
                         string objecto = (string)item[i]; i++;
                         int[] r = (int[])item[i];
-                        if (newPt.X - r[0] < Main.passo && newPt.X >= r[0] && "rectangulo" + i.ToString() != objecto && encontrouHorizontal == false)
+                        if (newPt.X - r[0] < Main.passo && newPt.X >= r[0] && "rectangulo" + intersect.ToString() != objecto && encontrouHorizontal == false)
                         {
                             encontrouHorizontal = true;
                             mxIntersectBackX = r[0];
                             myIntersectBackY = r[1];
                             height = r[3];
                         }
-                        else if (r[0] - newPt.X < Main.passo && r[0] > newPt.X && "rectangulo" + i.ToString() != objecto && encontrouHorizontal == false)
+                        else if (r[0] - newPt.X < Main.passo && r[0] > newPt.X && "rectangulo" + intersect.ToString() != objecto && encontrouHorizontal == false)
                         {
                             encontrouHorizontal = true;
                             mxIntersectBackX = r[0];
                             myIntersectBackY = r[1];
                             height = r[3];
                         }
-                        if (newPt.Y + rect[3] - r[1] - r[3] < Main.passo && newPt.Y + rect[3] >= (r[1] + r[3]) && "rectangulo" + i.ToString() != objecto && encontrouVertical == false)
+                        if (newPt.Y + rect[3] - r[1] - r[3] < Main.passo && newPt.Y + rect[3] >= (r[1] + r[3]) && "rectangulo" + intersect.ToString() != objecto && encontrouVertical == false)
                         {
                             encontrouVertical = true;
                             hxIntersectBackX = r[0];
                             vyIntersectBackY = r[1] + r[3] - rect[3];
                             width = r[2];
                         }
-                        else if (r[1] + r[3] - newPt.Y - rect[3] < Main.passo && (r[1] + r[3]) > (newPt.Y + rect[3]) && "rectangulo" + i.ToString() != objecto && encontrouVertical == false)
+                        else if (r[1] + r[3] - newPt.Y - rect[3] < Main.passo && (r[1] + r[3]) > (newPt.Y + rect[3]) && "rectangulo" + intersect.ToString() != objecto && encontrouVertical == false)
                         {
                             encontrouVertical = true;
                             hxIntersectBackX = r[0];

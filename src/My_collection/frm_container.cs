@@ -40,7 +40,7 @@ namespace My_collection
 		private int clipTop;
 		private int clipWidth;
 		private int clipHeight;
-		private Control SelectedControl;
+		public Control SelectedControl;
 		private Point newLocation;
 		private Size newSize;
 		private int backX;

@@ -231,7 +231,7 @@ namespace My_collection
 					this.lblCollection.Visible = true;
 					this.Main.Text = "My Collections";
 					this.txtNomeFich.Text = "";
-					this.Main.alterado = this.Cont.deveGuardar(false);
+					this.Cont.alterado = this.Cont.deveGuardar(false);
 					this.Cont.limpar();
 					this.newcollection.Visible = false;
 					this.newcollection.Text = "";
@@ -245,14 +245,14 @@ namespace My_collection
 		{
 			// The definition file is written only when there are changes and the current mode is
 			// DESIGN; leaving data mode writes nothing.
-			if (Main.alterado && Main.currentMode == "DESIGN")
+			if (Cont.alterado && Main.currentMode == "DESIGN")
 			{
 				string sFileDefinition = Main.dirFich + @"\" + this.lblCollection.Text + ".cold";
 				this.Cont.CriarFicheiro(sFileDefinition);
 			}
 
             Cont.ChangeMode(Main.currentMode);
-            Main.alterado = Cont.deveGuardar(false);
+            Cont.alterado = Cont.deveGuardar(false);
 		}
 
 		private void BtLabelClick(object sender, EventArgs e)
@@ -460,8 +460,8 @@ namespace My_collection
 			{
 				// The design selection is cleared before entering data mode, and the repaint drops
 				// its marks.
-				this.Main.SelectedControl = null;
-				this.Main.selectIntersect = false;
+				this.Cont.SelectedControl = null;
+				this.Cont.selectIntersect = false;
 				Cont.pnlPrincipal.Invalidate();
 
 				this.btChangeMode.Text = "Change to &Design Mode";
@@ -507,7 +507,7 @@ namespace My_collection
 			string sFileDefinition = Main.dirFich + "\\" + this.lblCollection.Text + ".cold";
 
 			this.Cursor = Cursors.WaitCursor;
-			if (Main.alterado)
+			if (Cont.alterado)
 			{
 				if (lblCollection.Text.Length > 0)
 				{
@@ -555,7 +555,7 @@ namespace My_collection
 						MessageBox.Show("This Collection has not been saved yet!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 				}
-				Main.alterado = Cont.deveGuardar(false);
+				Cont.alterado = Cont.deveGuardar(false);
 			}
 			this.Cursor = Cursors.Default;
 		}
