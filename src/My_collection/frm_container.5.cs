@@ -494,6 +494,7 @@ namespace My_collection
         	    
 		    //limpar os objectos
 		    rectangulos.Clear();
+		    selectIntersect = false;
 			
 			// The panel is redrawn so removed rectangles and controls disappear at once.
 			this.pnlPrincipal.Invalidate();
