@@ -266,7 +266,7 @@ namespace My_collection
 
             // cores
             this.lblBackColor.BackColor = this.IHObject.BackColor;
-            this.lblFontColor.BackColor = this.IHObject.ForeColor;
+            this.lblFontColor.BackColor = this.IHObject.cmp_ColorFont;
             this.lblButtonColor.BackColor = this.IHObject.cmp_ColorButton;
 
             // border

@@ -570,8 +570,12 @@ namespace My_collection
 				
 				dbClass.ChangeStatus(Convert.ToInt32(Tools.id.Text), "N", connectionString);
 				
-				// Design mode attaches these handlers without removing them first. Each switch
-				// into design mode therefore has to be paired with a switch out.
+				// Design mode removes these handlers before attaching them, so InitializeComponent's
+				// wiring and repeated opens leave each attached once.
+				pnlPrincipal.MouseDown -= new System.Windows.Forms.MouseEventHandler(this.PnlPrincipalMouseDown);
+				pnlPrincipal.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.PnlPrincipalMouseMove);
+				pnlPrincipal.MouseUp -= new System.Windows.Forms.MouseEventHandler(this.PnlPrincipalMouseUp);
+				timer1.Tick -= new System.EventHandler(this.Timer1Tick);
 				pnlPrincipal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PnlPrincipalMouseDown);
 				pnlPrincipal.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PnlPrincipalMouseMove);
 				pnlPrincipal.MouseUp += new System.Windows.Forms.MouseEventHandler(this.PnlPrincipalMouseUp);

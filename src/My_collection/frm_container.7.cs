@@ -858,7 +858,7 @@ namespace My_collection
                             node.InnerText = @"\images\" + nome;
                         doc.Save(coldNovo);
                     }
-                    foreach (string dir in new string[] { Main.dirFich + "\\images\\", Application.StartupPath + "\\images\\" })
+                    foreach (string dir in new string[] { Main.dirFich + "\\Images\\", Application.StartupPath + "\\images\\" })
                     {
                         if (Directory.Exists(dir + antigo))
                             Directory.Move(dir + antigo, dir + nome);

@@ -178,7 +178,7 @@ namespace My_collection
 						File.Delete(sFileDefinition);
 					}
 
-					string sDirToCreate = Application.StartupPath + @"\DefinitionFiles\images\" + this.lblCollection.Text;
+					string sDirToCreate = Application.StartupPath + @"\DefinitionFiles\Images\" + this.lblCollection.Text;
 					if (Directory.Exists(sDirToCreate))
 					{
 

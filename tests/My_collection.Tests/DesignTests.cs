@@ -44,12 +44,24 @@ namespace My_collection.Tests
 			Cursor.Position = cont.pnlPrincipal.PointToScreen(new Point(x + 6, y + 6));
 			Raise(c, "OnMouseMove", Left(5, 5));
 			Raise(c, "OnMouseUp", Left(5, 5));
+			Ui.Pump();
 		}
 
-		static void Menu(frm_container cont, Control c, string handler)
+		// The field menu of c: hovering picks the field, then the item is clicked.
+		static void Menu(frm_container cont, Control c, string item, string handler)
 		{
 			Raise(c, "OnMouseHover", EventArgs.Empty);
-			Ui.Call(cont, handler, Ui.Field(cont, "contMenu"), EventArgs.Empty);
+			Ui.Call(cont, handler, Ui.Field(cont, item), EventArgs.Empty);
+		}
+
+		static T F<T>(object o, string name)
+		{
+			return (T)Ui.Field(o, name);
+		}
+
+		static void Mouse(frm_container cont, int x, int y)
+		{
+			Cursor.Position = cont.pnlPrincipal.PointToScreen(new Point(x, y));
 		}
 
 		static DataColumnCollection Columns(MainForm main, string table)
@@ -146,6 +158,227 @@ namespace My_collection.Tests
 			Ui.Call(main.Tools, "BtAbrirClick");
 			Assert.Equal(new[] { "Information: If you choose to re-open this collection, all your current alterations wil be lost!" }, Ui.Messages);
 			Assert.True(cont.alterado);
+			main.Close();
+		}
+
+		[Fact]
+		public void DeleteCollectionRemovesItsFilesRowsAndTable()
+		{
+			MainForm main = NewCollection("Stamps");
+			main.Cont.addPicBox(null);
+			Ui.Call(main.Tools, "BtGuardarClick");
+			Ui.Answer = DialogResult.Yes;
+			Ui.Call(main.Tools, "BtDeleteCollectionMouseDown");
+			string defs = Path.Combine(Application.StartupPath, "DefinitionFiles");
+			Assert.False(File.Exists(Path.Combine(defs, "Stamps.cold")));
+			Assert.False(Directory.Exists(Path.Combine(defs, "Images", "Stamps")));
+			Assert.Equal("0", new SQLAccess().GetDados("select count(*) from sys_collection;", main.connectionString).Rows[0][0]);
+			Assert.ThrowsAny<Exception>(() => Columns(main, "Stamps"));
+			Assert.Equal("", main.Tools.lblCollection.Text);
+			Assert.Equal(new[] { "Information: Do you wish to erase this collection?" }, Ui.Messages);
+			main.Close();
+		}
+
+		[Fact]
+		public void ChangeModeSavesFirstAndSetsInUse()
+		{
+			MainForm main = NewCollection("Cards");
+			frm_container cont = main.Cont;
+			Label lbl = Add<Label>(cont, () => cont.addLabel(null));
+			main.Tools.btChangeMode.PerformClick();
+			string cold = Path.Combine(Application.StartupPath, "DefinitionFiles", "Cards.cold");
+			Assert.Contains("objLabel1", File.ReadAllText(cold));
+			Assert.Equal("DATA", main.currentMode);
+			Assert.Equal("Y", new SQLAccess().GetStatus(int.Parse(main.Tools.id.Text), main.connectionString));
+			Assert.Equal("Change to &Design Mode", main.Tools.btChangeMode.Text);
+			main.Tools.btChangeMode.PerformClick();
+			Assert.Equal("N", new SQLAccess().GetStatus(int.Parse(main.Tools.id.Text), main.connectionString));
+			// opened twice in design mode, data mode still draws no frame on the page
+			Ui.Call(main.Tools, "BtAbrirClick");
+			Ui.Call(main.Tools, "BtAbrirClick");
+			main.Tools.btChangeMode.PerformClick();
+			Raise(cont.pnlPrincipal, "OnMouseDown", Left(300, 300));
+			Raise(cont.pnlPrincipal, "OnMouseUp", Left(350, 340));
+			Assert.Empty(Frames(cont));
+			Assert.Empty(Ui.Messages);
+			main.Close();
+		}
+
+		[Fact]
+		public void PageSizePresetSizesThePage()
+		{
+			MainForm main = NewCollection("Maps");
+			Page(main, "rbPageSizeA3").Checked = true;
+			float dpi = main.Cont.pnlPrincipal.CreateGraphics().DpiY;
+			Assert.Equal(Convert.ToInt32(420 / 25.4 * dpi), main.Cont.pnlPrincipal.Height);
+			Assert.True(main.Cont.alterado);
+			Assert.Equal("user_test", main.Param.CreatedUserName.Text);
+			main.Close();
+		}
+
+		[Fact]
+		public void FieldsMoveResizeAndSnapToGuidesAndGrid()
+		{
+			MainForm main = NewCollection("Toys");
+			frm_container cont = main.Cont;
+			main.Tools.txtMargem.Text = "20";
+			main.Tools.txtMargem.Value = 20;
+			Label a = Add<Label>(cont, () => cont.addLabel(null));
+			Assert.Equal(new Point(30, 30), a.Location);
+			Label b = Add<Label>(cont, () => cont.addLabel(null));
+			a.Location = new Point(100, 100);
+			Drag(cont, b, 104, 200);
+			Assert.Equal(new Point(100, 200), b.Location);
+			// resize by the bottom right handle
+			Mouse(cont, b.Right + 3, b.Bottom + 3);
+			Ui.Call(cont, "Timer1Tick");
+			Mouse(cont, 180, 230);
+			Raise(cont.pnlPrincipal, "OnMouseMove", Left(180, 230));
+			Raise(cont.pnlPrincipal, "OnMouseUp", Left(180, 230));
+			Assert.Equal(new Size(80, 30), b.Size);
+			main.Tools.radioButton2.Checked = true;
+			main.Tools.px.Text = "20";
+			main.Tools.px.Value = 20;
+			Drag(cont, b, 47, 65);
+			Assert.Equal(new Point(40, 60), b.Location);
+			Assert.True(cont.alterado);
+			main.Close();
+		}
+
+		[Fact]
+		public void FramesDrawMoveResizeCloneEditRemove()
+		{
+			MainForm main = NewCollection("Shells");
+			frm_container cont = main.Cont;
+			Raise(cont.pnlPrincipal, "OnMouseDown", Left(100, 100));
+			Raise(cont.pnlPrincipal, "OnMouseMove", Left(200, 160));
+			Raise(cont.pnlPrincipal, "OnMouseUp", Left(200, 160));
+			int[] f = (int[])Frames(cont)[0];
+			Assert.Equal(new[] { 100, 100, 100, 60 }, new[] { f[0], f[1], f[2], f[3] });
+			// moved 3 px by its top edge it stays there, not on its own old place
+			Mouse(cont, 130, 100);
+			Raise(cont.pnlPrincipal, "OnMouseDown", Left(130, 100));
+			Ui.Call(cont, "Timer1Tick");
+			Mouse(cont, 133, 100);
+			Raise(cont.pnlPrincipal, "OnMouseMove", Left(133, 100));
+			Raise(cont.pnlPrincipal, "OnMouseUp", Left(133, 100));
+			Assert.Equal(103, f[0]);
+			// resize by the bottom right handle
+			Mouse(cont, 206, 163);
+			Ui.Call(cont, "Timer1Tick");
+			Raise(cont.pnlPrincipal, "OnMouseDown", Left(206, 163));
+			Mouse(cont, 253, 200);
+			Raise(cont.pnlPrincipal, "OnMouseMove", Left(253, 200));
+			Raise(cont.pnlPrincipal, "OnMouseUp", Left(253, 200));
+			Assert.Equal(new[] { 103, 100, 150, 100 }, new[] { f[0], f[1], f[2], f[3] });
+			Ui.Call(cont, "DuplicarToolStripMenuItemClick");
+			Ui.Call(cont, "PropriedadesToolStripMenuItemClick");
+			F<NumericUpDown>(cont, "nudPropRTamanhoLinha").Text = "3";
+			F<Label>(cont, "lblRCorLinha").BackColor = Color.Blue;
+			Ui.Call(cont, "BtPropROkClick");
+			Assert.Equal(new[] { 113, 110, 150, 100, 255, 0, 0, 255, 3 }, (int[])Frames(cont)[1]);
+			Raise(cont.pnlPrincipal, "OnMouseDown", Left(130, 110));
+			Ui.Call(cont, "ApagarToolStripMenuItemClick");
+			Assert.Single(Frames(cont));
+			Raise(cont.pnlPrincipal, "OnMouseDown", Left(130, 100));
+			Raise(cont.panel1, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Delete));
+			Assert.Empty(Frames(cont));
+			Assert.True(cont.alterado);
+			main.Close();
+		}
+
+		[Fact]
+		public void FieldMenuNewCloneRemoveAndDeleteKey()
+		{
+			MainForm main = NewCollection("Wines");
+			frm_container cont = main.Cont;
+			XcTextBox t = Add<XcTextBox>(cont, () => cont.MnTextBoxClick(new ToolStripMenuItem("Number"), EventArgs.Empty));
+			t.Width = 70;
+			Menu(cont, t, "mnCopiar", "MnCopiarClick");
+			Assert.Equal("Number", ((XcTextBox)cont.pnlPrincipal.Controls["objTextBox2"]).XcFieldType);
+			Menu(cont, t, "cloneToolStripMenuItem", "CloneToolStripMenuItemClick");
+			Assert.Equal(70, cont.pnlPrincipal.Controls["objTextBox3"].Width);
+			Menu(cont, t, "mnApagar", "MnApagarClick");
+			Assert.Null(cont.pnlPrincipal.Controls["objTextBox1"]);
+			Control t3 = cont.pnlPrincipal.Controls["objTextBox3"];
+			Raise(t3, "OnMouseDown", Left(5, 5));
+			Raise(t3, "OnMouseUp", Left(5, 5));
+			Raise(cont.panel1, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Delete));
+			Assert.Null(cont.pnlPrincipal.Controls["objTextBox3"]);
+			DataColumnCollection cols = Columns(main, "Wines");
+			Assert.False(cols.Contains("objTextBox1"));
+			Assert.True(cols.Contains("objTextBox2"));
+			Assert.False(cols.Contains("objTextBox3"));
+			main.Close();
+		}
+
+		[Fact]
+		public void PropertiesPanelsApplyToTheField()
+		{
+			MainForm main = NewCollection("Hats");
+			frm_container cont = main.Cont;
+			Label lbl = Add<Label>(cont, () => cont.addLabel(null));
+			Menu(cont, lbl, "mnPropriedades", "MnPropriedadesClick");
+			Assert.True(F<Panel>(cont, "pnlPropriedades").Visible);
+			F<TextBox>(cont, "txtPropUserName").Text = "Hat";
+			F<NumericUpDown>(cont, "nudPropComprimento").Value = 150;
+			F<ComboBox>(cont, "cmbAlinhamento").Text = "Centro";
+			F<Label>(cont, "lblCorFundo").BackColor = Color.Yellow;
+			F<Label>(cont, "lblFonteLetra").Font = new Font("Liberation Serif", 14F);
+			Ui.Call(cont, "PictureBox2Click");
+			Assert.Equal("Hat", lbl.Text);
+			Assert.Equal(150, lbl.Width);
+			Assert.Equal(ContentAlignment.TopCenter, lbl.TextAlign);
+			Assert.Equal(Color.Yellow, lbl.BackColor);
+			Assert.Equal("Liberation Serif", lbl.Font.Name);
+			XcTextBox t = Add<XcTextBox>(cont, () => cont.MnTextBoxClick(new ToolStripMenuItem("Number"), EventArgs.Empty));
+			Menu(cont, t, "mnPropriedades", "MnPropriedadesClick");
+			F<TextBox>(cont, "txtPropCharLength").Text = "8";
+			F<ComboBox>(cont, "cmbDecimais").Text = "2";
+			F<CheckBox>(cont, "chkPropThousandSeparated").Checked = true;
+			Ui.Call(cont, "PictureBox2Click");
+			Assert.Equal(8, t.MaxLength);
+			Assert.Equal(2, t.XcDecimal);
+			Assert.True(t.XcThousandSeparated);
+			PictureBox pic = Add<PictureBox>(cont, () => cont.addPicBox(null));
+			string png = Path.Combine(Application.StartupPath, "red.png");
+			new Bitmap(4, 3).Save(png, ImageFormat.Png);
+			Menu(cont, pic, "mnPropriedades", "MnPropriedadesClick");
+			F<Label>(cont, "lblImagem").Text = png;
+			Ui.Call(cont, "PictureBox2Click");
+			Assert.Equal(new Size(4, 3), pic.Image.Size);
+			// combo panel and its lookup table
+			XcComboBox cmb = Add<XcComboBox>(cont, () => cont.MnTextBoxClick(new ToolStripMenuItem("Combo"), EventArgs.Empty));
+			Menu(cont, cmb, "mnPropriedades", "MnPropriedadesClick");
+			ComboBox table = F<ComboBox>(cont, "cmbPropTable");
+			ListView lv = F<ListView>(cont, "lV");
+			table.Text = "Colours";
+			Ui.Call(cont, "CmbPropTableLeave");
+			foreach (string c in new[] { "Red", "Green" }) {
+				F<TextBox>(cont, "txtDesc").Text = c;
+				Ui.Call(cont, "BtnSaveClick");
+			}
+			F<TextBox>(cont, "txtId").Text = lv.Items[0].Text;
+			F<TextBox>(cont, "txtDesc").Text = "Blue";
+			Ui.Call(cont, "BtnUpdateClick");
+			F<TextBox>(cont, "txtId").Text = lv.Items[1].Text;
+			Ui.Call(cont, "BtRemoveClick");
+			Ui.Call(cont, "PictureBox7Click");
+			Assert.Equal("cmb_Colours", cmb.XcTable);
+			Assert.Equal(new object[] { "Blue" }, new ArrayList(cmb.Items).ToArray());
+			Menu(cont, cmb, "mnPropriedades", "MnPropriedadesClick");
+			table.SelectedIndex = table.Items.IndexOf("Colours");
+			Ui.Answer = DialogResult.Yes;
+			Ui.Call(cont, "BtCmbRemoveClick");
+			Assert.ThrowsAny<Exception>(() => Columns(main, "cmb_Colours"));
+			// image holder panel keeps its colours
+			ImageHolder ih = Add<ImageHolder>(cont, () => cont.addImageHolder(null));
+			Menu(cont, ih, "mnPropriedades", "MnPropriedadesClick");
+			F<NumericUpDown>(cont, "nudIHWidth").Value = 120;
+			Ui.Call(cont, "PictureBox3Click");
+			Assert.Equal(120, ih.Width);
+			Assert.Equal(Color.White, ih.cmp_ColorFont);
+			Assert.Equal(Color.AntiqueWhite, ih.cmp_ColorForm);
 			main.Close();
 		}
 	}
