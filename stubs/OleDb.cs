@@ -1,6 +1,7 @@
 // Stand-in for the Jet OLE DB provider (System.Data.OleDb), which Mono lacks: hands the Jet SQL this
 // program sends on to SQLite through Mono.Data.Sqlite, and gives back Int32 where Jet would.
 using System.Collections;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
@@ -175,6 +176,10 @@ namespace System.Data.OleDb
 			{
 				var v = new object[names.Length];
 				r.GetValues(v);
+				// Jet reads text put into a number column by the locale ("1,234" is 1234); SQLite keeps the text.
+				for (int i = 0; i < v.Length; i++)
+					try { if (v[i] is decimal && decimal.TryParse(r.GetString(i), NumberStyles.Number, CultureInfo.CurrentCulture, out decimal d)) v[i] = d; }
+					catch (InvalidCastException) { }
 				rows.Add(v);
 			}
 			r.Close();

@@ -145,7 +145,6 @@ namespace My_collection
 						nlPicBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.objMouseDown);
 						nlPicBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.objMouseUp);
 						nlPicBox.MouseHover += new System.EventHandler(this.IHMouseHover);
-						nlPicBox.ImageChanged +=new ImageHolder.ImageChangedHandler(this.IHImageChanged);
 						
 						// The control joins the panel before its size and position are applied
 						// from the file.

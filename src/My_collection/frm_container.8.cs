@@ -267,7 +267,7 @@ namespace My_collection
 		{
 		    DataTable dt = new DataTable();
 		    string query = "";
-		    query = "SELECT top " + position + " * FROM [" + Tools.lblCollection.Text + "];";
+		    query = "SELECT top " + position + " * FROM [" + Tools.lblCollection.Text + "]" + dB.cmp_QueryCondition + ";";
 		    try
 		    {
 		        dt = dbClass.GetDados(query, connectionString);

@@ -604,6 +604,7 @@ namespace My_collection
             XcComboBox cbxTmp = new XcComboBox();
             cbxTmp.Name = "objComboBox" + numCB;
             cbxTmp.Text = "objComboBox" + numCB;
+            cbxTmp.XcUserName = cbxTmp.Text;
 
             cbxTmp.XcTable = "";
             cbxTmp.XcData = null;
@@ -815,7 +816,6 @@ namespace My_collection
             IhbTmp.MouseDown += new System.Windows.Forms.MouseEventHandler(objMouseDown);
             IhbTmp.MouseUp += new System.Windows.Forms.MouseEventHandler(objMouseUp);
             IhbTmp.MouseHover += new System.EventHandler(IHMouseHover);
-            IhbTmp.ImageChanged += new ImageHolder.ImageChangedHandler(IHImageChanged);
             pnlPrincipal.Controls.Add(IhbTmp);
             if (objClone == null)
             {
