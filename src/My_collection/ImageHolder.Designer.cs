@@ -182,7 +182,7 @@ namespace My_collection
 					intPictureHeight = pb.Image.Height;
 					changingAspect();
 					view.Enabled = true;
-					FD.InitialDirectory=FD.FileName.ToString().Trim().Substring(0,FD.FileName.ToString().Trim().LastIndexOf ("\\"));
+					FD.InitialDirectory=Path.GetDirectoryName(FD.FileName);
 				} catch {
 					MessageBox.Show("This is not an image file!","Error");
 				}
@@ -195,6 +195,7 @@ namespace My_collection
 		}
 		
 		private string copyFile(string strFile) {
+			 strFile=strFile.Replace(Path.DirectorySeparatorChar,'\\');
 			 FileInfo fiFile=new FileInfo(strFile);
 			 int intRemoteLocIndex=strFile.LastIndexOf("\\");
 			 string strFolderImages=(strFile.Substring (0,intRemoteLocIndex));
@@ -202,6 +203,7 @@ namespace My_collection
 			 string strFileName=strFile.Substring(strFile.LastIndexOf ("\\")+1,strFileNameLength);
 			 string strImageFolder=Application.StartupPath +cmp_Default_Path;
 			 string strFullPath=strImageFolder+"\\"+strFileName;
+			 Directory.CreateDirectory(strImageFolder);
 			 if(strFolderImages.ToLower().Trim()!=strImageFolder.ToLower().Trim()) {
 				 if(File.Exists (strFullPath)) {
 					 if(MessageBox.Show("This image already exists in the destination folder...\n\rWould you like to replace the existing file?", "Copy Image", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation)==DialogResult.Yes) {

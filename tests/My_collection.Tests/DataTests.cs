@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -17,7 +18,7 @@ namespace My_collection.Tests
 		ImageHolder ih;
 
 		// A collection "Coins" with a Text, a Number, a Combo field and an image holder, in data mode.
-		void Collection()
+		void Collection(Action design = null)
 		{
 			Ui.Reset();
 			main = Ui.Start();
@@ -33,6 +34,8 @@ namespace My_collection.Tests
 			num = (XcTextBox)cont.pnlPrincipal.Controls["objTextBox2"];
 			cmb = (XcComboBox)cont.pnlPrincipal.Controls["objComboBox1"];
 			ih = (ImageHolder)cont.pnlPrincipal.Controls["objImageHolder1"];
+			if (design != null)
+				design();
 			main.GuardarFicheiro();
 			Ui.Call(main.Tools, "BtChangeModeClick");
 		}
@@ -76,6 +79,110 @@ namespace My_collection.Tests
 			Collection();
 			Type(num, "1234");
 			Assert.Equal("1,234", num.Text);
+		}
+
+		[Fact]
+		public void ComboOffersItsTableValues()
+		{
+			Collection(() => {
+				Ui.Call(cont, "cmbMouseHover", cmb, EventArgs.Empty);
+				Ui.Call(cont, "MnPropriedadesClick", new ToolStripMenuItem(), EventArgs.Empty);
+				((ComboBox)Ui.Field(cont, "cmbPropTable")).Text = "Metal";
+				Ui.Call(cont, "CmbPropTableLeave");
+				foreach (string m in new[] { "Silver", "Gold" }) {
+					((TextBox)Ui.Field(cont, "txtDesc")).Text = m;
+					Ui.Call(cont, "BtnSaveClick");
+				}
+				Ui.Call(cont, "PictureBox7Click");
+			});
+			Assert.Equal(new object[] { "Gold", "Silver" }, new System.Collections.ArrayList(cmb.Items).ToArray());
+			cmb.Text = "Gold";
+			Ui.Call(cont, "cmbLeave", cmb, EventArgs.Empty);
+			Assert.Equal("Gold", Rows().Rows[0]["objComboBox1"]);
+		}
+
+		// One dropped picture is copied and stored once; back in design mode a picture stores nothing.
+		[Fact]
+		public void DroppedImageIsCopiedAndItsNameStored()
+		{
+			Collection();
+			string pic = Path.Combine(Path.GetTempPath(), "coin.png");
+			new Bitmap(4, 4).Save(pic, ImageFormat.Png);
+			Ui.Call(ih, "PbDragDrop", ih, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { pic }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			Assert.True(File.Exists(Path.Combine(Application.StartupPath, "images", "Coins", "coin.png")));
+			DataTable t = Rows();
+			Assert.Single(t.Rows);
+			Assert.Equal("coin.png", t.Rows[0]["objImageHolder1"]);
+			Ui.Call(main.Tools, "BtChangeModeClick");
+			Ui.Call(ih, "PbDragDrop", ih, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { pic }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			Assert.Single(Rows().Rows);
+		}
+
+		[Fact]
+		public void BrowserMovesFirstPreviousNextLast()
+		{
+			Collection();
+			Records();
+			Ui.Call(browser.dB, "BtFirstRecordClick");
+			Assert.Equal("A", txt.Text);
+			Assert.Equal("1", ((TextBox)Ui.Field(browser.dB, "txtCurrentRecord")).Text);
+			Assert.Equal("3 record(s)", ((Label)Ui.Field(browser.dB, "lblTotal")).Text);
+			Ui.Call(browser.dB, "BtNextRecordClick");
+			Assert.Equal("B", txt.Text);
+			Ui.Call(browser.dB, "BtLastRecordClick");
+			Assert.Equal("C", txt.Text);
+			Ui.Call(browser.dB, "BtPreviousRecordClick");
+			Assert.Equal("B", txt.Text);
+			Assert.Equal("2", ((TextBox)Ui.Field(browser.dB, "txtCurrentRecord")).Text);
+		}
+
+		[Fact]
+		public void NewBlanksThePageAndDeleteRemovesTheRecord()
+		{
+			Collection();
+			Records();
+			Ui.Call(browser.dB, "BtDeleteRecordClick");
+			Assert.Equal(new[] { "A", "B" }, new[] { Rows().Rows[0]["objTextBox1"], Rows().Rows[1]["objTextBox1"] });
+			Assert.Equal(2, Rows().Rows.Count);
+			Ui.Call(browser.dB, "BtNewRecordClick");
+			Assert.Equal("", txt.Text);
+			Assert.Equal(0, browser.dB.cmp_Id);
+		}
+
+		// Navigation stays inside the filter.
+		[Fact]
+		public void SearchFiltersAndRemoveFilterShowsAll()
+		{
+			Collection();
+			Records();
+			((ComboBox)Ui.Field(browser.dB, "cmbFields")).Text = "objTextBox1";
+			((TextBox)Ui.Field(browser.dB, "txtSearch")).Text = "b";
+			Ui.Call(browser.dB, "BtSearchClick");
+			Assert.Equal(1, browser.dB.cmp_TotalRecord);
+			Assert.Equal(1, browser.dataGridView1.Rows.Count - 1);
+			Ui.Call(browser.dB, "BtFirstRecordClick");
+			Assert.Equal("B", txt.Text);
+			Ui.Call(browser.dB, "BtRemoveFilterClick");
+			Assert.Equal(3, browser.dB.cmp_TotalRecord);
+			Assert.Equal(3, browser.dataGridView1.Rows.Count - 1);
+		}
+
+		[Fact]
+		public void GridShowsRecordsAndEditsThem()
+		{
+			Collection();
+			Records();
+			DataGridView g = browser.dataGridView1;
+			Assert.Equal("objTextBox1", g.Columns[1].HeaderText);
+			Assert.Equal("objComboBox1", g.Columns[3].HeaderText);
+			g.CurrentCell = g[1, 0];
+			Ui.Call(browser, "DataGridView1RowEnter", g, new DataGridViewCellEventArgs(1, 0));
+			Assert.Equal("A", txt.Text);
+			Ui.Call(browser, "DataGridView1CellBeginEdit", g, new DataGridViewCellCancelEventArgs(1, 0));
+			g.CurrentCell.Value = "Z";
+			Ui.Call(browser, "DataGridView1CellEndEdit", g, new DataGridViewCellEventArgs(1, 0));
+			Assert.Equal("Z", Rows().Rows[0]["objTextBox1"]);
+			Assert.Equal("Z", txt.Text);
 		}
 	}
 }
