@@ -114,8 +114,9 @@ namespace My_collection.Tests
 			Assert.Single(t.Rows);
 			Assert.Equal("coin.png", t.Rows[0]["objImageHolder1"]);
 			Ui.Call(main.Tools, "BtChangeModeClick");
+			File.Copy(pic, pic = Path.Combine(Path.GetTempPath(), "note.png"), true);
 			Ui.Call(ih, "PbDragDrop", ih, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { pic }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-			Assert.Single(Rows().Rows);
+			Assert.Equal("coin.png", Rows().Rows[0]["objImageHolder1"]);
 		}
 
 		[Fact]
