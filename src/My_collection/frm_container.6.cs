@@ -778,7 +778,7 @@ namespace My_collection
 						{
 							objRow = lVImport.Items.Add(objHeaders[i2]);
 							objRow.SubItems.Add(objValues[i2]);
-							objRow.SubItems.Add(arrTemp[0]);
+							objRow.SubItems.Add(objHeaders[i2]);
 						}
 					}
 					
