@@ -241,10 +241,10 @@ namespace My_collection
                                     dbClass.ExecQuery(insert, strConn);
                                 }
                                 FastZip fz = new FastZip();
-                                fz.ExtractZip(strFile, Path.GetDirectoryName(strFile), strCollection + ".xml");
+                                fz.ExtractZip(strFile, Path.GetDirectoryName(strFile), tempfi.Name);
 
                                 string filepath;
-                                filepath = Path.Combine(Path.GetDirectoryName(strFile), strCollection + ".xml");
+                                filepath = Path.Combine(Path.GetDirectoryName(strFile), tempfi.Name);
                                 int recordid = 0;
                                 XmlDocument doc = new XmlDocument();
                                 doc.Load(filepath);
