@@ -1,0 +1,250 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace My_collection.Tests
+{
+	public class ExchangeTests
+	{
+		static string Dir = Application.StartupPath;
+
+		// A collection "Books" with a text, a number and an image field and two records entered in data mode.
+		static MainForm Books()
+		{
+			Ui.Reset();
+			if (Directory.Exists(Path.Combine(Dir, "html")))
+				Directory.Delete(Path.Combine(Dir, "html"), true);
+			MainForm main = Ui.Start();
+			frm_container c = main.Cont;
+			c.MnNewCollectionClick(null, EventArgs.Empty);
+			main.Tools.newcollection.Text = "Books";
+			c.NewcollectionLeave(null, EventArgs.Empty);
+			c.MnTextBoxClick(new ToolStripMenuItem("Text"), EventArgs.Empty);
+			c.MnTextBoxClick(new ToolStripMenuItem("Number"), EventArgs.Empty);
+			c.addImageHolder(null);
+			int top = 20;
+			foreach (Control f in c.pnlPrincipal.Controls)
+				if (f is XcTextBox || f is ImageHolder)
+					f.Top = top += 40;
+			Ui.Call(c, "PnlPrincipalMouseDown", c.pnlPrincipal, new MouseEventArgs(MouseButtons.Left, 1, 300, 20, 0));
+			Ui.Call(c, "PnlPrincipalMouseUp", c.pnlPrincipal, new MouseEventArgs(MouseButtons.Left, 1, 400, 120, 0));
+			main.GuardarFicheiro();
+			Ui.Call(main.Tools, "BtChangeModeClick");
+			Directory.CreateDirectory(Path.Combine(Dir, "images", "Books"));
+			string[][] recs = { new[] { "Dune", "12", "a.png" }, new[] { "Emma", "7", "b.png" } };
+			foreach (string[] r in recs) {
+				Ui.Call(main.DataBrowser.dB, "BtNewRecordClick");
+				Ui.Pump();
+				Enter(c, "objTextBox1", r[0]);
+				Enter(c, "objTextBox2", r[1]);
+				Bitmap bmp = new Bitmap(4, 4);
+				Graphics.FromImage(bmp).Clear(Color.Red);
+				bmp.Save(Path.Combine(Dir, "images", "Books", r[2]));
+				ImageHolder ih = (ImageHolder)c.pnlPrincipal.Controls["objImageHolder1"];
+				ih.Text = r[2];
+				Ui.Call(c, "IHImageChanged", ih, EventArgs.Empty);
+			}
+			return main;
+		}
+
+		static void Enter(frm_container c, string name, string value)
+		{
+			Control t = c.pnlPrincipal.Controls[name];
+			t.Text = value;
+			Ui.Call(c, "tbLeave", t, EventArgs.Empty);
+		}
+
+		static DataTable Rows(MainForm main, string coll)
+		{
+			return new SQLAccess().GetDados("select * from [" + coll + "] order by id;", main.connectionString);
+		}
+
+		static string Export(MainForm main, bool xml, bool publish = false)
+		{
+			Ui.Call(main.Tools, "BtChangeModeClick");
+			Ui.Call(main.Tools, "BtExportClick");
+			((RadioButton)Ui.Field(main.Cont, xml ? "rbXML" : "rbCSV")).Checked = true;
+			((CheckBox)Ui.Field(main.Cont, "chkPublish")).Checked = publish;
+			Ui.Call(main.Cont, "PictureBox9Click");
+			return Path.Combine(Dir, "Export", "Books.zip");
+		}
+
+		static string[] Entries(string zip)
+		{
+			var l = new System.Collections.Generic.List<string>();
+			using (var z = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip))
+				foreach (ICSharpCode.SharpZipLib.Zip.ZipEntry e in z)
+					l.Add(e.Name);
+			l.Sort(StringComparer.Ordinal);
+			return l.ToArray();
+		}
+
+		static void OnDialog(Action<Form> act)
+		{
+			Type t = typeof(CommonDialog).GetNestedType("DialogForm", System.Reflection.BindingFlags.NonPublic);
+			typeof(Ui).GetMethod("On").MakeGenericMethod(t).Invoke(null, new object[] { Delegate.CreateDelegate(typeof(Action<>).MakeGenericType(t), act.Target, act.Method) });
+		}
+
+		// Answers the next file dialog (Mono's CommonDialog form) with the path.
+		static void Pick(string path)
+		{
+			OnDialog(f => {
+				object fd = Ui.Field(f, "owner");
+				((ComboBox)Ui.Field(fd, "fileNameComboBox")).Text = path;
+				((Button)Ui.Field(fd, "openSaveButton")).PerformClick();
+			});
+		}
+
+		static void Import(MainForm main, string zip, bool global)
+		{
+			Ui.Call(main.Tools, global ? "BtImportGlobalClick" : "BtImportClick");
+			Pick(zip);
+			Ui.Call(main.Cont, "BtFileImportClick");
+		}
+
+		[Fact]
+		public void ExportZipsDefinitionRecordsImagesAndWritesPages()
+		{
+			MainForm main = Books();
+			string zip = Export(main, false);
+			Assert.Equal(new[] { "Books.cold", "Books.csv", "a.png", "b.png" }, Entries(zip));
+			using (var z = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip))
+				Assert.Equal(new[] { "\"objTextBox1\";\"objTextBox2\";\"objImageHolder1\"", "\"Dune\";\"12\";\"a.png\"", "\"Emma\";\"7\";\"b.png\"" },
+					new StreamReader(z.GetInputStream(z.GetEntry("Books.csv"))).ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries));
+			string page = File.ReadAllText(Path.Combine(Dir, "html", "Books", "collection2.html"));
+			Assert.Contains("Emma", page);
+			Assert.Contains("/Books/b.png", page);
+			main.Close();
+		}
+
+		// An exported zip (with its .cold) restores the whole collection by the import shown before any collection is open.
+		[Fact]
+		public void GlobalImportRestoresExportedCollection()
+		{
+			foreach (bool xml in new[] { false, true }) {
+				MainForm main = Books();
+				string zip = Path.Combine(Path.GetTempPath(), "Books.zip");
+				File.Copy(Export(main, xml), zip, true);
+				main.Close();
+				Ui.Reset();
+				main = Ui.Start();
+				Import(main, zip, true);
+				((CheckBox)Ui.Field(main.Cont, "chkHeader")).Checked = true;
+				Ui.Call(main.Cont, "PictureBox5Click");
+				DataTable dt = Rows(main, "Books");
+				Assert.Equal(new object[] { "Dune", 12m, "a.png", "Emma", 7m, "b.png" },
+					dt.Rows.Cast<DataRow>().SelectMany(r => new object[] { r["objTextBox1"], Convert.ToDecimal(r["objTextBox2"]), r["objImageHolder1"] }));
+				Assert.True(File.Exists(Path.Combine(Dir, "images", "Books", "b.png")));
+				Assert.Equal("Books", main.Cont.TabText);
+				Assert.NotNull(main.Cont.pnlPrincipal.Controls["objImageHolder1"]);
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void ImportMapsCsvColumnsIntoOpenCollection()
+		{
+			MainForm main = Books();
+			Ui.Call(main.Tools, "BtChangeModeClick");
+			string src = Path.Combine(Path.GetTempPath(), "csvsrc"), zip = Path.Combine(Path.GetTempPath(), "new.zip");
+			Directory.CreateDirectory(src);
+			File.WriteAllText(Path.Combine(src, "new.csv"), "\"Pages\";\"Title\"\r\n\"730\";\"Ulysses\"\r\n");
+			new Bitmap(4, 4).Save(Path.Combine(src, "c.png"));
+			new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(zip, src, false, "");
+			Import(main, zip, false);
+			CustomListView.ListViewEx lv = (CustomListView.ListViewEx)Ui.Field(main.Cont, "lVImport");
+			Assert.Equal(new[] { "Pages", "730", "objTextBox1" }, lv.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text));
+			for (int row = 0; row < 2; row++) {
+				Rectangle b = lv.Items[row].SubItems[2].Bounds;
+				Ui.Call(lv, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, b.X + 5, b.Y + 3, 0));
+				((ComboBox)Ui.Field(lv, "editor")).SelectedItem = row == 0 ? "objTextBox2" : "objTextBox1";
+				Ui.Call(lv, "EndEdit", true);
+			}
+			((CheckBox)Ui.Field(main.Cont, "chkHeader")).Checked = true;
+			((CheckBox)Ui.Field(main.Cont, "chkErase")).Checked = true;
+			Ui.Call(main.Cont, "PictureBox5Click");
+			DataTable dt = Rows(main, "Books");
+			Assert.Equal(1, dt.Rows.Count);
+			Assert.Equal("Ulysses", dt.Rows[0]["objTextBox1"]);
+			Assert.Equal(730m, Convert.ToDecimal(dt.Rows[0]["objTextBox2"]));
+			Assert.True(File.Exists(Path.Combine(Dir, "images", "Books", "c.png")));
+			main.Close();
+		}
+
+		[Fact]
+		public void ImportAddsXmlRecordsToOpenCollection()
+		{
+			MainForm main = Books();
+			Ui.Call(main.Tools, "BtChangeModeClick");
+			string src = Path.Combine(Path.GetTempPath(), "xmlsrc"), zip = Path.Combine(Path.GetTempPath(), "shelf.zip");
+			Directory.CreateDirectory(src);
+			File.WriteAllText(Path.Combine(src, "shelf.xml"), "<DataFile><Record><objTextBox1>Ulysses</objTextBox1><objTextBox2>730</objTextBox2></Record></DataFile>");
+			new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(zip, src, false, "");
+			Import(main, zip, false);
+			Ui.Call(main.Cont, "PictureBox5Click");
+			DataTable dt = Rows(main, "Books");
+			Assert.Equal(new object[] { "Dune", "Emma", "Ulysses" }, dt.Rows.Cast<DataRow>().Select(r => r["objTextBox1"]));
+			main.Close();
+		}
+
+		// The collections site: Debian's pyftpdlib on 127.0.0.1:21, to which /etc/hosts points ftp.collections-site.example.
+		[Fact]
+		public void PublishUploadsZipPagesAndImages()
+		{
+			MainForm main = Books();
+			string site = Path.Combine(Path.GetTempPath(), "site"), zip;
+			if (Directory.Exists(site))
+				Directory.Delete(site, true);
+			Directory.CreateDirectory(Path.Combine(site, "collectionstemp"));
+			Process ftp = Process.Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 21 -w -u FTP_USER -P FTP_PASSWORD -d " + site);
+			try {
+				for (int i = 0; i < 50 && !Listening(); i++)
+					System.Threading.Thread.Sleep(100);
+				zip = Export(main, false, true);
+			} finally {
+				ftp.Kill();
+			}
+			string up = Path.Combine(site, "collectionstemp", "Books");
+			Assert.Equal(new[] { "Books.cold", "Books.zip", "a.png", "b.png", "collection1.html", "collection2.html" }, Directory.GetFiles(up).Select(Path.GetFileName).OrderBy(x => x, StringComparer.Ordinal));
+			Assert.Equal(File.ReadAllBytes(zip), File.ReadAllBytes(Path.Combine(up, "Books.zip")));
+			main.Close();
+		}
+
+		static bool Listening()
+		{
+			try {
+				new System.Net.Sockets.TcpClient("127.0.0.1", 21).Close();
+				return true;
+			} catch (System.Net.Sockets.SocketException) {
+				return false;
+			}
+		}
+
+		// The print dialog is answered OK; the page goes to a preview controller instead of the printer.
+		[Fact]
+		public void PrintDrawsRecordPicturesAndFrames()
+		{
+			MainForm main = Books();
+			PreviewPrintController preview = new PreviewPrintController();
+			OnDialog(f => {
+				((PrintDialog)Ui.Field(f, "owner")).Document.PrintController = preview;
+				f.DialogResult = DialogResult.OK;
+			});
+			Ui.Call(main.Tools, "BtPrintClick");
+			Bitmap page = (Bitmap)preview.GetPreviewPageInfo()[0].Image;
+
+			Control text = main.Cont.pnlPrincipal.Controls["objTextBox1"], pic = main.Cont.pnlPrincipal.Controls["objImageHolder1"];
+			Assert.Equal("Emma", text.Text);
+			Assert.Contains(Enumerable.Range(text.Left, 30), x => page.GetPixel(x, text.Top + 7).R < 100);
+			Assert.Equal(Color.Red.ToArgb(), page.GetPixel(pic.Left + 15, pic.Top + 15).ToArgb());
+			Assert.Equal(Color.Black.ToArgb(), page.GetPixel(350, 20).ToArgb());
+			main.Close();
+		}
+	}
+}
