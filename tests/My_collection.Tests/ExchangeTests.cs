@@ -28,21 +28,29 @@ namespace My_collection.Tests
 			c.MnTextBoxClick(new ToolStripMenuItem("Text"), EventArgs.Empty);
 			c.MnTextBoxClick(new ToolStripMenuItem("Number"), EventArgs.Empty);
 			c.addImageHolder(null);
+			c.MnTextBoxClick(new ToolStripMenuItem("Combo"), EventArgs.Empty);
 			int top = 20;
 			foreach (Control f in c.pnlPrincipal.Controls)
-				if (f is XcTextBox || f is ImageHolder)
+				if (f is XcTextBox || f is ImageHolder || f is XcComboBox)
 					f.Top = top += 40;
+			Ui.Call(c, "cmbMouseHover", c.pnlPrincipal.Controls["objComboBox1"], EventArgs.Empty);
+			Ui.Call(c, "MnPropriedadesClick", Ui.Field(c, "mnPropriedades"), EventArgs.Empty);
+			((ComboBox)Ui.Field(c, "cmbPropTable")).Text = "genre";
+			Ui.Call(c, "CmbPropTableLeave");
+			Ui.Call(c, "PictureBox7Click");
 			Ui.Call(c, "PnlPrincipalMouseDown", c.pnlPrincipal, new MouseEventArgs(MouseButtons.Left, 1, 300, 20, 0));
 			Ui.Call(c, "PnlPrincipalMouseUp", c.pnlPrincipal, new MouseEventArgs(MouseButtons.Left, 1, 400, 120, 0));
 			main.GuardarFicheiro();
 			Ui.Call(main.Tools, "BtChangeModeClick");
 			Directory.CreateDirectory(Path.Combine(Dir, "images", "Books"));
-			string[][] recs = { new[] { "Dune", "12", "a.png" }, new[] { "Emma", "7", "b.png" } };
+			string[][] recs = { new[] { "Dune", "12", "a.png", "Novel" }, new[] { "Emma", "7", "b.png", "Novel" } };
 			foreach (string[] r in recs) {
 				Ui.Call(main.DataBrowser.dB, "BtNewRecordClick");
 				Ui.Pump();
 				Enter(c, "objTextBox1", r[0]);
 				Enter(c, "objTextBox2", r[1]);
+				c.pnlPrincipal.Controls["objComboBox1"].Text = r[3];
+				Ui.Call(c, "cmbLeave", c.pnlPrincipal.Controls["objComboBox1"], EventArgs.Empty);
 				Bitmap bmp = new Bitmap(4, 4);
 				Graphics.FromImage(bmp).Clear(Color.Red);
 				bmp.Save(Path.Combine(Dir, "images", "Books", r[2]));
@@ -115,7 +123,7 @@ namespace My_collection.Tests
 			string zip = Export(main, false);
 			Assert.Equal(new[] { "Books.cold", "Books.csv", "a.png", "b.png" }, Entries(zip));
 			using (var z = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip))
-				Assert.Equal(new[] { "\"objTextBox1\";\"objTextBox2\";\"objImageHolder1\"", "\"Dune\";\"12\";\"a.png\"", "\"Emma\";\"7\";\"b.png\"" },
+				Assert.Equal(new[] { "\"objTextBox1\";\"objTextBox2\";\"objImageHolder1\";\"objComboBox1\"", "\"Dune\";\"12\";\"a.png\";\"Novel\"", "\"Emma\";\"7\";\"b.png\";\"Novel\"" },
 					new StreamReader(z.GetInputStream(z.GetEntry("Books.csv"))).ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries));
 			string page = File.ReadAllText(Path.Combine(Dir, "html", "Books", "collection2.html"));
 			Assert.Contains("Emma", page);
@@ -141,6 +149,7 @@ namespace My_collection.Tests
 				Assert.Equal(new object[] { "Dune", 12m, "a.png", "Emma", 7m, "b.png" },
 					dt.Rows.Cast<DataRow>().SelectMany(r => new object[] { r["objTextBox1"], Convert.ToDecimal(r["objTextBox2"]), r["objImageHolder1"] }));
 				Assert.True(File.Exists(Path.Combine(Dir, "images", "Books", "b.png")));
+				Assert.Equal(new object[] { "Novel" }, new SQLAccess().GetDados("select descr from cmb_genre;", main.connectionString).Rows.Cast<DataRow>().Select(r => r[0]));
 				Assert.Equal("Books", main.Cont.TabText);
 				Assert.NotNull(main.Cont.pnlPrincipal.Controls["objImageHolder1"]);
 				main.Close();
