@@ -14,7 +14,7 @@ namespace My_collection.Tests
 	{
 		static string Dir = Application.StartupPath;
 
-		// A collection "Books" with a text, a number and an image field and two records entered in data mode.
+		// A collection "Books" (text, number, image and combo fields on table cmb_genre, a frame), two records entered in data mode.
 		static MainForm Books()
 		{
 			Ui.Reset();
@@ -85,12 +85,8 @@ namespace My_collection.Tests
 
 		static string[] Entries(string zip)
 		{
-			var l = new System.Collections.Generic.List<string>();
 			using (var z = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip))
-				foreach (ICSharpCode.SharpZipLib.Zip.ZipEntry e in z)
-					l.Add(e.Name);
-			l.Sort(StringComparer.Ordinal);
-			return l.ToArray();
+				return z.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Select(e => e.Name).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 		}
 
 		static void OnDialog(Action<Form> act)
