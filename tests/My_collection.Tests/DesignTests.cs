@@ -16,9 +16,6 @@ namespace My_collection.Tests
 		static MainForm NewCollection(string name)
 		{
 			Ui.Reset();
-			foreach (string png in new[] { "default_img", "note_edit", "page-add-32x32", "process" })
-				if (!File.Exists(Path.Combine(Application.StartupPath, png + ".png")))
-					new Bitmap(8, 8).Save(Path.Combine(Application.StartupPath, png + ".png"), ImageFormat.Png);
 			MainForm main = Ui.Start();
 			main.Tools.newcollection.Text = name;
 			main.Cont.NewcollectionLeave(main.Tools.newcollection, EventArgs.Empty);
