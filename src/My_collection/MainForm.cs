@@ -159,7 +159,8 @@ namespace My_collection
 		    Process[] procs = Process.GetProcesses(); //Obtenho todos os processos em execução
 		    foreach (Process p in procs) 
 		    { 
-		        if (p.ProcessName == "My Collections")
+		        // Mono names another copy's process after its runtime; its command line names the exe.
+		        if (p.ProcessName == "My Collections" || (File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("My Collections.exe")))
 		        { 
 		            proc++; 
 		        } 

@@ -162,5 +162,36 @@ namespace My_collection.Tests
 			main.Close();
 			Assert.Contains("objLabel", File.ReadAllText(Path.Combine(main.dirFich, "Books.cold")));
 		}
+		[Fact]
+		public void ACopyStartedWhileOthersRunIsRefused()
+		{
+			Ui.Reset();
+			string dir = Path.Combine(Path.GetTempPath(), "my-collections-copy");
+			if (Directory.Exists(dir))
+				Directory.Delete(dir, true);
+			Directory.CreateDirectory(dir);
+			foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+				File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+			System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("mono", "\"My Collections.exe\"");
+			info.WorkingDirectory = dir;
+			info.UseShellExecute = false;
+			info.EnvironmentVariables["HOME"] = dir;
+			System.Diagnostics.Process first = System.Diagnostics.Process.Start(info), second = null;
+			try {
+				for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "collection.mdb")); i++)
+					System.Threading.Thread.Sleep(100);
+				second = System.Diagnostics.Process.Start(info);
+				MainForm main = new MainForm();
+				main.Show();
+				Ui.Pump();
+				Assert.Contains("already running", Ui.Messages[0]);
+				Assert.False(main.Visible);
+				Assert.False(File.Exists(Path.Combine(Application.StartupPath, "collection.mdb")));
+			} finally {
+				first.Kill();
+				second.Kill();
+				Directory.Delete(dir, true);
+			}
+		}
 	}
 }
