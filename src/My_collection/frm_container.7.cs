@@ -725,7 +725,7 @@ namespace My_collection
             FileInfo fileInf = new FileInfo(filename);
             // The uploaded name keeps only the last part of the local path, placed under the
             // collection's folder on the server.
-            string uri = "ftp://ftp.collections-site.example/collectionstemp/" + Path.Combine(Tools.lblCollection.Text, fileInf.Name);
+            string uri = "ftp://ftp.collections-site.example/SoftwareCollections/collectionstemp/" + Path.Combine(Tools.lblCollection.Text, fileInf.Name);
             //Creates webrequest form the ftp
             FtpWebRequest reqFTP = (FtpWebRequest)FtpWebRequest.Create(new Uri(uri));
             //Put file on server, with credentials

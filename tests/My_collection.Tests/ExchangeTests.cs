@@ -207,6 +207,8 @@ namespace My_collection.Tests
 			if (Directory.Exists(site))
 				Directory.Delete(site, true);
 			Directory.CreateDirectory(Path.Combine(site, "collectionstemp"));
+			// The site's SoftwareCollections folder, where the pages go, is its root here.
+			Process.Start("ln", "-s . " + Path.Combine(site, "SoftwareCollections")).WaitForExit();
 			Process ftp = Process.Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 21 -w -u FTP_USER -P FTP_PASSWORD -d " + site);
 			try {
 				for (int i = 0; i < 50 && !Listening(); i++)
