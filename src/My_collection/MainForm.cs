@@ -159,8 +159,8 @@ namespace My_collection
 		    Process[] procs = Process.GetProcesses(); //Obtenho todos os processos em execução
 		    foreach (Process p in procs) 
 		    { 
-		        // Mono names another copy's process after its runtime; its command line names the exe.
-		        if (p.ProcessName == "My Collections" || (File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("My Collections.exe")))
+		        // Mono names another copy's process after its runtime (mono-sgen); its command line names the exe.
+		        if (p.ProcessName == "My Collections" || (p.ProcessName.StartsWith("mono") && File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("My Collections.exe")))
 		        { 
 		            proc++; 
 		        } 
