@@ -111,11 +111,14 @@ namespace My_collection.Tests
 				Ui.Call(f, "Button1Click");
 				Set(f, "Password", "secret");
 				Set(f, "RepeatPassword", "secret");
+				Set(f, "txtEmail", "ana@example.org");
+				Ui.Call(f, "CreateAccountClick");
 				Ui.Call(f, "Button1Click");
 			});
 			Ui.Start().Close();
 			Assert.Contains("This is the default user name", Ui.Messages[0]);
 			Assert.Contains("Password should match", Ui.Messages[1]);
+			Assert.Contains("Your account data has been uploaded", Ui.Messages[2]);
 			Assert.Equal("ana", Query("select [user] from sys_auth where [pass] = 'secret';").Rows[0][0]);
 
 			frm_Option options = null;
