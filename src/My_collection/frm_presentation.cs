@@ -142,9 +142,9 @@ namespace My_collection
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.TextBox ProcessorId;
 		private System.Windows.Forms.Label label2;
-		public System.Windows.Forms.TextBox txtUser;
+		private System.Windows.Forms.TextBox txtUser;
 		private System.Windows.Forms.Label label3;
-		public System.Windows.Forms.TextBox txtPass;
+		private System.Windows.Forms.TextBox txtPass;
 		private System.Windows.Forms.Button btOk;
 		private System.Windows.Forms.Button btQuit;
 	}

@@ -27,11 +27,11 @@ namespace My_collection.Tests
 		{
 			Ui.Reset();
 			Ui.On<frm_presentation>(f => {
-				f.txtUser.Text = "user_test";
-				f.txtPass.Text = "wrong";
+				((TextBox)Ui.Field(f, "txtUser")).Text = "user_test";
+				((TextBox)Ui.Field(f, "txtPass")).Text = "wrong";
 				Ui.Call(f, "BtOkClick");
 				Assert.True(f.Visible);
-				f.txtPass.Text = "password";
+				((TextBox)Ui.Field(f, "txtPass")).Text = "password";
 				Ui.Call(f, "BtOkClick");
 			});
 			MainForm main = Ui.Start();

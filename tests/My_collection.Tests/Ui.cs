@@ -81,7 +81,7 @@ namespace My_collection.Tests
 		{
 			defaults.Clear();
 			Default<teste.frmAbout>(f => Call(f, "BtnOkClick"));
-			Default<frm_presentation>(f => { f.txtUser.Text = user; f.txtPass.Text = pass; Call(f, "BtOkClick"); });
+			Default<frm_presentation>(f => { ((TextBox)Field(f, "txtUser")).Text = user; ((TextBox)Field(f, "txtPass")).Text = pass; Call(f, "BtOkClick"); });
 			Default<teste.frm_tips>(f => f.Close());
 			Default<frm_Option>(f => f.Close());
 			MainForm main = new MainForm();
