@@ -220,6 +220,9 @@ namespace My_collection
                                         }
                                         rowcount++;
                                     }
+                                    // The header line is not a record imported.
+                                    if (blnFileHeader && rowcount > 0)
+                                        rowcount--;
                                     infile.Close();
                                     infile.Dispose();
                                 }

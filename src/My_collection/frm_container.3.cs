@@ -433,6 +433,11 @@ namespace My_collection
                 XcTextBox txtBoxActual = this.txtObject;
                 this.addTextBox(null, txtBoxActual.XcFieldType, txtBoxActual.XcFormat, txtBoxActual.XcFieldSubType);
             }
+
+            if (objName.Contains("objComboBox"))
+            {
+                this.addComboBox(null);
+            }
         }
 
         /// <summary>
@@ -493,6 +498,7 @@ namespace My_collection
                 this.cmbObject = null;
                 this.pnlPrincipal.Invalidate();
             }
+            alterado = deveGuardar(true);
         }
 
         /// <summary>

@@ -278,6 +278,8 @@ namespace My_collection
 						   FS = FS | FontStyle.Underline;
 						nlTexto.Font = new Font(nNodeLayer.SelectSingleNode("FonteTipoLetra").InnerText, (float)Convert.ToDouble(nNodeLayer.SelectSingleNode("FonteTamanho").InnerText), FS);
 						nlTexto.ContextMenuStrip = this.contMenu;
+						// Mono's TextBox shows its own menu until ContextMenu is null (no change on Windows).
+						nlTexto.ContextMenu = null;
 						
 						nlTexto.MouseEnter += new System.EventHandler(this.objMouseEnter);
 						nlTexto.MouseLeave += new System.EventHandler(this.objMouseLeave);
@@ -510,7 +512,9 @@ namespace My_collection
 			Single topMargin = e.MarginBounds.Top;
 
             PictureBox tempBitmap = new PictureBox();
-            StringFormat stringFormat = new StringFormat();
+            // NoClip: a line that overflows its box is still drawn (Mono's printer graphics drops a line
+            // whose box is about one line high).
+            StringFormat stringFormat = new StringFormat(StringFormatFlags.NoClip);
 			
 			// Pesquisa todos os componentes que estão na pnlPrincipal
 			foreach (Control c in this.pnlPrincipal.Controls)
@@ -533,7 +537,8 @@ namespace My_collection
 				if (c.Name.Contains("objImageHolder"))
 				{
 					ImageHolder pc = (ImageHolder)c;
-					e.Graphics.DrawImage(pc.pb.Image, pc.Left, pc.Top, pc.pb.Width, pc.pb.Height);
+					if (pc.pb.Image != null)
+						e.Graphics.DrawImage(pc.pb.Image, pc.Left, pc.Top, pc.pb.Width, pc.pb.Height);
 				}
 				
 				// procura os textos
@@ -634,6 +639,7 @@ namespace My_collection
                     SelectedControl = null;
 
                     this.pnlPrincipal.Invalidate();
+                    alterado = deveGuardar(true);
                 }
                 else
                 {
@@ -646,6 +652,7 @@ namespace My_collection
                         this.rectangulos.RemoveAt(intersect);
                         intersect = 999;
                         this.pnlPrincipal.Invalidate();
+                        alterado = deveGuardar(true);
                     }
                 }
             }

@@ -467,13 +467,13 @@ namespace My_collection
 				this.DataBrowser.dB.cmp_Table = Tools.lblCollection.Text;
 				this.DataBrowser.dB.cmp_Connection = connectionString;
 				this.DataBrowser.getFields();
-				this.DataBrowser.dB.refresh();
 				
 				// Record numbers start at 1, so an empty position of 0 is moved to the first
 				// record before reading.
 				if (this.DataBrowser.dB.cmp_CurrentRecord == 0) {
 					this.DataBrowser.dB.cmp_CurrentRecord = 1;
 				}
+				this.DataBrowser.dB.refresh();
 				
 				this.DataBrowser.GetDataFromTable(this.DataBrowser.dB.cmp_CurrentRecord);
 				this.DataBrowser.viewDataGrid();

@@ -702,15 +702,14 @@ namespace My_collection
                     lbExport.Refresh();
                     saveFTP(file);
                 }
-                // Throws if the images folder for the collection does not exist, and the catch
-                // then skips the .cold upload.
-                foreach (string file in Directory.GetFiles(Application.StartupPath + @"\images\" + Tools.lblCollection.Text))
-                {
-                    FileInfo fileInf = new FileInfo(file);
-                    lbExport.Text = fileInf.Name;
-                    lbExport.Refresh();
-                    saveFTP(file);
-                }
+                if (Directory.Exists(Application.StartupPath + @"\images\" + Tools.lblCollection.Text))
+                    foreach (string file in Directory.GetFiles(Application.StartupPath + @"\images\" + Tools.lblCollection.Text))
+                    {
+                        FileInfo fileInf = new FileInfo(file);
+                        lbExport.Text = fileInf.Name;
+                        lbExport.Refresh();
+                        saveFTP(file);
+                    }
                 string ColdFile = Application.StartupPath + @"\DefinitionFiles\" + Tools.lblCollection.Text + ".cold";
                 saveFTP(ColdFile);
             }
@@ -839,8 +838,9 @@ namespace My_collection
             {
                 if (antigo != "")
                 {
-                    limpar();
+                    // The page is cleared only once the table could be renamed.
                     dbClass.RenameTable(antigo, nome, connectionString);
+                    limpar();
                     ArrayList par = new ArrayList();
                     par.Add(new string[] { "@name", nome });
                     par.Add(new string[] { "@lname", nome });
@@ -879,6 +879,14 @@ namespace My_collection
                 if (n > 1 && File.Exists(coldOrigem))
                 {
                     File.Copy(coldOrigem, Main.dirFich + "\\" + nome + ".cold");
+                    // The copy gets its own picture folder.
+                    string imgOrigem = Main.dirFich + "\\Images\\" + origem;
+                    if (Directory.Exists(imgOrigem))
+                    {
+                        Directory.CreateDirectory(Main.dirFich + "\\Images\\" + nome);
+                        foreach (string f in Directory.GetFiles(imgOrigem))
+                            File.Copy(f, Main.dirFich + "\\Images\\" + nome + "\\" + Path.GetFileName(f));
+                    }
                     ClsExternalData ED = new ClsExternalData();
                     ED.strConn = connectionString;
                     ED.strCollection = nome;
@@ -933,6 +941,8 @@ namespace My_collection
                 alterado = deveGuardar(false);
             }
             GetMode(Main.currentMode);
+            // The title names the mode shown.
+            alterado = deveGuardar(alterado);
         }
     }
 }

@@ -93,14 +93,15 @@ namespace My_collection
 		void DataGridView1RowEnter(object sender, DataGridViewCellEventArgs e)
 		{
 		    Main.viewing = true;
-		    if (dataGridView1.Rows.Count > 0 && dataGridView1.SelectedRows.Count > 0)
+		    // The grid's new row "*" has no id yet: it is not a record.
+		    if (dataGridView1.Rows.Count > 0 && dataGridView1.SelectedRows.Count > 0 && !Convert.IsDBNull(dataGridView1.SelectedRows[0].Cells[0].Value))
 		    {
 		        dataGridView1.Rows.GetFirstRow(DataGridViewElementStates.Selected);
 		        GetIdFromTable(Convert.ToInt32(dataGridView1.SelectedRows[0].Cells[0].Value));
 		    }
 		    for (int row = 0; row < dataGridView1.Rows.Count; row++)
 		    {
-		        if (dB.cmp_Id == Convert.ToInt32(dataGridView1.Rows[row].Cells[0].Value))
+		        if (!Convert.IsDBNull(dataGridView1.Rows[row].Cells[0].Value) && dB.cmp_Id == Convert.ToInt32(dataGridView1.Rows[row].Cells[0].Value))
 		        {
 		            dB.cmp_CurrentRecord = row + 1;
 		            dB.cmp_Table = Tools.lblCollection.Text;
@@ -293,7 +294,7 @@ namespace My_collection
 		    { }
 		    for (int i = 0; i < dataGridView1.Rows.Count; i++)
 		    {
-		        if (Convert.ToInt32(dataGridView1.Rows[i].Cells[0].Value) == Convert.ToInt32(dB.cmp_Id))
+		        if (!Convert.IsDBNull(dataGridView1.Rows[i].Cells[0].Value) && Convert.ToInt32(dataGridView1.Rows[i].Cells[0].Value) == Convert.ToInt32(dB.cmp_Id))
 		        {
 		            dataGridView1.Rows[i].Selected = true;
 		        }

@@ -540,6 +540,8 @@ namespace My_collection
             txbTmp.Multiline = true;
             txbTmp.TabStop = true;
             txbTmp.ContextMenuStrip = contMenu;
+            // Mono's TextBox shows its own menu until ContextMenu is null (no change on Windows).
+            txbTmp.ContextMenu = null;
             txbTmp.MouseEnter += new System.EventHandler(objMouseEnter);
             txbTmp.MouseLeave += new System.EventHandler(objMouseLeave);
             txbTmp.MouseMove += new System.Windows.Forms.MouseEventHandler(objMouseMove);

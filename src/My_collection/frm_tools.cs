@@ -348,9 +348,8 @@ namespace My_collection
 
 		private void TxtMargemValueChanged(object sender, EventArgs e)
 		{
-			// Reads Text, not Value. The margin minimum is 10, the default 50, and NumericUpDown's
-			// default maximum is 100.
-			Main.margem = Convert.ToInt32(this.txtMargem.Text);
+			// The margin minimum is 10, the default 50, and NumericUpDown's default maximum is 100.
+			Main.margem = Convert.ToInt32(this.txtMargem.Value);
 			if (radioButton1.Checked)
 				Cont.drawmargem();
 
@@ -362,7 +361,7 @@ namespace My_collection
 		private void PxValueChanged(object sender, EventArgs e)
 		{
 			// Grid step ranges from 1 to 50 px, default 5.
-			Main.passo = Convert.ToInt32(this.px.Text);
+			Main.passo = Convert.ToInt32(this.px.Value);
 			if (radioButton1.Checked)
 				Cont.drawmargem();
 
@@ -374,15 +373,19 @@ namespace My_collection
 
 		/// <summary>
 		/// Switching radio buttons raises CheckedChanged on both, so the panel is invalidated
-		/// twice; margin and grid are not redrawn here.
+		/// twice; the chosen mode's margin or grid is drawn anew with the current values.
 		/// </summary>
 		private void RadioButton1CheckedChanged(object sender, EventArgs e)
 		{
+			if (radioButton1.Checked)
+				Cont.drawmargem();
 			Cont.pnlPrincipal.Invalidate();
 		}
 
 		private void RadioButton2CheckedChanged(object sender, EventArgs e)
 		{
+			if (radioButton2.Checked)
+				Cont.drawgrid();
 			Cont.pnlPrincipal.Invalidate();
 		}
 

@@ -62,6 +62,7 @@ namespace My_collection.Tests
 			MainForm main = Ui.Start();
 			Create(main, "Books");
 			main.Cont.MnTextBoxClick(new ToolStripMenuItem("Text"), EventArgs.Empty);
+			main.Cont.addPicBox(null);
 			main.GuardarFicheiro();
 
 			Ui.Answer = DialogResult.Yes;
@@ -70,6 +71,8 @@ namespace My_collection.Tests
 			Assert.Equal("Books#2", main.Tools.lblCollection.Text);
 			Assert.Equal(2, Query(main, "select * from [Books#2];").Columns.Count);
 			Assert.Single(main.Cont.pnlPrincipal.Controls.Find("objTextBox1", false));
+			Assert.NotNull(((PictureBox)main.Cont.pnlPrincipal.Controls["objPictureBox1"]).Image);
+			Assert.Single(Ui.Messages);
 
 			Ui.Call(main.Tools, "BtUpdateCollectionMouseDown");
 			Assert.Equal("Books#2", main.Tools.newcollection.Text);
@@ -79,6 +82,12 @@ namespace My_collection.Tests
 			Assert.Equal(2, Query(main, "select * from [Novels];").Columns.Count);
 			Assert.True(File.Exists(Path.Combine(main.dirFich, "Novels.cold")));
 			Assert.Contains("<Tipo>Novels</Tipo>", File.ReadAllText(Path.Combine(main.dirFich, "Novels.cold")));
+			// a rename onto another collection's name fails and leaves the page as it was
+			Ui.Call(main.Tools, "BtUpdateCollectionMouseDown");
+			main.Tools.newcollection.Text = "Books";
+			main.Cont.NewcollectionLeave(main.Tools.newcollection, EventArgs.Empty);
+			Assert.Equal("Novels", main.Tools.lblCollection.Text);
+			Assert.Single(main.Cont.pnlPrincipal.Controls.Find("objTextBox1", false));
 
 			Ui.Call(main.Tools, "ContMenuCollectionOpening", main.Tools.contMenuCollection, new System.ComponentModel.CancelEventArgs());
 			Assert.Equal(new[] { "Books", "Novels", "<New Collection>" }, new[] { main.Tools.contMenuCollection.Items[0].Text, main.Tools.contMenuCollection.Items[1].Text, main.Tools.contMenuCollection.Items[2].Text });

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -137,6 +138,16 @@ namespace My_collection.Tests
 			Assert.Equal("2", ((TextBox)Ui.Field(browser.dB, "txtCurrentRecord")).Text);
 		}
 
+		// Records already in the table: data mode opens on record 1, the counter and buttons with it.
+		[Fact]
+		public void DataModeOpensOnTheFirstRecord()
+		{
+			Collection(() => new SQLAccess().ExecQuery("insert into [Coins] (objTextBox1) values ('A');", cont.connectionString));
+			Assert.Equal("A", txt.Text);
+			Assert.Equal("1", ((TextBox)Ui.Field(browser.dB, "txtCurrentRecord")).Text);
+			Assert.False(((Button)Ui.Field(browser.dB, "btPreviousRecord")).Enabled);
+		}
+
 		[Fact]
 		public void NewBlanksThePageAndDeleteRemovesTheRecord()
 		{
@@ -184,6 +195,12 @@ namespace My_collection.Tests
 			Ui.Call(browser, "DataGridView1CellEndEdit", g, new DataGridViewCellEventArgs(1, 0));
 			Assert.Equal("Z", Rows().Rows[0]["objTextBox1"]);
 			Assert.Equal("Z", txt.Text);
+			// The new row "*" is entered and left; no record is added or changed.
+			g.CurrentCell = g[1, 3];
+			g.CurrentCell = g[1, 2];
+			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { new KeyEventArgs(Keys.Enter) });
+			Ui.Call(browser.dB, "BtFirstRecordClick");
+			Assert.Equal(new object[] { "Z", "B", "C" }, Rows().Rows.Cast<DataRow>().Select(r => r["objTextBox1"]));
 		}
 	}
 }

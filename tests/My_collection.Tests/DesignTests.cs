@@ -218,7 +218,6 @@ namespace My_collection.Tests
 		{
 			MainForm main = NewCollection("Toys");
 			frm_container cont = main.Cont;
-			main.Tools.txtMargem.Text = "20";
 			main.Tools.txtMargem.Value = 20;
 			Label a = Add<Label>(cont, () => cont.addLabel(null));
 			Assert.Equal(new Point(30, 30), a.Location);
@@ -234,7 +233,6 @@ namespace My_collection.Tests
 			Raise(cont.pnlPrincipal, "OnMouseUp", Left(180, 230));
 			Assert.Equal(new Size(80, 30), b.Size);
 			main.Tools.radioButton2.Checked = true;
-			main.Tools.px.Text = "20";
 			main.Tools.px.Value = 20;
 			Drag(cont, b, 47, 65);
 			Assert.Equal(new Point(40, 60), b.Location);
@@ -295,13 +293,18 @@ namespace My_collection.Tests
 			Assert.Equal("Number", ((XcTextBox)cont.pnlPrincipal.Controls["objTextBox2"]).XcFieldType);
 			Menu(cont, t, "cloneToolStripMenuItem", "CloneToolStripMenuItemClick");
 			Assert.Equal(70, cont.pnlPrincipal.Controls["objTextBox3"].Width);
+			// each removal marks the layout changed, so it is saved
+			main.GuardarFicheiro();
 			Menu(cont, t, "mnApagar", "MnApagarClick");
 			Assert.Null(cont.pnlPrincipal.Controls["objTextBox1"]);
+			Assert.True(cont.alterado);
+			main.GuardarFicheiro();
 			Control t3 = cont.pnlPrincipal.Controls["objTextBox3"];
 			Raise(t3, "OnMouseDown", Left(5, 5));
 			Raise(t3, "OnMouseUp", Left(5, 5));
 			Raise(cont.panel1, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Delete));
 			Assert.Null(cont.pnlPrincipal.Controls["objTextBox3"]);
+			Assert.True(cont.alterado);
 			DataColumnCollection cols = Columns(main, "Wines");
 			Assert.False(cols.Contains("objTextBox1"));
 			Assert.True(cols.Contains("objTextBox2"));

@@ -174,6 +174,7 @@ namespace My_collection.Tests
 			((CheckBox)Ui.Field(main.Cont, "chkHeader")).Checked = true;
 			((CheckBox)Ui.Field(main.Cont, "chkErase")).Checked = true;
 			Ui.Call(main.Cont, "PictureBox5Click");
+			Assert.Contains("Import: Number of records imported: 1", Ui.Messages);
 			DataTable dt = Rows(main, "Books");
 			Assert.Equal(1, dt.Rows.Count);
 			Assert.Equal("Ulysses", dt.Rows[0]["objTextBox1"]);
@@ -199,10 +200,13 @@ namespace My_collection.Tests
 		}
 
 		// The collections site: Debian's pyftpdlib on 127.0.0.1:21, to which /etc/hosts points ftp.collections-site.example.
-		[Fact]
-		public void PublishUploadsZipPagesAndImages()
+		// A collection without a picture folder publishes its .cold too.
+		[Theory, InlineData(true), InlineData(false)]
+		public void PublishUploadsZipPagesAndImages(bool pictures)
 		{
 			MainForm main = Books();
+			if (!pictures)
+				Directory.Delete(Path.Combine(Dir, "images", "Books"), true);
 			string site = Path.Combine(Path.GetTempPath(), "site"), zip;
 			if (Directory.Exists(site))
 				Directory.Delete(site, true);
@@ -218,7 +222,7 @@ namespace My_collection.Tests
 				ftp.Kill();
 			}
 			string up = Path.Combine(site, "collectionstemp", "Books");
-			Assert.Equal(new[] { "Books.cold", "Books.zip", "a.png", "b.png", "collection1.html", "collection2.html" }, Directory.GetFiles(up).Select(Path.GetFileName).OrderBy(x => x, StringComparer.Ordinal));
+			Assert.Equal(new[] { "Books.cold", "Books.zip", "a.png", "b.png", "collection1.html", "collection2.html" }.Where(f => pictures || !f.EndsWith(".png")), Directory.GetFiles(up).Select(Path.GetFileName).OrderBy(x => x, StringComparer.Ordinal));
 			Assert.Equal(File.ReadAllBytes(zip), File.ReadAllBytes(Path.Combine(up, "Books.zip")));
 			main.Close();
 		}
@@ -251,6 +255,12 @@ namespace My_collection.Tests
 			Assert.Contains(Enumerable.Range(text.Left, 30), x => page.GetPixel(x, text.Top + 7).R < 100);
 			Assert.Equal(Color.Red.ToArgb(), page.GetPixel(pic.Left + 15, pic.Top + 15).ToArgb());
 			Assert.Equal(Color.Black.ToArgb(), page.GetPixel(350, 20).ToArgb());
+			// A record without a picture prints its fields.
+			Ui.Call(main.DataBrowser.dB, "BtNewRecordClick");
+			Enter(main.Cont, "objTextBox1", "Ulysses");
+			Ui.Call(main.Tools, "BtPrintClick");
+			page = (Bitmap)preview.GetPreviewPageInfo()[0].Image;
+			Assert.Contains(Enumerable.Range(text.Left, 30), x => page.GetPixel(x, text.Top + 7).R < 100);
 			main.Close();
 		}
 	}
