@@ -195,7 +195,7 @@ namespace My_collection.Tests
 			Ui.Call(browser, "DataGridView1CellEndEdit", g, new DataGridViewCellEventArgs(1, 0));
 			Assert.Equal("Z", Rows().Rows[0]["objTextBox1"]);
 			Assert.Equal("Z", txt.Text);
-			// The new row "*" is entered and left; no record is added or changed.
+			// The new row "*" is entered and left, and Enter on the last row then First; no record is added or changed.
 			g.CurrentCell = g[1, 3];
 			g.CurrentCell = g[1, 2];
 			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { new KeyEventArgs(Keys.Enter) });
