@@ -469,10 +469,12 @@ namespace My_collection
 				this.DataBrowser.getFields();
 				
 				// Record numbers start at 1, so an empty position of 0 is moved to the first
-				// record before reading.
+				// record before reading. No record id is kept from before: with no records the
+				// first value typed is inserted.
 				if (this.DataBrowser.dB.cmp_CurrentRecord == 0) {
 					this.DataBrowser.dB.cmp_CurrentRecord = 1;
 				}
+				this.DataBrowser.dB.cmp_Id = 0;
 				this.DataBrowser.dB.refresh();
 				
 				this.DataBrowser.GetDataFromTable(this.DataBrowser.dB.cmp_CurrentRecord);

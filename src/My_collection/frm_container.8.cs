@@ -105,6 +105,7 @@ namespace My_collection
 		        {
 		            dB.cmp_CurrentRecord = row + 1;
 		            dB.cmp_Table = Tools.lblCollection.Text;
+		            dB.refresh();
 		        }
 		    }
 		    Main.viewing = false;

@@ -146,6 +146,16 @@ namespace My_collection.Tests
 			Assert.Equal("A", txt.Text);
 			Assert.Equal("1", ((TextBox)Ui.Field(browser.dB, "txtCurrentRecord")).Text);
 			Assert.False(((Button)Ui.Field(browser.dB, "btPreviousRecord")).Enabled);
+			// Then an empty collection in data mode: the first value typed is a new record, not an update of A.
+			Ui.Call(main.Tools, "BtChangeModeClick");
+			cont.MnNewCollectionClick(null, EventArgs.Empty);
+			main.Tools.newcollection.Text = "Cards";
+			cont.NewcollectionLeave(null, EventArgs.Empty);
+			cont.MnTextBoxClick(new ToolStripMenuItem("Text"), EventArgs.Empty);
+			main.GuardarFicheiro();
+			Ui.Call(main.Tools, "BtChangeModeClick");
+			Type((XcTextBox)cont.pnlPrincipal.Controls["objTextBox1"], "Ace");
+			Assert.Single(new SQLAccess().GetDados("select * from [Cards];", cont.connectionString).Rows);
 		}
 
 		[Fact]
@@ -190,6 +200,7 @@ namespace My_collection.Tests
 			g.CurrentCell = g[1, 0];
 			Ui.Call(browser, "DataGridView1RowEnter", g, new DataGridViewCellEventArgs(1, 0));
 			Assert.Equal("A", txt.Text);
+			Assert.Equal("1", ((TextBox)Ui.Field(browser.dB, "txtCurrentRecord")).Text);
 			Ui.Call(browser, "DataGridView1CellBeginEdit", g, new DataGridViewCellCancelEventArgs(1, 0));
 			g.CurrentCell.Value = "Z";
 			Ui.Call(browser, "DataGridView1CellEndEdit", g, new DataGridViewCellEventArgs(1, 0));
