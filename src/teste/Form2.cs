@@ -1825,8 +1825,7 @@ namespace teste
 		}
 		
 		/// <summary>
-		/// Clearing cmbFields.Text does not clear txtId, so Save and Remove still act on the last
-		/// selected id.
+		/// Clears txtId too, so Save and Remove no longer act on the last selected id.
 		/// </summary>
 		void BtnNewClick(object sender, System.EventArgs e)
 		{
@@ -1847,6 +1846,7 @@ namespace teste
 			line.Text = "";
 			charperline.Text = "";
 			cmbFields.Text = "";
+			txtId.Text = "";
 		}
 	}
 }

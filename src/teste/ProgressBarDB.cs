@@ -46,6 +46,7 @@ namespace teste
 				int intCount=0;
 				if (dr.Read())
 					intCount = dr.GetInt32(0);
+				dr.Close();
 				
 				// Minimum
 				progBar.Minimum = 0;

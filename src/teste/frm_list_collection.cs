@@ -382,7 +382,7 @@ namespace teste
 				lbl_Title.Font = new Font("Arial", 14.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 				lbl_Title.Location = new System.Drawing.Point(5, 5);
 				
-			    if (myReader["lname"].ToString() == "")
+			    if (!myReader.HasRows || myReader["lname"].ToString() == "")
                 {
                     lbl_Title.Text = txtCollectionName.Text.Trim();
                 }
@@ -604,7 +604,7 @@ namespace teste
 			            }
 			            else
 			            {
-			                item.SubItems.Add(myReader.GetString(i).Trim());
+			                item.SubItems.Add(myReader.GetValue(i).ToString().Trim());
 			            }
 			        }
 
@@ -817,7 +817,7 @@ namespace teste
 			            }
 			            else
 			            {
-			                item.SubItems.Add(myReader.GetString(i).Trim());
+			                item.SubItems.Add(myReader.GetValue(i).ToString().Trim());
 			            }
 			        }
 			    }

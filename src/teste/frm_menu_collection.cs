@@ -177,7 +177,7 @@ namespace teste
 				//Vertical Scroll
 				int intPagination = this.Height/20;
 				vScrollBar.Minimum = 0;
-				vScrollBar.Maximum = intCounter - intPagination - 9;
+				vScrollBar.Maximum = intCounter - intPagination + 9;
 			}catch(Exception error_message){
 				MessageBox.Show(error_message.Message,"My Collection - Error Message",
 					MessageBoxButtons.OK,MessageBoxIcon.Hand);
@@ -386,7 +386,7 @@ namespace teste
 				Label labelTitle = new Label();
 				labelTitle.Font =new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 				labelTitle.Location = new Point(5,5);
-				if (myReader["lname"].ToString() == ""){
+				if (!myReader.HasRows || myReader["lname"].ToString() == ""){
  					labelTitle.Text = parameters[1].ToString();
 					}else{
  						labelTitle.Text = myReader["lname"].ToString() + " [" + parameters[1].ToString().Trim() + "]";
@@ -611,6 +611,7 @@ namespace teste
 				}
 
 				try{
+					myConnection.Close();
 					myConnection = new OleDbConnection(connectionString);
 					myConnection.Open();
 					strSQLCommand = "select * from " + strTableName + " order by id;";
@@ -859,6 +860,7 @@ namespace teste
 			}catch(Exception error_message){
 				MessageBox.Show(error_message.Message,"My Collection - Error Message",
 					MessageBoxButtons.OK,MessageBoxIcon.Hand);
+				return;
 			}finally{
 				if (myConnection != null){
 					myConnection.Close ();
@@ -887,6 +889,7 @@ namespace teste
 			}catch(Exception error_message){
 				MessageBox.Show(error_message.Message,"My Collection - Error Message",
 					MessageBoxButtons.OK,MessageBoxIcon.Hand);
+				return;
 			}finally{
 				if (myConnection != null){
 					myConnection.Close ();
@@ -920,6 +923,7 @@ namespace teste
 			}catch(Exception error_message){
 				MessageBox.Show(error_message.Message,"My Collection - Error Message",
 					MessageBoxButtons.OK,MessageBoxIcon.Hand);
+				return;
 			}finally{
 				if (myConnection != null){
 					myConnection.Close ();
@@ -1242,7 +1246,7 @@ namespace teste
 
 			FileInfo myFileInfo = new FileInfo(strPath);
 			if (myFileInfo.Exists){myFileInfo.Delete();}
-			StreamWriter myFile = new StreamWriter(strPath, false, System.Text.Encoding.UTF32);
+			StreamWriter myFile = new StreamWriter(strPath, false, System.Text.Encoding.GetEncoding(1252));
 			myFile.WriteLine("<HTML>");
 			myFile.WriteLine("<HEAD>");
 			myFile.WriteLine("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=windows-1252\">");
@@ -1297,29 +1301,31 @@ namespace teste
 							if (item.Name == "collection_field"){
 								string[] ary = (string[])this.frmCollection[intcount - 1];
 								if (ary[0] == "NUMBER"){
-									if (int.Parse(ary[3]) == 0){
+									if (myReader.GetValue(intcount).ToString() == ""){
+										myFile.WriteLine("<TD>&nbsp;</TD>");
+									}else if (int.Parse(ary[3]) == 0){
 										myFile.WriteLine("<TD>" + myReader.GetInt32(intcount).ToString().Trim() + "</TD>");
 									}else{
 										myFile.WriteLine("<TD>" + myReader.GetDouble(intcount).ToString().Trim() + "</TD>");
 									}
 
 								}else{
-									myFile.WriteLine("<TD>" + myReader.GetString(intcount).Trim() + "</TD>");
+									myFile.WriteLine("<TD>" + myReader.GetValue(intcount).ToString().Trim() + "</TD>");
 								}
 								intcount++;
 							}
 						}
 						if (item.GetType().ToString() == "teste.ComboList" && item.Name == "collection_field"){
-							if (myReader.GetString(intcount) == ""){
+							if (myReader.GetValue(intcount).ToString() == ""){
 								myFile.WriteLine("<TD>&nbsp;</TD>");
 							}else{
-								myFile.WriteLine("<TD>" + myReader.GetString(intcount) + "</TD>");
+								myFile.WriteLine("<TD>" + myReader.GetValue(intcount).ToString() + "</TD>");
 							}
 							intcount++;
 						}
 
 						if (item.GetType().ToString() == "teste.ImageHolder" && item.Name == "collection_field"){
-							myFile.WriteLine("<TD><A HREF=\"" + myReader.GetString(intcount) + "\">Image</A></TD>");
+							myFile.WriteLine("<TD><A HREF=\"" + myReader.GetValue(intcount).ToString() + "\">Image</A></TD>");
 							intcount++;
 						}
 					}
@@ -1361,7 +1367,7 @@ namespace teste
 
 			FileInfo myFileInfo = new FileInfo(strPath);
 			if (myFileInfo.Exists){myFileInfo.Delete();}
-			StreamWriter myFile = new StreamWriter(strPath, false, System.Text.Encoding.UTF32);
+			StreamWriter myFile = new StreamWriter(strPath, false, System.Text.Encoding.GetEncoding(1252));
 			myFile.WriteLine("<HTML>");
 			myFile.WriteLine("<HEAD>");
 			myFile.WriteLine("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=windows-1252\">");
@@ -1482,15 +1488,15 @@ namespace teste
 
 									}
 								}else{
-									childText = myReader.GetString(intcount).Trim();
+									childText = myReader.GetValue(intcount).ToString().Trim();
 								}
 							}
 							if (item.GetType().ToString() == "teste.ComboList"){
-								childText = myReader.GetString(intcount);
+								childText = myReader.GetValue(intcount).ToString();
 							}
 
 							if (item.GetType().ToString() == "teste.ImageHolder"){
-								childText = myReader.GetString(intcount);
+								childText = myReader.GetValue(intcount).ToString();
 							}
 
 							string strFieldName = ary[11].Replace("#","SHARP25896");
@@ -1505,6 +1511,7 @@ namespace teste
 			}catch(Exception error_message){
 				MessageBox.Show(error_message.Message,"My Collection - Error Message",
 					MessageBoxButtons.OK,MessageBoxIcon.Hand);
+				return;
 			}finally{
 				if (myConnection != null){
 					myConnection.Close ();
@@ -1532,11 +1539,13 @@ namespace teste
 				XmlNodeList RecordNodes = root.GetElementsByTagName("Record");
 				myConnection = new OleDbConnection(this.connectionString);
 				myConnection.Open();
+				var myTransaction = myConnection.BeginTransaction();
 
 				string strSQLCommand;
 				strSQLCommand = "delete from " + strTableName;
 
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
+				myCommand.Transaction = myTransaction;
 				myCommand.ExecuteNonQuery ();
 
 				for (int i=0;i<RecordNodes.Count;i++){
@@ -1578,12 +1587,15 @@ namespace teste
 					}
 					strSQLCommand = strSQLCommand + ");";
 					myCommand = new OleDbCommand(strSQLCommand, myConnection);
+					myCommand.Transaction = myTransaction;
 					myCommand.ExecuteNonQuery ();
 				}
+				myTransaction.Commit();
 				myConnection.Close();
 			}catch(Exception error_message){
 				MessageBox.Show(error_message.Message,"My Collection - Error Message",
 					MessageBoxButtons.OK,MessageBoxIcon.Hand);
+				return;
 			}finally{
 				if (myConnection != null){
 					myConnection.Close ();
@@ -1654,18 +1666,18 @@ namespace teste
 								}
 							}
 						}else{
-							item.Text = myReader.GetString(intcount).Trim();
+							item.Text = myReader.GetValue(intcount).ToString().Trim();
 						}
 						intcount++;
 					}
 				}
 				if (item.GetType().ToString() == "teste.ComboList" && item.Name == "collection_field"){
-					item.Text = myReader.GetString(intcount);
+					item.Text = myReader.GetValue(intcount).ToString();
 					intcount++;
 				}
 
 				if (item.GetType().ToString() == "teste.ImageHolder" && item.Name == "collection_field"){
-					item.Text = myReader.GetString(intcount);
+					item.Text = myReader.GetValue(intcount).ToString();
 					intcount++;
 				}
 			}
