@@ -42,7 +42,7 @@ namespace System.Data.OleDb
 
 		public override void Close() { Sqlite.Close(); }
 		public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
-		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
+		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Sqlite.BeginTransaction(); }
 		protected override DbCommand CreateDbCommand() { return CreateCommand(); }
 		public new OleDbCommand CreateCommand() { return new OleDbCommand(null, this); }
 
