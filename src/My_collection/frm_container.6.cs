@@ -594,16 +594,16 @@ namespace My_collection
 
 		public void SetFieldFormat(XcTextBox txtObject)
 		{
-			// Number fields: for example, 2 decimals with thousands gives "{0:0,0.00}", so 1234.5
+			// Number fields: for example, 2 decimals with thousands gives "{0:#,0.00}", so 1234.5
 			// becomes "1,234.50" with the current culture's separators.
 			if (txtObject.XcFieldType == "Number") {
 				int decimal_places = Convert.ToInt32(txtObject.XcDecimal);
 				try {
 					double dblValue = Convert.ToDouble(txtObject.Text);
 					if (decimal_places > 0) {
-						string formatString = "{0:"; //"{0:0,0.000000}"
+						string formatString = "{0:"; //"{0:#,0.000000}"
 						if (txtObject.XcThousandSeparated) {
-							formatString += "0,0.";
+							formatString += "#,0.";
 						} else {
 							formatString += "0.";
 						}
@@ -614,9 +614,8 @@ namespace My_collection
 						formatString += "}";
 						txtObject.Text = string.Format(formatString, dblValue);
 					} else {
-						// With no decimals the thousands separator is always used. The "0,0"
-						// pattern keeps at least two digits, so 5 becomes "05".
-						txtObject.Text = string.Format("{0:0,0}", dblValue);
+						// With no decimals the thousands separator is always used.
+						txtObject.Text = string.Format("{0:#,0}", dblValue);
 					}
 
 				} catch {
@@ -703,6 +702,7 @@ namespace My_collection
 						
 						protegeDocumento("desprotege");
 						pnlImport.Visible = false;
+						dialog.Dispose();
 						return;
 					}
 				}
@@ -829,6 +829,7 @@ namespace My_collection
 					}
 				}
 			}
+			dialog.Dispose();
 		}
 	}
 }

@@ -5,6 +5,7 @@ using System.Data;
 using System.Net;
 using System.Windows.Forms;
 using System.Collections;
+using System.Configuration;
 
 namespace My_collection
 {
@@ -215,7 +216,7 @@ namespace My_collection
                     MakeDir(Tools.lblCollection.Text);
 
                     //Put file on server, with credentials
-                    reqFTP.Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                    reqFTP.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["FTP_USER"], ConfigurationManager.AppSettings["FTP_PASSWORD"]);
                     reqFTP.KeepAlive = false;
                     reqFTP.Method = WebRequestMethods.Ftp.UploadFile;
                     reqFTP.UseBinary = true;
@@ -246,16 +247,22 @@ namespace My_collection
                             }
                         }
                         strm.Close();
-                        fs.Close();
                     }
                     catch (Exception er)
                     {
                         MessageBox.Show(er.Message);
                     }
+                    finally
+                    {
+                        fs.Close();
+                    }
                     //Exports HTML Pages
                     ExportFiles();
                 }
-                catch (Exception) { }
+                catch (Exception er)
+                {
+                    MessageBox.Show(er.Message);
+                }
             }
             this.Cursor = Cursors.Default;
             pnlExport.Visible = false;
@@ -273,7 +280,7 @@ namespace My_collection
 
                 // provide authenticaiton information
 
-                ftpWebRequest.Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                ftpWebRequest.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["FTP_USER"], ConfigurationManager.AppSettings["FTP_PASSWORD"]);
 
                 // Get the FtpWebResponse object for the request
                 // as a FtpWebResponse object
@@ -460,9 +467,8 @@ namespace My_collection
                 cmbObject.XcTable = "cmb_" + cmbPropTable.Text;
                 cmbObject.cmbDrop();
                 lV.Items.Clear();
-                // SelectedIndex is -1 when the typed text was never selected from the list, and
-                // RemoveAt then throws.
-                cmbPropTable.Items.RemoveAt(cmbPropTable.SelectedIndex);
+                // The dropped table is the one named by the text, selected from the list or typed.
+                cmbPropTable.Items.Remove(cmbPropTable.Text);
             }
         }
 
@@ -695,13 +701,14 @@ namespace My_collection
             try
             {
 
-                foreach (string file in Directory.GetFiles(Application.StartupPath + @"\html\" + Tools.lblCollection.Text))
-                {
-                    FileInfo fileInf = new FileInfo(file);
-                    lbExport.Text = fileInf.Name;
-                    lbExport.Refresh();
-                    saveFTP(file);
-                }
+                if (Directory.Exists(Application.StartupPath + @"\html\" + Tools.lblCollection.Text))
+                    foreach (string file in Directory.GetFiles(Application.StartupPath + @"\html\" + Tools.lblCollection.Text))
+                    {
+                        FileInfo fileInf = new FileInfo(file);
+                        lbExport.Text = fileInf.Name;
+                        lbExport.Refresh();
+                        saveFTP(file);
+                    }
                 if (Directory.Exists(Application.StartupPath + @"\images\" + Tools.lblCollection.Text))
                     foreach (string file in Directory.GetFiles(Application.StartupPath + @"\images\" + Tools.lblCollection.Text))
                     {
@@ -728,7 +735,7 @@ namespace My_collection
             //Creates webrequest form the ftp
             FtpWebRequest reqFTP = (FtpWebRequest)FtpWebRequest.Create(new Uri(uri));
             //Put file on server, with credentials
-            reqFTP.Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD");
+            reqFTP.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["FTP_USER"], ConfigurationManager.AppSettings["FTP_PASSWORD"]);
             reqFTP.KeepAlive = false;
             reqFTP.Method = WebRequestMethods.Ftp.UploadFile;
             reqFTP.UseBinary = true;
@@ -753,11 +760,14 @@ namespace My_collection
                     }
                 }
                 strm.Close();
-                fs.Close();
             }
             catch (Exception er)
             {
                 MessageBox.Show(er.Message);
+            }
+            finally
+            {
+                fs.Close();
             }
         }
 

@@ -94,10 +94,11 @@ namespace My_collection
 		{
 		    Main.viewing = true;
 		    // The grid's new row "*" has no id yet: it is not a record.
-		    if (dataGridView1.Rows.Count > 0 && dataGridView1.SelectedRows.Count > 0 && !Convert.IsDBNull(dataGridView1.SelectedRows[0].Cells[0].Value))
+		    // The row entered is e.RowIndex: the selection moves to it only after this event.
+		    if (dataGridView1.Rows.Count > 0 && dataGridView1.SelectedRows.Count > 0 && !Convert.IsDBNull(dataGridView1.Rows[e.RowIndex].Cells[0].Value))
 		    {
 		        dataGridView1.Rows.GetFirstRow(DataGridViewElementStates.Selected);
-		        GetIdFromTable(Convert.ToInt32(dataGridView1.SelectedRows[0].Cells[0].Value));
+		        GetIdFromTable(Convert.ToInt32(dataGridView1.Rows[e.RowIndex].Cells[0].Value));
 		    }
 		    for (int row = 0; row < dataGridView1.Rows.Count; row++)
 		    {
@@ -327,7 +328,7 @@ namespace My_collection
 		#region DataGridView1_CellBeginEdit
 		void DataGridView1CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
-		    currentCellValue = dataGridView1.CurrentCell.Value.ToString();
+		    currentCellValue = Convert.ToString(dataGridView1.CurrentCell.Value);
 		}
 		#endregion
 
@@ -341,7 +342,7 @@ namespace My_collection
 		    if (currentCellValue != dataGridView1.CurrentCell.Value.ToString())
 		    {
 		        System.Collections.ArrayList paramComando = new System.Collections.ArrayList();
-		        string query = "update [" + Tools.lblCollection.Text + "] set " + dataSet1.Tables[0].Columns[dataGridView1.CurrentCell.ColumnIndex].Caption + " = (@value) where id = @id;";
+		        string query = "update [" + Tools.lblCollection.Text + "] set [" + dataSet1.Tables[0].Columns[dataGridView1.CurrentCell.ColumnIndex].Caption + "] = (@value) where id = @id;";
 		        paramComando.Add(new string[2] { "@value", dataGridView1.CurrentCell.Value.ToString() });
 		        paramComando.Add(new string[2] { "@id", dataGridView1[0, dataGridView1.CurrentCell.RowIndex].Value.ToString() });
 		        dbClass.ExecQueryCommand(query, paramComando, connectionString);

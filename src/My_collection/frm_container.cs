@@ -313,6 +313,7 @@ namespace My_collection
 			// The bitmap is sized to the panel as it is now; after the panel or Main.margem
 			// changes this method has to run again, or the paint handler keeps drawing the old
 			// image.
+			if (marginBitmap != null) marginBitmap.Dispose();
 			marginBitmap = new Bitmap(pnlPrincipal.ClientRectangle.Width, pnlPrincipal.ClientRectangle.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 			Graphics graf = System.Drawing.Graphics.FromImage(marginBitmap);
 			graf.Clear(pnlPrincipal.BackColor);
@@ -328,6 +329,7 @@ namespace My_collection
 		public void drawgrid(){
 			// This bitmap repeats the margin rectangle and adds the grid over it, so the paint
 			// handler shows one image or the other and never both.
+			if (myBitmap != null) myBitmap.Dispose();
 			myBitmap = new Bitmap(pnlPrincipal.ClientRectangle.Width, pnlPrincipal.ClientRectangle.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 			Graphics draw = System.Drawing.Graphics.FromImage(myBitmap);
 			draw.Clear(pnlPrincipal.BackColor);
@@ -565,9 +567,7 @@ namespace My_collection
 			}else
 				// Update no caso da informação já existir
 			{
-				// In the update the column name is not in brackets, unlike the insert, so a name
-				// with spaces or a reserved word works in one statement and fails in the other.
-				string myUpdate = "update [" + Tools.lblCollection.Text + "] set " + txtObject.Name + " = @valor where id = " + DataBrowser.dB.cmp_Id + ";";
+				string myUpdate = "update [" + Tools.lblCollection.Text + "] set [" + txtObject.Name + "] = @valor where id = " + DataBrowser.dB.cmp_Id + ";";
 				ArrayList queryParametersPagAlt = new ArrayList();
 				queryParametersPagAlt.Add(new string[]{"@valor",txtObject.Text});
 				dbClass.ExecQueryCommand(myUpdate, queryParametersPagAlt, connectionString);
@@ -579,7 +579,7 @@ namespace My_collection
 		}
 		/// <summary>
 		/// Same insert-or-update flow as tbLeave, but it runs on every image change with no empty
-		/// check, and cmp_TotalRecord is not updated after an insert.
+		/// check.
 		/// </summary>
 		void IHImageChanged(Object sender, EventArgs e) {
 			if (Main.viewing) return;
@@ -605,8 +605,10 @@ namespace My_collection
 				}
 				// Get Count
 				if (dTable.Rows[0].ItemArray[1].ToString() == "") {
+					DataBrowser.dB.cmp_TotalRecord = 1;
 					DataBrowser.dB.cmp_CurrentRecord = 1;
 				} else {
+					DataBrowser.dB.cmp_TotalRecord = int.Parse(dTable.Rows[0].ItemArray[1].ToString());
 					DataBrowser.dB.cmp_CurrentRecord = int.Parse(dTable.Rows[0].ItemArray[1].ToString());
 				}
 				DataBrowser.dB.refresh();
@@ -614,7 +616,7 @@ namespace My_collection
 			}else
 				// Update no caso da informação já existir
 			{
-				string myUpdate = "update [" + Tools.lblCollection.Text + "] set " + IHObject.Name + " = @value where id = " + DataBrowser.dB.cmp_Id + ";";
+				string myUpdate = "update [" + Tools.lblCollection.Text + "] set [" + IHObject.Name + "] = @value where id = " + DataBrowser.dB.cmp_Id + ";";
 				ArrayList queryParametersPagAlt = new ArrayList();
 				queryParametersPagAlt.Add(new string[]{"@value",IHObject.Text});
 				dbClass.ExecQueryCommand(myUpdate, queryParametersPagAlt, connectionString);
@@ -667,7 +669,7 @@ namespace My_collection
 			}else
 				// Update no caso da informação já existir
 			{
-				string myUpdate = "update [" + Tools.lblCollection.Text + "] set " + cmbObject.Name + " = @value where id = " + DataBrowser.dB.cmp_Id + ";";
+				string myUpdate = "update [" + Tools.lblCollection.Text + "] set [" + cmbObject.Name + "] = @value where id = " + DataBrowser.dB.cmp_Id + ";";
 				ArrayList queryParametersPagAlt = new ArrayList();
 				queryParametersPagAlt.Add(new string[]{"@value",cmbObject.Text});
 				dbClass.ExecQueryCommand(myUpdate, queryParametersPagAlt, connectionString);

@@ -201,13 +201,19 @@ namespace My_collection.Tests
 			Ui.Call(browser, "DataGridView1RowEnter", g, new DataGridViewCellEventArgs(1, 0));
 			Assert.Equal("A", txt.Text);
 			Assert.Equal("1", ((TextBox)Ui.Field(browser.dB, "txtCurrentRecord")).Text);
+			// Row-enter comes before the selection moves: the row entered is shown.
+			Ui.Call(browser, "DataGridView1RowEnter", g, new DataGridViewCellEventArgs(1, 1));
+			Assert.Equal("B", txt.Text);
+			Assert.Equal("2", ((TextBox)Ui.Field(browser.dB, "txtCurrentRecord")).Text);
+			Ui.Call(browser, "DataGridView1RowEnter", g, new DataGridViewCellEventArgs(1, 0));
 			Ui.Call(browser, "DataGridView1CellBeginEdit", g, new DataGridViewCellCancelEventArgs(1, 0));
 			g.CurrentCell.Value = "Z";
 			Ui.Call(browser, "DataGridView1CellEndEdit", g, new DataGridViewCellEventArgs(1, 0));
 			Assert.Equal("Z", Rows().Rows[0]["objTextBox1"]);
 			Assert.Equal("Z", txt.Text);
-			// The new row "*" is entered and left, and Enter on the last row then First; no record is added or changed.
+			// The new row "*" is entered, an edit begun on it and left, and Enter on the last row then First; no record is added or changed.
 			g.CurrentCell = g[1, 3];
+			Ui.Call(browser, "DataGridView1CellBeginEdit", g, new DataGridViewCellCancelEventArgs(1, 3));
 			g.CurrentCell = g[1, 2];
 			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { new KeyEventArgs(Keys.Enter) });
 			Ui.Call(browser.dB, "BtFirstRecordClick");

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -371,6 +372,12 @@ namespace My_collection.Tests
 			Ui.Answer = DialogResult.Yes;
 			Ui.Call(cont, "BtCmbRemoveClick");
 			Assert.ThrowsAny<Exception>(() => Columns(main, "cmb_Colours"));
+			// a table named by typing, not picked from the list, is removed too
+			table.Text = "Sizes";
+			Ui.Call(cont, "CmbPropTableLeave");
+			Ui.Call(cont, "BtCmbRemoveClick");
+			Assert.DoesNotContain("Sizes", table.Items.Cast<string>());
+			Assert.ThrowsAny<Exception>(() => Columns(main, "cmb_Sizes"));
 			// image holder panel keeps its colours
 			ImageHolder ih = Add<ImageHolder>(cont, () => cont.addImageHolder(null));
 			Menu(cont, ih, "mnPropriedades", "MnPropriedadesClick");

@@ -200,13 +200,15 @@ namespace My_collection.Tests
 		}
 
 		// The collections site: Debian's pyftpdlib on 127.0.0.1:21, to which /etc/hosts points ftp.collections-site.example.
-		// A collection without a picture folder publishes its .cold too.
-		[Theory, InlineData(true), InlineData(false)]
-		public void PublishUploadsZipPagesAndImages(bool pictures)
+		// A collection without a picture folder, or without records (no pages), publishes its .cold too.
+		[Theory, InlineData(true, true), InlineData(false, true), InlineData(true, false)]
+		public void PublishUploadsZipPagesAndImages(bool pictures, bool records)
 		{
 			MainForm main = Books();
 			if (!pictures)
 				Directory.Delete(Path.Combine(Dir, "images", "Books"), true);
+			if (!records)
+				new SQLAccess().ExecQuery("delete from [Books];", main.connectionString);
 			string site = Path.Combine(Path.GetTempPath(), "site"), zip;
 			if (Directory.Exists(site))
 				Directory.Delete(site, true);
@@ -222,7 +224,7 @@ namespace My_collection.Tests
 				ftp.Kill();
 			}
 			string up = Path.Combine(site, "collectionstemp", "Books");
-			Assert.Equal(new[] { "Books.cold", "Books.zip", "a.png", "b.png", "collection1.html", "collection2.html" }.Where(f => pictures || !f.EndsWith(".png")), Directory.GetFiles(up).Select(Path.GetFileName).OrderBy(x => x, StringComparer.Ordinal));
+			Assert.Equal(new[] { "Books.cold", "Books.zip", "a.png", "b.png", "collection1.html", "collection2.html" }.Where(f => (pictures || !f.EndsWith(".png")) && (records || !f.EndsWith(".html"))), Directory.GetFiles(up).Select(Path.GetFileName).OrderBy(x => x, StringComparer.Ordinal));
 			Assert.Equal(File.ReadAllBytes(zip), File.ReadAllBytes(Path.Combine(up, "Books.zip")));
 			main.Close();
 		}
