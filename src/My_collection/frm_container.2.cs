@@ -550,7 +550,7 @@ namespace My_collection
 				activeControl.Invalidate();
 				// Labels are pushed behind the other items and the active item is brought to the
 				// front, so it is not hidden while dragged.
-				foreach (Object o in pnlPrincipal.Controls) {
+				foreach (Object o in new System.Collections.ArrayList(pnlPrincipal.Controls)) {
 					if(o.GetType() == typeof(Label)) {
 						Label l = (Label)o;
 						l.SendToBack();
@@ -558,7 +558,7 @@ namespace My_collection
 				}
 				activeControl.BringToFront();
                 DrawControlBorder(activeControl);
-				Cursor = Cursors.SizeNESW; // set the move cursor
+				Cursor = Cursors.SizeAll; // set the move cursor
 				getArrayObj();
 			}
 		}
@@ -658,31 +658,31 @@ namespace My_collection
 
                         activeControl.Left = X;
                         activeControl.Top = supY;
-                        backX = X;
-                        backY = supY;
 			            // The previous guides are painted over before the new ones are drawn, so
 			            // only the current alignment shows.
 			            undrawline(backX-1, 0, activeControl.Parent.BackColor);
 			            undrawline(0, backY+activeControl.Height+1, activeControl.Parent.BackColor);
+                        backX = X;
+                        backY = supY;
                         drawline(activeControl.Left - 1, menorY, activeControl.Left - 1, maiorY);
                         drawline(menorX, activeControl.Top+activeControl.Height+1, maiorX, activeControl.Top+activeControl.Height+1);
                     } else if (confirmed) {
                         activeControl.Left = X;
                         activeControl.Top = mousePos.Y;
-                        backX = X;
                         int menorY = (activeControl.Top > Y ? Y-10 : activeControl.Top-10);
                         int maiorY = (activeControl.Top > Y ? activeControl.Top+activeControl.Height+10 : Y+W1+10);
 			            undrawline(backX-1, 0, this.pnlPrincipal.BackColor);
 			            undrawline(0, backY+activeControl.Height+1, this.pnlPrincipal.BackColor);
+                        backX = X;
                         drawline(activeControl.Left - 1, menorY, activeControl.Left - 1, maiorY);
                     } else if (confirmed2) {
                         activeControl.Left = mousePos.X;
                         activeControl.Top = supY;
-                        backY = supY;
                         int menorX = (activeControl.Left > W ? W-10 : activeControl.Left-10);
                         int maiorX = (activeControl.Left > W ? activeControl.Left+activeControl.Width+10 : W+H+10);
 			            undrawline(backX-1, 0, this.pnlPrincipal.BackColor);
 			            undrawline(0, backY+activeControl.Height+1, this.pnlPrincipal.BackColor);
+                        backY = supY;
                         drawline(menorX , activeControl.Top+activeControl.Height+1, maiorX, activeControl.Top+activeControl.Height+1);
                     } else {
                         activeControl.Left = mousePos.X;

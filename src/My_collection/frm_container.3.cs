@@ -145,13 +145,13 @@ namespace My_collection
             DataTable schemaTable2 = objConn2.GetOleDbSchemaTable(
                 System.Data.OleDb.OleDbSchemaGuid.Tables,
                    new object[] { null, null, null, "TABLE" });
+            objConn2.Close();
 
             foreach (DataRow rowTables in schemaTable2.Rows)
             {
                 // Only schema tables whose name starts with "cmb_" are listed, shown without that
-                // four-letter prefix: "cmb_Paises" appears as "Paises". Substring(0, 4) throws
-                // when a table name is shorter than four characters.
-                if (rowTables["TABLE_NAME"].ToString().Trim().Substring(0, 4) == "cmb_")
+                // four-letter prefix: "cmb_Paises" appears as "Paises".
+                if (rowTables["TABLE_NAME"].ToString().Trim().StartsWith("cmb_"))
                 {
                     this.cmbPropTable.Items.Add(rowTables["TABLE_NAME"].ToString().Trim().Substring(
                         4,

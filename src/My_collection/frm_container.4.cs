@@ -242,14 +242,13 @@ namespace My_collection
                         nTemp.AppendChild(nWidth);
 
                         XmlNode nAlign = xmlDoc.CreateElement("Alinhamento");
-                        // Only the top row of ContentAlignment is mapped. Middle and bottom
-                        // alignments all fall to the default and are saved as "Esquerda", so their
-                        // vertical placement is lost.
+                        // Only the horizontal placement is saved. Middle and bottom alignments
+                        // are saved as their column's word, so their vertical placement is lost.
                         switch (lblObject.TextAlign)
                         {
                             case ContentAlignment.TopLeft: nAlign.InnerText = "Esquerda"; break;
-                            case ContentAlignment.TopCenter: nAlign.InnerText = "Centro"; break;
-                            case ContentAlignment.TopRight: nAlign.InnerText = "Direita"; break;
+                            case ContentAlignment.TopCenter: case ContentAlignment.MiddleCenter: case ContentAlignment.BottomCenter: nAlign.InnerText = "Centro"; break;
+                            case ContentAlignment.TopRight: case ContentAlignment.MiddleRight: case ContentAlignment.BottomRight: nAlign.InnerText = "Direita"; break;
                             default: nAlign.InnerText = "Esquerda"; break;
                         }
                         nTemp.AppendChild(nAlign);

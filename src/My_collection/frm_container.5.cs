@@ -40,6 +40,7 @@ namespace My_collection
         		if (c1.GetType() == typeof(XcTextBox))     this.pnlPrincipal.Controls.Remove((XcTextBox)c1);
         		if (c1.GetType() == typeof(XcComboBox))    this.pnlPrincipal.Controls.Remove((XcComboBox)c1);
         		if (c1.GetType() == typeof(PictureBox))    this.pnlPrincipal.Controls.Remove((PictureBox)c1);
+        		c1.Dispose();
         	}
         	    
 		    // Rectangles are not controls, so they live only in rectangulos and are cleared here
@@ -484,7 +485,7 @@ namespace My_collection
 		    }
 		    
         	foreach (Control c1 in alTemp) {
-        		// Unlike loading, clearing disposes each removed control, since the controls are
+        		// Like loading, clearing disposes each removed control, since the controls are
         		// not reused.
         		if (c1.GetType() == typeof(ImageHolder))   {ImageHolder c11 = (ImageHolder)c1; c11.Text=""; this.pnlPrincipal.Controls.Remove(c11); c11.Dispose(); c11 = null;}
         		if (c1.GetType() == typeof(Label))         {Label c12 = (Label)c1; this.pnlPrincipal.Controls.Remove(c12); c12.Dispose(); c12 = null;}
@@ -496,6 +497,7 @@ namespace My_collection
 		    //limpar os objectos
 		    rectangulos.Clear();
 		    selectIntersect = false;
+		    SelectedControl = null;
 			
 			// The panel is redrawn so removed rectangles and controls disappear at once.
 			this.pnlPrincipal.Invalidate();
@@ -549,6 +551,7 @@ namespace My_collection
 					// The measured width is formatted with "00000" and parsed back, which rounds
 					// it to a whole number. For example, 123.6 becomes "00124", which gives 124.
 					int largText = Int32.Parse(get_measure(graphs,tB.Text,tB.Font).Width.ToString("00000"));
+					graphs.Dispose();
 					
 					if (largText > tB.Width)
 					{

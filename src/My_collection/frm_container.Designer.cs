@@ -409,6 +409,8 @@ namespace My_collection
                 PictureBox pbTmp = new PictureBox();
                 Graphics gTmpDraw = pbTmp.CreateGraphics();
                 lblTmp.Height = int.Parse(get_measure(gTmpDraw, lblTmp.Text, lblTmp.Font).Height.ToString("00000")) + 2;
+                gTmpDraw.Dispose();
+                pbTmp.Dispose();
                 lblTmp.AutoSize = false;
                 lblTmp.BackColor = Color.White;
                 lblTmp.BorderStyle = BorderStyle.FixedSingle;
@@ -500,6 +502,8 @@ namespace My_collection
                 PictureBox pbTmp = new PictureBox();
                 Graphics gTmpDraw = pbTmp.CreateGraphics();
                 txbTmp.Height = int.Parse(get_measure(gTmpDraw, txbTmp.Text, txbTmp.Font).Height.ToString("00000")) + 2;
+                gTmpDraw.Dispose();
+                pbTmp.Dispose();
                 txbTmp.BackColor = Color.White;
                 txbTmp.BorderStyle = BorderStyle.FixedSingle;
                 txbTmp.TextAlign = HorizontalAlignment.Left;
@@ -616,6 +620,8 @@ namespace My_collection
             PictureBox pbTmp = new PictureBox();
             Graphics gTmpDraw = pbTmp.CreateGraphics();
             cbxTmp.Height = int.Parse(get_measure(gTmpDraw, cbxTmp.Text, cbxTmp.Font).Height.ToString("00000")) + 2;
+            gTmpDraw.Dispose();
+            pbTmp.Dispose();
             cbxTmp.AutoSize = false;
             cbxTmp.Enabled = true;
             cbxTmp.Top = 10 + Main.margem + panel1.VerticalScroll.Value;
@@ -860,9 +866,13 @@ namespace My_collection
                     cmbAlinhamento.Text = "Esquerda";
                     break;
                 case ContentAlignment.TopCenter:
+                case ContentAlignment.MiddleCenter:
+                case ContentAlignment.BottomCenter:
                     cmbAlinhamento.Text = "Centro";
                     break;
                 case ContentAlignment.TopRight:
+                case ContentAlignment.MiddleRight:
+                case ContentAlignment.BottomRight:
                     cmbAlinhamento.Text = "Direita";
                     break;
                 default:

@@ -124,15 +124,21 @@ namespace My_collection.Tests
 			Label lbl = Add<Label>(cont, () => cont.addLabel(null));
 			lbl.Left = 120; lbl.Top = 130; lbl.ForeColor = Color.Red;
 			lbl.Font = new Font("Liberation Serif", 12F, FontStyle.Bold);
+			lbl.TextAlign = ContentAlignment.MiddleRight;
 			XcTextBox txt = Add<XcTextBox>(cont, () => cont.MnTextBoxClick(new ToolStripMenuItem("Number"), EventArgs.Empty));
 			txt.Left = 200; txt.Width = 90;
 			Raise(cont.pnlPrincipal, "OnMouseDown", Left(300, 300));
 			Raise(cont.pnlPrincipal, "OnMouseUp", Left(350, 340));
 			Ui.Call(main.Tools, "BtGuardarClick");
 			Assert.False(cont.alterado);
+			// a field selected before the clear is gone with it: Delete then drops no column
+			Raise(txt, "OnMouseDown", Left(5, 5));
+			Raise(txt, "OnMouseUp", Left(5, 5));
 			Ui.Call(main.Tools, "BtLimparClick");
 			Assert.Null(cont.pnlPrincipal.Controls["objLabel1"]);
 			Assert.Empty(Frames(cont));
+			Raise(cont.panel1, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Delete));
+			Assert.True(Columns(main, "Coins").Contains("objTextBox1"));
 			main.Param.title.Text = "";
 			Ui.Call(main.Tools, "BtAbrirClick");
 			lbl = (Label)cont.pnlPrincipal.Controls["objLabel1"];
@@ -140,6 +146,7 @@ namespace My_collection.Tests
 			Assert.Equal(Color.Red.ToArgb(), lbl.ForeColor.ToArgb());
 			Assert.Equal("Liberation Serif", lbl.Font.Name);
 			Assert.True(lbl.Font.Bold);
+			Assert.Equal(ContentAlignment.TopRight, lbl.TextAlign);
 			txt = (XcTextBox)cont.pnlPrincipal.Controls["objTextBox1"];
 			Assert.Equal(200, txt.Left);
 			Assert.Equal(90, txt.Width);
@@ -315,7 +322,8 @@ namespace My_collection.Tests
 		[Fact]
 		public void PropertiesPanelsApplyToTheField()
 		{
-			MainForm main = NewCollection("Hats");
+			// a collection name shorter than "cmb_" is a table name the combo panel lists past
+			MainForm main = NewCollection("Hat");
 			frm_container cont = main.Cont;
 			Label lbl = Add<Label>(cont, () => cont.addLabel(null));
 			Menu(cont, lbl, "mnPropriedades", "MnPropriedadesClick");
@@ -350,6 +358,11 @@ namespace My_collection.Tests
 			// combo panel and its lookup table
 			XcComboBox cmb = Add<XcComboBox>(cont, () => cont.MnTextBoxClick(new ToolStripMenuItem("Combo"), EventArgs.Empty));
 			Menu(cont, cmb, "mnPropriedades", "MnPropriedadesClick");
+			// opening the panel again leaves no database connection open
+			int files = Directory.GetFileSystemEntries("/proc/self/fd").Length;
+			Menu(cont, cmb, "mnPropriedades", "MnPropriedadesClick");
+			Menu(cont, cmb, "mnPropriedades", "MnPropriedadesClick");
+			Assert.Equal(files, Directory.GetFileSystemEntries("/proc/self/fd").Length);
 			ComboBox table = F<ComboBox>(cont, "cmbPropTable");
 			ListView lv = F<ListView>(cont, "lV");
 			table.Text = "Colours";
