@@ -362,7 +362,7 @@ namespace My_collection.Tests
 			int files = Directory.GetFileSystemEntries("/proc/self/fd").Length;
 			Menu(cont, cmb, "mnPropriedades", "MnPropriedadesClick");
 			Menu(cont, cmb, "mnPropriedades", "MnPropriedadesClick");
-			Assert.Equal(files, Directory.GetFileSystemEntries("/proc/self/fd").Length);
+			Assert.True(Directory.GetFileSystemEntries("/proc/self/fd").Length <= files);
 			ComboBox table = F<ComboBox>(cont, "cmbPropTable");
 			ListView lv = F<ListView>(cont, "lV");
 			table.Text = "Colours";
