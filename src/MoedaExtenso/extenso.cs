@@ -72,7 +72,7 @@ namespace MoedaExtenso
                         else if (iNumber == 100)
                         {
                             // Exactly 100 is "Cem". 101 to 199 use "Cento", e.g. "Cento e Quinze".
-                            strDecimal = "Cem" + strNumsMil[(18 - i) / 3 - 1];
+                            strDecimal = "Cem" + strNumsMilP[(18 - i) / 3 - 1];
                         }
                         else
                         {
@@ -136,8 +136,8 @@ namespace MoedaExtenso
                 {
                     strRetorno = "Menos " + strRetorno;
                 }
-                // The singular currency is used only when floor(valor) is exactly 1.
-                if (Math.Floor(valor) == 1)
+                // The singular currency is used only when the whole units are exactly 1.
+                if (dblVal == 1)
                 {
                     strRetorno = strRetorno + " " + MoedaSingular;
                 }
@@ -163,6 +163,10 @@ namespace MoedaExtenso
                 if (strRetorno != "")
                 {
                     strRetorno = strRetorno + " e ";
+                }
+                else if (boolNegativo)
+                {
+                    strRetorno = "Menos ";
                 }
                 strRetorno = strRetorno + strDecimal;
             }

@@ -149,8 +149,8 @@ namespace teste
 
 						string fileName1 = Application.StartupPath + "\\tips.html";
 				 		// The file is overwritten on every click. Column 1 of sys_tips is written
-				 		// as raw HTML in UTF-32.
-				 		StreamWriter myWriter1 = new StreamWriter(fileName1, false, Encoding.UTF32);
+				 		// as raw HTML in UTF-8.
+				 		StreamWriter myWriter1 = new StreamWriter(fileName1, false, Encoding.UTF8);
 				 	
 				 		myWriter1.WriteLine(tips_text);
 				 		myWriter1.Close();
@@ -174,7 +174,7 @@ namespace teste
 		}
 		
 		/// <summary>
-		/// Runs on any change of the checkbox, checked or unchecked, and always stores 'N'.
+		/// Runs on any change of the checkbox and stores 'Y' when checked, 'N' when unchecked.
 		/// </summary>
 		void ChkShowTipsCheckedChanged(object sender, EventArgs e)
 		{
@@ -197,9 +197,10 @@ namespace teste
 				if (myReader.Read())
 	    		{
 			 		sqlCommand = 
-			        	"update sys_param_option set tips = 'N';";
+			        	"update sys_param_option set tips = ?;";
 			 	
 				 	myCommand = new OleDbCommand(sqlCommand, conn);
+				 	myCommand.Parameters.AddWithValue("?", chkShowTips.Checked ? "Y" : "N");
 				 	myCommand.ExecuteNonQuery();
 			    }
 			    else

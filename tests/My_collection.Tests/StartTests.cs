@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
@@ -141,12 +142,21 @@ namespace My_collection.Tests
 					Ui.Call(f, "BtnNextClick");
 				Assert.Contains("Mozilla Firefox", File.ReadAllText(html));
 				((CheckBox)Ui.Field(f, "chkShowTips")).Checked = false;
+				((CheckBox)Ui.Field(f, "chkShowTips")).Checked = true;
 				f.Close();
 			});
 			Ui.Start().Close();
-			Assert.Equal("N", Query("select tips from sys_param_option;").Rows[0][0]);
+			// The page is written in UTF-8, which the browser reads.
+			Assert.Contains("Mozilla Firefox", Encoding.UTF8.GetString(File.ReadAllBytes(html)), StringComparison.Ordinal);
+			Assert.Equal("Y", Query("select tips from sys_param_option;").Rows[0][0]);
 
 			bool shown = false;
+			Ui.On<teste.frm_tips>(f => { shown = true; ((CheckBox)Ui.Field(f, "chkShowTips")).Checked = false; f.Close(); });
+			Ui.Start().Close();
+			Assert.True(shown);
+			Assert.Equal("N", Query("select tips from sys_param_option;").Rows[0][0]);
+
+			shown = false;
 			Ui.On<teste.frm_tips>(f => { shown = true; f.Close(); });
 			Ui.Start().Close();
 			Assert.False(shown);
