@@ -99,10 +99,13 @@ namespace teste
 		}
 		void open_form()
 		{
-			// Only one panel exists at a time; reopening closes the old one, and its FormClosing
-			// handler restores the button image.
+			// Only one panel exists at a time; reopening closes the old one without its FormClosing
+			// handler, so the button keeps the open image.
 			if (frm != null)
+			{
+				frm.FormClosing-=new System.Windows.Forms.FormClosingEventHandler(this.FrmFormClosing);
 				frm.Close();
+			}
 			
 			frm = new System.Windows.Forms.Form();
 			frm.Name = "frm_ComboList_Data";
@@ -124,6 +127,8 @@ namespace teste
 			szf = new System.Drawing.SizeF();
 			System.Drawing.Graphics dc = pictureBox1.CreateGraphics();
 			szf = dc.MeasureString(strAux,fntAux);
+			dc.Dispose();
+			fntAux.Dispose();
 			int iAux = int.Parse(szf.Width.ToString("####0"));
 			lblAux.Size = new System.Drawing.Size(iAux+50,30);
 			lblAux.Text = cmp_Description;
@@ -317,9 +322,9 @@ namespace teste
 		}
 		void lVClick(object sender, System.EventArgs e)
 		{
-			// SelectedIndices[0] throws when nothing is selected, which a click on empty list
-			// space can cause.
-			if (lV.SelectedIndices[0] != -1)
+			// A click on empty list space can leave nothing selected; the list is read only when a
+			// row is selected.
+			if (lV.SelectedIndices.Count > 0)
 			{
 				txtId.Text = lV.SelectedItems[0].SubItems[0].Text;
 				txtDesc.Text = lV.SelectedItems[0].SubItems[1].Text;

@@ -152,7 +152,9 @@ namespace teste
 		  {
 		    try
 		    {
-		      pb.Image    = Image.FromFile(Application.StartupPath + "\\" + this.Text);
+		      // A copy of the picture is shown, so the file is not kept open.
+		      using (Image img = Image.FromFile(Application.StartupPath + "\\" + this.Text))
+		        pb.Image    = new Bitmap(img);
 		      view.Enabled  = true;
 		    }
 		    catch
@@ -181,6 +183,7 @@ namespace teste
 		void ChangeClick(object sender, EventArgs e)
 		{
 			FD.InitialDirectory = cmp_Default_Path;
+			FD.FileName = "";
 			FD.ShowDialog();
 		    
 		  if (FD.FileName=="")
@@ -194,9 +197,13 @@ namespace teste
 		    try
 		    {
 		      // Setting Text fires ImageHolderTextChanged, which reloads pb from the copied file.
-		      // The preview is then reloaded from the source file.
+		      // The preview is then reloaded from the source file, as a copy that keeps no file open.
 		      this.Text = copyFile(FD.FileName);
-		      pb.Image  = Image.FromFile(FD.FileName);
+		      Image old = pb.Image;
+		      using (Image img = Image.FromFile(FD.FileName))
+		        pb.Image  = new Bitmap(img);
+		      if (old != null)
+		        old.Dispose();
 		      view.Enabled  = true;
 		    }
 		    catch
@@ -324,7 +331,8 @@ namespace teste
 			frm.Show();
 			
 			// carry the image.
-			frm_pb.Image = Image.FromFile(Application.StartupPath + "\\" + this.Text);
+			using (Image img = Image.FromFile(Application.StartupPath + "\\" + this.Text))
+			  frm_pb.Image = new Bitmap(img);
 		}
 		
 		// Text changed.
@@ -334,9 +342,12 @@ namespace teste
 			if (frm!=null)
 			  frm.Close();
 			
+			// The previous picture is released, and the new one is a copy that keeps no file open.
+			Image old = pb.Image;
 			try
 			{
-			  pb.Image    = Image.FromFile(Application.StartupPath + "\\" + this.Text);
+			  using (Image img = Image.FromFile(Application.StartupPath + "\\" + this.Text))
+			    pb.Image    = new Bitmap(img);
 			  view.Enabled  = true;
 			}
 			catch
@@ -344,6 +355,8 @@ namespace teste
 			  pb.Image    = null;
 			  view.Enabled  = false;
 			}
+			if (old != null)
+			  old.Dispose();
 		}
 		
 		/// <summary>

@@ -47,7 +47,7 @@ namespace teste
 
         private void Button1Click(object sender, EventArgs e)
         {
-            if ((this.User.Text == "") && (this.Password.Text == ""))
+            if ((this.User.Text == "") || (this.Password.Text == ""))
             {
                 MessageBox.Show("You should fill the user and password fields in ...", "Fill Field", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }

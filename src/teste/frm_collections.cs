@@ -356,6 +356,9 @@ namespace teste {
                 if (ArrayCollectionField[0] == "IMAGE") {
                     strtool_tip_collection.Add("Name: " + ArrayCollectionField[1] + "\n\r" + "Format: " + ArrayCollectionField[0] + "\n\r" + "Path: " + ArrayCollectionField[5] + "\n\r" + "Width: " + ArrayCollectionField[9] + "\n\r" + "Height: " + ArrayCollectionField[10] + "\n\r");
                 }
+                if (strtool_tip_collection.Count < lstCollection.Items.Count) {
+                    strtool_tip_collection.Add("Name: " + ArrayCollectionField[1] + "\n\r" + "Format: " + ArrayCollectionField[0] + "\n\r");
+                }
 
             } else if (name.Text != "") {
                 if (exists_in_collection()) {
@@ -494,6 +497,9 @@ namespace teste {
                             if (format.Text == "IMAGE") {
                                 strtool_tip_collection.Add("Name: " + lname.Text + "\n\r" + "Format: " + format.Text + "\n\r" + "path: " + path.Text + "\n\r" + "Width: " + width.Text + "\n\r" + "Height: " + height.Text + "\n\r");
                             }
+                            if (strtool_tip_collection.Count < lstCollection.Items.Count) {
+                                strtool_tip_collection.Add("Name: " + lname.Text + "\n\r" + "Format: " + format.Text + "\n\r");
+                            }
                         } else {
                             // When the user chooses not to copy, the collection line takes the
                             // stored field's values from the reader, not what was typed in the
@@ -534,6 +540,9 @@ namespace teste {
                             }
                             if (myReaderCheck["format"].ToString() == "IMAGE") {
                                 strtool_tip_collection.Add("Name: " + (myReaderCheck["lname"]) + "\n\r" + "Format: " + (myReaderCheck["format"]) + "\n\r" + "path: " + (myReaderCheck["path"]) + "\n\r" + "Width: " + (myReaderCheck["width"]) + "\n\r" + "Height: " + (myReaderCheck["height"]) + "\n\r");
+                            }
+                            if (strtool_tip_collection.Count < lstCollection.Items.Count) {
+                                strtool_tip_collection.Add("Name: " + (myReaderCheck["lname"]) + "\n\r" + "Format: " + (myReaderCheck["format"]) + "\n\r");
                             }
                         }
                     } else {
@@ -643,6 +652,9 @@ namespace teste {
                             if (format.Text == "IMAGE") {
                                 strtool_tip_collection.Add("Name: " + lname.Text + "\n\r" + "Format: " + format.Text + "\n\r" + "path: " + path.Text + "\n\r" + "Width: " + width.Text + "\n\r" + "Height: " + height.Text + "\n\r");
                             }
+                            if (strtool_tip_collection.Count < lstCollection.Items.Count) {
+                                strtool_tip_collection.Add("Name: " + lname.Text + "\n\r" + "Format: " + format.Text + "\n\r");
+                            }
                         } else {
                             // When the user chooses not to store the field, it is added to the
                             // collection in memory only, using the form's values.
@@ -663,11 +675,15 @@ namespace teste {
                             if (format.Text == "IMAGE") {
                                 strtool_tip_collection.Add("Name: " + lname.Text + "\n\r" + "Format: " + format.Text + "\n\r" + "path: " + path.Text + "\n\r" + "Width: " + width.Text + "\n\r" + "Height: " + height.Text + "\n\r");
                             }
+                            if (strtool_tip_collection.Count < lstCollection.Items.Count) {
+                                strtool_tip_collection.Add("Name: " + lname.Text + "\n\r" + "Format: " + format.Text + "\n\r");
+                            }
                         }
                     }
                     myConn.Close();
                 } catch (System.Exception erreObjectCreate) {
                     MessageBox.Show(erreObjectCreate.Message, "My Collection - Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 } finally {
                     if (myConn != null) {
                         myConn.Close();
@@ -675,8 +691,8 @@ namespace teste {
                 }
             }
 
-            // The boxes are cleared and the success status is set even when the try block above
-            // ended in a caught exception.
+            // The boxes are cleared and the success status is set unless the try block above
+            // ended in a caught exception, which returns with the boxes kept.
             name.Text = "";
             lname.Text = "";
             format.Text = "";
@@ -984,6 +1000,9 @@ namespace teste {
                     }
                     if (myReaderCol["format"].ToString() == "IMAGE") {
                         strtool_tip_collection.Add("Name: " + (myReaderCol["lname"]) + "\n\r" + "Format: " + (myReaderCol["format"]) + "\n\r" + "path: " + (myReaderCol["path"]) + "\n\r" + "Width: " + (myReaderCol["width"]) + "\n\r" + "Height: " + (myReaderCol["height"]) + "\n\r");
+                    }
+                    if (strtool_tip_collection.Count < lstCollection.Items.Count) {
+                        strtool_tip_collection.Add("Name: " + (myReaderCol["lname"]) + "\n\r" + "Format: " + (myReaderCol["format"]) + "\n\r");
                     }
                 }
 
@@ -1409,10 +1428,9 @@ namespace teste {
 
                 if ((fl_exists == true)) {
                     if (MessageBox.Show("This Collection exists already and possibly contains data...\n\rWould you like to erase it first, before creating a new version?", "Creating Collection", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
-                        // The table name is used without brackets here and in the CREATE below. It
-                        // relies on cmbCollectionLeave having already turned spaces into
-                        // underscores.
-                        string queryTable = "drop table " + strTableName + ";";
+                        // The table name is bracketed here and in the CREATE below, so a "#n" suffix
+                        // from the copy rename is part of the name.
+                        string queryTable = "drop table [" + strTableName + "];";
                         OleDbCommand SQLCommandTableExists = new OleDbCommand(queryTable, myConn);
                         SQLCommandTableExists.ExecuteNonQuery();
                     } else {
@@ -1422,7 +1440,7 @@ namespace teste {
 
                 // Every generated table starts with an integer id column that becomes the primary
                 // key. One column is then added per collection field, named after the list entry.
-                string queryCollection = "Create Table " + strTableName + " ([id] INT NOT NULL, ";
+                string queryCollection = "Create Table [" + strTableName + "] ([id] INT NOT NULL, ";
 
                 for (int i = 0; i < lstCollection.Items.Count; i++) {
                     // Selecting row i makes lstCollection.Text return field i's name for the
@@ -1546,6 +1564,7 @@ namespace teste {
             width.Text = "";
             height.Text = "";
             colLname.Text = "";
+            id.Text = "";
             inuse.Checked = false;
         }
 
