@@ -40,7 +40,7 @@ namespace teste
 				System.Data.OleDb.OleDbCommand cmd;
 				System.Data.OleDb.OleDbDataReader dr;
 	
-				strSQL = "select count(*) from " + cmp_Table + ";";
+				strSQL = "select count(*) from [" + cmp_Table + "];";
 				cmd = new System.Data.OleDb.OleDbCommand(strSQL,cn);
 				dr = cmd.ExecuteReader();
 				int intCount=0;
@@ -52,7 +52,7 @@ namespace teste
 				progBar.Minimum = 0;
 				progBar.Maximum = 100;
 				// The table must have a numeric id column; the ratio assumes ids order the rows.
-				strSQL = "select count(*) from " + cmp_Table + " where id <" + cmp_Current_Id + ";";
+				strSQL = "select count(*) from [" + cmp_Table + "] where id <" + cmp_Current_Id + ";";
 				cmd = new System.Data.OleDb.OleDbCommand(strSQL,cn);
 				dr = cmd.ExecuteReader();
 				int intAux=0;

@@ -614,7 +614,7 @@ namespace teste
 					myConnection.Close();
 					myConnection = new OleDbConnection(connectionString);
 					myConnection.Open();
-					strSQLCommand = "select * from " + strTableName + " order by id;";
+					strSQLCommand = "select * from [" + strTableName + "] order by id;";
 					myCommand = new OleDbCommand(strSQLCommand, myConnection);
 					myReader = myCommand.ExecuteReader();
 					if (myReader.Read()){
@@ -847,8 +847,8 @@ namespace teste
 				myConnection = new OleDbConnection(connectionString);
 				myConnection.Open();
 				string strSQLCommand;
-				strSQLCommand = "select * from " +
-					strTableName	+ " where id < " + intTablePos + " order by id desc;";
+				strSQLCommand = "select * from [" +
+					strTableName	+ "] where id < " + intTablePos + " order by id desc;";
 
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				OleDbDataReader myReader;
@@ -876,8 +876,8 @@ namespace teste
 				myConnection = new OleDbConnection(connectionString);
 				myConnection.Open();
 				string strSQLCommand;
-				strSQLCommand = "select * from " +
-					strTableName + " where id > " + intTablePos + " order by id;";
+				strSQLCommand = "select * from [" +
+					strTableName + "] where id > " + intTablePos + " order by id;";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				OleDbDataReader myReader;
 				myReader = myCommand.ExecuteReader();
@@ -912,7 +912,7 @@ namespace teste
 				txt2.Text = txt1.Text;
 
 				string strSQLCommand;
-				strSQLCommand = "select * from " + strTableName + " where id = " + intCounter + " order by id;";
+				strSQLCommand = "select * from [" + strTableName + "] where id = " + intCounter + " order by id;";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				OleDbDataReader myReader;
 				myReader = myCommand.ExecuteReader();
@@ -943,7 +943,7 @@ namespace teste
 				string strSQLCommand;
 				int intLastid = 0;
 
-				strSQLCommand = "select max(id) from " + strTableName + ";";
+				strSQLCommand = "select max(id) from [" + strTableName + "];";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				OleDbDataReader myReader;
 				myReader = myCommand.ExecuteReader();
@@ -955,7 +955,7 @@ namespace teste
 					}
 				}
 
-				strSQLCommand = "insert into " + strTableName + " values(" + intLastid;
+				strSQLCommand = "insert into [" + strTableName + "] values(" + intLastid;
 				foreach (Control item in frm.Controls) {
 					if (item.Name == "collection_field"){
 						string[] ary = (string[])this.frmCollection[item.TabIndex];
@@ -1079,14 +1079,14 @@ namespace teste
 				try{
 					myConnection = new OleDbConnection(connectionString);
 					myConnection.Open();
-					string strSQLCommand = "delete from " + strTableName;
+					string strSQLCommand = "delete from [" + strTableName + "]";
 					strSQLCommand = strSQLCommand + " where id = " + int.Parse(id_UF) + ";";
 					OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 					myCommand.ExecuteNonQuery ();
 
 					//Show the Next Record
-					strSQLCommand = "select * from " +
-						strTableName	+ " where id < " + id_UF + " order by id desc;";
+					strSQLCommand = "select * from [" +
+						strTableName	+ "] where id < " + id_UF + " order by id desc;";
 
 					myCommand = new OleDbCommand(strSQLCommand, myConnection);
 					OleDbDataReader myReader;
@@ -1095,8 +1095,8 @@ namespace teste
 						//Read and Fill DataArea
 						fill_form(myReader);
 					}else{
-						strSQLCommand = "select * from " +
-							strTableName	+ " where id > " + id_UF + " order by id;";
+						strSQLCommand = "select * from [" +
+							strTableName	+ "] where id > " + id_UF + " order by id;";
 
 						myCommand = new OleDbCommand(strSQLCommand, myConnection);
 						myReader = myCommand.ExecuteReader();
@@ -1281,7 +1281,7 @@ namespace teste
 				myConnection = new OleDbConnection(connectionString);
 				myConnection.Open();
 
-				string strSQLCommand = "select * from " + strTableName + " order by [" + strOrderBy + "];";
+				string strSQLCommand = "select * from [" + strTableName + "] order by [" + strOrderBy + "];";
 
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				OleDbDataReader myReader;
@@ -1542,7 +1542,7 @@ namespace teste
 				var myTransaction = myConnection.BeginTransaction();
 
 				string strSQLCommand;
-				strSQLCommand = "delete from " + strTableName;
+				strSQLCommand = "delete from [" + strTableName + "]";
 
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				myCommand.Transaction = myTransaction;
