@@ -10,8 +10,23 @@ namespace ADOX
 {
 	public class Catalog
 	{
-		public object ActiveConnection { get; set; }
-		public Tables Tables => new Tables((OleDbConnection)ActiveConnection);
+		object activeConnection;
+
+		// As in ADOX, a connection string (on which the catalog opens its own connection) or an ADO
+		// connection; a .NET connection object is refused.
+		public object ActiveConnection
+		{
+			get { return activeConnection; }
+			set
+			{
+				if (!(value is string))
+					throw new COMException("Arguments are of the wrong type, are out of acceptable range, or are in conflict with one another.", unchecked((int)0x800A0BB9));
+				OleDbConnection connection = new OleDbConnection((string)value);
+				connection.Open();
+				activeConnection = connection;
+			}
+		}
+		public Tables Tables => new Tables((OleDbConnection)activeConnection);
 
 		public void Create(string connectionString)
 		{

@@ -7,6 +7,7 @@ using System.Xml;
 using System.Collections.Specialized;
 using System.Text;
 using System.IO;
+using System.Text.RegularExpressions;
 
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -24,6 +25,9 @@ namespace My_collection
         ArrayList arrfields;
         bool blnerase;
         SQLAccess dbClass = new SQLAccess();
+        // The archive's csv, xml and cold files are read from here, not beside the archive, where
+        // a user's own file of the same name would be overwritten and deleted.
+        string strtemppath = Path.Combine(Path.GetTempPath(), "My Collections");
         public string ColdFile
         {
             get { return coldfile; }
@@ -106,14 +110,14 @@ namespace My_collection
                                     if (MessageBox.Show("This collection already exists...\n\rWould you like to replace it?","Replacing collection",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation)==DialogResult.Yes)
                                     {
                                         FastZip fz = new FastZip();
-                                        fz.ExtractZip(strFile, deffilepath, tempfi.Name);
+                                        fz.ExtractZip(strFile, deffilepath, ZipNameFilter(tempfi.Name));
                                         setTableDefinition(tempdeffile);
                                     }
                                 }
                                 else
                                 {
                                     FastZip fz = new FastZip();
-                                    fz.ExtractZip(strFile, deffilepath, tempfi.Name);
+                                    fz.ExtractZip(strFile, deffilepath, ZipNameFilter(tempfi.Name));
                                     setTableDefinition(tempdeffile);
                                 }
 
@@ -167,14 +171,16 @@ namespace My_collection
                                     dbClass.ExecQuery(insert, strConn);
                                 }
                                 FastZip fz = new FastZip();
-                                fz.ExtractZip(strFile, Path.GetDirectoryName(strFile), tempfi.Name);
+                                fz.ExtractZip(strFile, strtemppath, ZipNameFilter(tempfi.Name));
 
                                 string filepath;
-                                filepath = Path.Combine(Path.GetDirectoryName(strFile), tempfi.Name);
+                                filepath = Path.Combine(strtemppath, tempfi.Name);
                                 using (StreamReader infile = new StreamReader(filepath, Encoding.UTF8))
                                 {
                                     while ((readfield = infile.ReadLine()) != null)
                                     {
+                                        if (readfield == "")
+                                            continue;
                                         if (readfield.Substring(0, 1) == strFieldDel)
                                             readfield = readfield.Substring(1, readfield.Length - 1);
                                         if (readfield.Substring(readfield.Length - 1, 1) == strFieldDel)
@@ -244,10 +250,10 @@ namespace My_collection
                                     dbClass.ExecQuery(insert, strConn);
                                 }
                                 FastZip fz = new FastZip();
-                                fz.ExtractZip(strFile, Path.GetDirectoryName(strFile), tempfi.Name);
+                                fz.ExtractZip(strFile, strtemppath, ZipNameFilter(tempfi.Name));
 
                                 string filepath;
-                                filepath = Path.Combine(Path.GetDirectoryName(strFile), tempfi.Name);
+                                filepath = Path.Combine(strtemppath, tempfi.Name);
                                 int recordid = 0;
                                 XmlDocument doc = new XmlDocument();
                                 doc.Load(filepath);
@@ -325,7 +331,7 @@ namespace My_collection
                                                 if (!File.Exists(tempimagefile))
                                                 {
                                                     FastZip fz = new FastZip();
-                                                    fz.ExtractZip(strFile, tempimagepath, tempfi.Name);
+                                                    fz.ExtractZip(strFile, tempimagepath, ZipNameFilter(tempfi.Name));
                                                 }
                                             }
                                         }
@@ -349,7 +355,7 @@ namespace My_collection
                                         if (!File.Exists(tempimagefile))
                                         {
                                             FastZip fz = new FastZip();
-                                            fz.ExtractZip(strFile, deffilepath, tempfi.Name);
+                                            fz.ExtractZip(strFile, deffilepath, ZipNameFilter(tempfi.Name));
                                         }
                                     }
                                 }
@@ -374,7 +380,7 @@ namespace My_collection
                                     if (!File.Exists(tempimagefile))
                                     {
                                         FastZip fz = new FastZip();
-                                        fz.ExtractZip(strFile, deffilepath, tempfi.Name);
+                                        fz.ExtractZip(strFile, deffilepath, ZipNameFilter(tempfi.Name));
                                     }
                                 }
                             }
@@ -628,9 +634,9 @@ namespace My_collection
                     if (tempfi.Extension == ".csv")
                     {
                         FastZip fz = new FastZip();
-                        fz.ExtractZip(strFile, Path.GetDirectoryName(strFile), tempfi.Name);
+                        fz.ExtractZip(strFile, strtemppath, ZipNameFilter(tempfi.Name));
 
-                        filepath = Path.Combine(Path.GetDirectoryName(strFile), tempfi.Name);
+                        filepath = Path.Combine(strtemppath, tempfi.Name);
 
                         using (StreamReader infile = new StreamReader(filepath, Encoding.UTF8))
                         {
@@ -679,9 +685,9 @@ namespace My_collection
                     if (tempfi.Extension == ".csv")
                     {
                         FastZip fz = new FastZip();
-                        fz.ExtractZip(strFile, Path.GetDirectoryName(strFile), tempfi.Name);
+                        fz.ExtractZip(strFile, strtemppath, ZipNameFilter(tempfi.Name));
 
-                        filepath = Path.Combine(Path.GetDirectoryName(strFile), tempfi.Name);
+                        filepath = Path.Combine(strtemppath, tempfi.Name);
 
                         using (StreamReader infile = new StreamReader(filepath, Encoding.UTF8))
                         {
@@ -753,10 +759,10 @@ namespace My_collection
                         if (tempfi.Extension==".cold")
                         {
                             FastZip fz = new FastZip();
-                            fz.ExtractZip(strFile, Path.GetDirectoryName(strFile), tempfi.Name);
+                            fz.ExtractZip(strFile, strtemppath, ZipNameFilter(tempfi.Name));
                             
                             string filepath;
-                            filepath = Path.Combine(Path.GetDirectoryName(strFile), tempfi.Name); 
+                            filepath = Path.Combine(strtemppath, tempfi.Name); 
 
                             XmlDocument doc = new XmlDocument();
                             doc.Load(filepath);
@@ -935,6 +941,12 @@ namespace My_collection
             return "[" + name + "]";
         }
 
+        // FastZip reads its file filter as regular expressions: the entry's name, literally and whole.
+        private static string ZipNameFilter(string name)
+        {
+            return "^" + Regex.Escape(name).Replace(";", "\\;") + "$";
+        }
+
         public ArrayList SplitString(string strInput, string strPattern)
         {
             int pos = 0;
@@ -949,7 +961,7 @@ namespace My_collection
                     pos = i + strPattern.Length;
                 }
             } 
-            if (pos == i)
+            if (pos == strInput.Length)
                 ar.Add("");
             else
                 ar.Add(strInput.Substring(pos, strInput.Length - pos));

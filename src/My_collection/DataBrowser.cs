@@ -211,7 +211,8 @@ namespace My_collection
 				// condition so the count matches the rows.
 				sqlString = "Select count(*) from [" + cmp_Table + "]" + cmp_QueryCondition + ";";
 				System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sqlString, cn);
-				System.Data.OleDb.OleDbDataReader rec = cmd.ExecuteReader();
+				System.Data.OleDb.OleDbDataReader rec;
+				try { rec = cmd.ExecuteReader(); } catch { cn.Close(); throw; }
 				if (rec.Read())
 				{
 					totalRecord = rec.GetInt32(0);

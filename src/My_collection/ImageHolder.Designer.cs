@@ -171,9 +171,8 @@ namespace My_collection
 			if(File.Exists(FD.FileName)) {
 				try {
 					this.Text=copyFile(FD.FileName);
-					FileStream fsPicture = new System.IO.FileStream(FD.FileName,FileMode.Open,FileAccess.Read);
-					pb.Image = Image.FromStream(fsPicture);
-					fsPicture.Close();
+					FileStream fsPicture = new System.IO.FileStream(Application.StartupPath + "\\" + cmp_Default_Path + "\\" + this.Text,FileMode.Open,FileAccess.Read);
+					using (fsPicture) using (Image imgPicture = Image.FromStream(fsPicture)) pb.Image = new Bitmap(imgPicture);
 					pb.Height = this.Height - change.Height - view.Height - cmp_Margin_Width * 2;
 					pb.Width = this.Width - cmp_Margin_Width * 2;
 					pb.Left = cmp_Margin_Width;
@@ -191,7 +190,7 @@ namespace My_collection
 				pb.Image=null;
 				view.Enabled = false;
 			}
-			ImageChanged(this,e);
+			if (ImageChanged != null) ImageChanged(this,e);
 		}
 		
 		private string copyFile(string strFile) {
@@ -297,15 +296,14 @@ namespace My_collection
 			try {
 				FileStream fsPicture;
 				fsPicture = new System.IO.FileStream(Application.StartupPath + "\\" + cmp_Default_Path + "\\" + this.Text,FileMode.Open,FileAccess.Read);
-				pb.Image = Image.FromStream(fsPicture);
-				fsPicture.Close();
+				using (fsPicture) using (Image imgPicture = Image.FromStream(fsPicture)) pb.Image = new Bitmap(imgPicture);
 				view.Enabled = true;
 				pb.Height = this.Height - change.Height - view.Height - cmp_Margin_Width * 2;
 				pb.Width = this.Width - cmp_Margin_Width * 2;
 				pb.Left = cmp_Margin_Width;
 				pb.Top = cmp_Margin_Width;
 				changingAspect();
-				ImageChanged(this,e);
+				if (ImageChanged != null) ImageChanged(this,e);
 			} catch  {
 				if (pb.Image != null) {
 					pb.Image.Dispose ();	
@@ -318,11 +316,14 @@ namespace My_collection
 		void PbDragDrop(object sender, DragEventArgs e)
 		{
 			Array objFiles=(System.Array)(e.Data.GetData(DataFormats.FileDrop));
+			try {
 			 this.Text=copyFile(objFiles.GetValue(0).ToString());
 			 string strImageFile=Application.StartupPath + "\\" + this.cmp_Default_Path + "\\" + this.Text ;
 			 FileStream fsPicture=new FileStream(strImageFile,FileMode.Open,FileAccess.Read);
-			 pb.Image=Image.FromStream(fsPicture);
-			 fsPicture.Close();
+			 using (fsPicture) using (Image imgPicture = Image.FromStream(fsPicture)) pb.Image=new Bitmap(imgPicture);
+			} catch {
+				MessageBox.Show("This is not an image file!","Error");
+			}
 		}
 		
 		void PbDragEnter(object sender, DragEventArgs e)

@@ -146,7 +146,7 @@ namespace My_collection
 			conn.Open();
 						
 			ADOX.Catalog cat = new ADOX.Catalog();
-			cat.ActiveConnection = conn;
+			cat.ActiveConnection = ConnString;
 			// Assigning Name through the ADOX catalog renames the table in the database. Looking
 			// up a strOld that does not exist throws.
 			cat.Tables[strOld].Name = strNew;

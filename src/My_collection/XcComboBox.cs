@@ -204,14 +204,15 @@ namespace My_collection
                             }
 
                         }
+                        Reader.Close();
 
                         // New ids are max(id)+1: with ids 1, 2 and 5 the next is 6. Gaps left by
                         // deletes are never reused.
                         strQry = "select max(id) from [" + XcTable + "];";
 
                         cmdSelect = new OleDbCommand(strQry, OleDbConn);
-                        // The first reader is never closed; the new command runs on the same
-                        // connection.
+                        // The first reader is closed above, so the new command can run on the
+                        // same connection.
                         Reader = cmdSelect.ExecuteReader();
                         int xtrId = 0;
 

@@ -428,7 +428,7 @@ namespace My_collection
 			// the token is the current time encrypted with the program key ...
 			string strToken = mycrypt.BinaryTransform("LICENSE_KEY_PLACEHOLDER", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
 			strToken = mycrypt.BinToHex(strToken);
-			string strUrl = "http://accounts.example/collection/createAccount.php?txtoken=" + strToken
+			string strUrl = "https://accounts.example/collection/createAccount.php?txtoken=" + strToken
 				+ "&name=" + Uri.EscapeDataString(txtNameRegistered.Text)
 				+ "&username=" + Uri.EscapeDataString(User.Text)
 				+ "&userpass=" + Uri.EscapeDataString(Password.Text)

@@ -81,7 +81,8 @@ namespace My_collection
 		{
 			if (rbPageSizeB4.Checked) {
 				this.changePageSize(257.0, 364.0);
-				Cont.alterado = Cont.deveGuardar(true);
+				if (Tools.lblCollection.Text.Length > 0)
+                	Cont.alterado = Cont.deveGuardar(true);
 			}
 		}
 		void RbPageSizeB5CheckedChanged(object sender, EventArgs e)
@@ -104,7 +105,8 @@ namespace My_collection
 		{
 			if (rbPageSizeB3.Checked) {
 				this.changePageSize(364.0, 515.0);
-				Cont.alterado = Cont.deveGuardar(true);
+				if (Tools.lblCollection.Text.Length > 0)
+                	Cont.alterado = Cont.deveGuardar(true);
 			}
 		}
 		void RbPageSize0913CheckedChanged(object sender, EventArgs e)

@@ -122,6 +122,8 @@ namespace My_collection
 
 			dt = dbClass.GetDados(SQL, connectionString);
 
+			foreach (ToolStripItem old in this.contMenuCollection.Items)
+				if (old.Image != null) old.Image.Dispose();
 			this.contMenuCollection.Items.Clear();
 
 			ToolStripMenuItem item = null;
@@ -283,6 +285,8 @@ namespace My_collection
 		{
 			// All three entries share one handler and get no Tag, so only their Text tells them
 			// apart.
+			foreach (ToolStripItem old in this.contMenuTextBox.Items)
+				if (old.Image != null) old.Image.Dispose();
 			this.contMenuTextBox.Items.Clear();
 
 			//Adicionar Numbers
@@ -325,6 +329,8 @@ namespace My_collection
 
 			dt = dbClass.GetDados(SQL, connectionString);
 
+			foreach (ToolStripItem old in this.contMenuCustom.Items)
+				if (old.Image != null) old.Image.Dispose();
 			this.contMenuCustom.Items.Clear();
 
 			for (int i = 0; i < dt.Rows.Count; i++)

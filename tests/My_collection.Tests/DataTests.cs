@@ -118,6 +118,35 @@ namespace My_collection.Tests
 			File.Copy(pic, pic = Path.Combine(Path.GetTempPath(), "note.png"), true);
 			Ui.Call(ih, "PbDragDrop", ih, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { pic }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 			Assert.Equal("coin.png", Rows().Rows[0]["objImageHolder1"]);
+			Assert.True(((Button)Ui.Field(ih, "view")).Enabled);
+			// A file that is no picture is refused with a message.
+			File.WriteAllText(pic = Path.Combine(Path.GetTempPath(), "note.txt"), "no picture");
+			Ui.Call(ih, "PbDragDrop", ih, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { pic }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			Assert.Contains("Error: This is not an image file!", Ui.Messages);
+		}
+
+		// Change shows the picture whose name it stores: the one kept when the user won't replace it. In design mode too.
+		[Fact]
+		public void ChangeShowsThePictureItStores()
+		{
+			Collection();
+			Directory.CreateDirectory(Path.Combine(Application.StartupPath, "images", "Coins"));
+			Bitmap red = new Bitmap(4, 4);
+			Graphics.FromImage(red).Clear(Color.Red);
+			red.Save(Path.Combine(Application.StartupPath, "images", "Coins", "coin.png"), ImageFormat.Png);
+			string pic = Path.Combine(Path.GetTempPath(), "coin.png");
+			new Bitmap(4, 4).Save(pic, ImageFormat.Png);
+			Ui.Answer = DialogResult.No;
+			ExchangeTests.Pick(pic);
+			Ui.Call(ih, "ChangeClick");
+			Assert.Equal("coin.png", Rows().Rows[0]["objImageHolder1"]);
+			Assert.Equal(Color.Red.ToArgb(), ((Bitmap)ih.pb.Image).GetPixel(1, 1).ToArgb());
+			Ui.Call(main.Tools, "BtChangeModeClick");
+			cont.addImageHolder(null);
+			ImageHolder added = (ImageHolder)cont.pnlPrincipal.Controls["objImageHolder2"];
+			ExchangeTests.Pick(pic);
+			Ui.Call(added, "ChangeClick");
+			Assert.NotNull(added.pb.Image);
 		}
 
 		[Fact]

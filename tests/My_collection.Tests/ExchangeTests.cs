@@ -96,7 +96,7 @@ namespace My_collection.Tests
 		}
 
 		// Answers the next file dialog (Mono's CommonDialog form) with the path.
-		static void Pick(string path)
+		internal static void Pick(string path)
 		{
 			OnDialog(f => {
 				object fd = Ui.Field(f, "owner");
@@ -159,8 +159,11 @@ namespace My_collection.Tests
 			Ui.Call(main.Tools, "BtChangeModeClick");
 			string src = Path.Combine(Path.GetTempPath(), "csvsrc"), zip = Path.Combine(Path.GetTempPath(), "new.zip");
 			Directory.CreateDirectory(src);
-			File.WriteAllText(Path.Combine(src, "new.csv"), "\"Pages\";\"Title\"\r\n\"730\";\"Ulysses\"\r\n");
+			File.WriteAllText(Path.Combine(src, "new.csv"), "\"Pages\";\"Title\"\r\n\"730\";\"Ulysses\"\r\n\"9\";\"Oz\"\r\n");
 			new Bitmap(4, 4).Save(Path.Combine(src, "c.png"));
+			new Bitmap(4, 4).Save(Path.Combine(src, "c+(2).png"));
+			// the user's own file beside the archive, named as its csv
+			File.WriteAllText(Path.Combine(Path.GetTempPath(), "new.csv"), "mine");
 			new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(zip, src, false, "");
 			Import(main, zip, false);
 			CustomListView.ListViewEx lv = (CustomListView.ListViewEx)Ui.Field(main.Cont, "lVImport");
@@ -174,12 +177,15 @@ namespace My_collection.Tests
 			((CheckBox)Ui.Field(main.Cont, "chkHeader")).Checked = true;
 			((CheckBox)Ui.Field(main.Cont, "chkErase")).Checked = true;
 			Ui.Call(main.Cont, "PictureBox5Click");
-			Assert.Contains("Import: Number of records imported: 1", Ui.Messages);
+			Assert.Contains("Import: Number of records imported: 2", Ui.Messages);
 			DataTable dt = Rows(main, "Books");
-			Assert.Equal(1, dt.Rows.Count);
+			Assert.Equal(2, dt.Rows.Count);
 			Assert.Equal("Ulysses", dt.Rows[0]["objTextBox1"]);
 			Assert.Equal(730m, Convert.ToDecimal(dt.Rows[0]["objTextBox2"]));
+			Assert.Equal("Oz", dt.Rows[1]["objTextBox1"]);
 			Assert.True(File.Exists(Path.Combine(Dir, "images", "Books", "c.png")));
+			Assert.True(File.Exists(Path.Combine(Dir, "images", "Books", "c+(2).png")));
+			Assert.Equal("mine", File.ReadAllText(Path.Combine(Path.GetTempPath(), "new.csv")));
 			main.Close();
 		}
 
