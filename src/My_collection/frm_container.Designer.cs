@@ -88,10 +88,10 @@ namespace My_collection
                         rect[0] = mxIntersectBackX;
                         rect[1] = vyIntersectBackY;
                         rectangulos[intersect] = rect;
-                        backX = mxIntersectBackX;
-                        backY = vyIntersectBackY;
                         undrawline(backX - 1, 0, pnlPrincipal.BackColor);
                         undrawline(0, (backY + rect[3]) + 1, pnlPrincipal.BackColor);
+                        backX = mxIntersectBackX;
+                        backY = vyIntersectBackY;
                         drawline(rect[0] - 1, minYLines, rect[0] - 1, maxYLines);
                         drawline(minXLines, rect[1] + rect[3] + 1, maxXLines, rect[1] + rect[3] + 1);
 
@@ -101,13 +101,13 @@ namespace My_collection
                         rect[0] = mxIntersectBackX;
                         rect[1] = newPt.Y;
                         rectangulos[intersect] = rect;
-                        backX = mxIntersectBackX;
                         
                         int minYLines = (rect[1] > myIntersectBackY) ? myIntersectBackY - 10 : rect[1] - 10;
                         int maxYLines = (rect[1] > myIntersectBackY) ? rect[1] + rect[3] + 10 : myIntersectBackY + height + 10;
 
                         undrawline(backX - 1, 0, pnlPrincipal.BackColor);
                         undrawline(0, (backY + rect[3]) + 1, pnlPrincipal.BackColor);
+                        backX = mxIntersectBackX;
                         drawline(rect[0] - 1, minYLines, rect[0] - 1, maxYLines);
                     }
                     else if (encontrouVertical == true)
@@ -115,13 +115,13 @@ namespace My_collection
                         rect[0] = newPt.X;
                         rect[1] = vyIntersectBackY;
                         rectangulos[intersect] = rect;
-                        backY = vyIntersectBackY;
 
                         int minXLines = (rect[0] > hxIntersectBackX) ? hxIntersectBackX - 10 : rect[0] - 10;
                         int maxXLines = (rect[0] > hxIntersectBackX) ? rect[0] + rect[2] + 10 : hxIntersectBackX + width + 10;
 
                         undrawline(backX - 1, 0, pnlPrincipal.BackColor);
                         undrawline(0, (backY + rect[3]) + 1, pnlPrincipal.BackColor);
+                        backY = vyIntersectBackY;
                         drawline(minXLines, rect[1] + rect[3] + 1, maxXLines, rect[1] + rect[3] + 1);
                     }
                     else
