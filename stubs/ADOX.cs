@@ -12,8 +12,8 @@ namespace ADOX
 	{
 		object activeConnection;
 
-		// As in ADOX, a connection string (on which the catalog opens its own connection) or an ADO
-		// connection; a .NET connection object is refused.
+		// As in ADOX, a connection string, on which the catalog opens its own connection; a .NET
+		// connection object is refused.
 		public object ActiveConnection
 		{
 			get { return activeConnection; }

@@ -142,18 +142,12 @@ namespace My_collection
 		//RENOMEIA TABELA
 		public void RenameTable(string strOld, string strNew, String ConnString)
 		{
-			OleDbConnection conn = new OleDbConnection(ConnString); 
-			conn.Open();
-						
 			ADOX.Catalog cat = new ADOX.Catalog();
 			cat.ActiveConnection = ConnString;
 			// Assigning Name through the ADOX catalog renames the table in the database. Looking
 			// up a strOld that does not exist throws.
 			cat.Tables[strOld].Name = strNew;
 			cat = null;
-
-			conn.Close();
-			conn = null;
 		}
 
 		//Executa a query no banco especificado
