@@ -95,9 +95,15 @@ namespace My_collection.Tests
 			typeof(Ui).GetMethod("On").MakeGenericMethod(t).Invoke(null, new object[] { Delegate.CreateDelegate(typeof(Action<>).MakeGenericType(t), act.Target, act.Method) });
 		}
 
-		// Answers the next file dialog (Mono's CommonDialog form) with the path.
+		// Answers the next file dialog (Mono's CommonDialog form) with the path. The dialog must show no pictures:
+		// Mono makes their thumbnails on a thread that an answer given at once can deadlock with. An image holder's
+		// dialog opens on My Pictures (XDG_PICTURES_DIR, an empty folder here); the import's lists only zips.
 		internal static void Pick(string path)
 		{
+			string pictures = Path.Combine(Path.GetTempPath(), "My_collection.Tests.Pictures");
+			if (Directory.Exists(pictures))
+				Directory.Delete(pictures, true);
+			Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", Directory.CreateDirectory(pictures).FullName);
 			OnDialog(f => {
 				object fd = Ui.Field(f, "owner");
 				((ComboBox)Ui.Field(fd, "fileNameComboBox")).Text = path;
