@@ -44,7 +44,7 @@ namespace MoedaExtenso
             {
                 boolNegativo = false;
             }
-            double dblVal = Convert.ToDouble(Math.Floor(Math.Abs(valor)));
+            double dblVal = Math.Floor(Math.Abs(valor));
             if (dblVal > 0)
             {
                 // The value is padded to 18 digits. 1234567 becomes "000000000001234567", read as
