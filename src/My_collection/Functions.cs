@@ -8,11 +8,10 @@ using System.Windows.Forms;
 namespace My_collection {
 	public class Functions {
 		public static Color IntToColor(string colorString) {
-			Color tempColor;
 			// Get the int32 value
 			// 1 -> 3
 			// Start + 1 -> Next Position - 1
-			int temp1, temp2, temp3;
+			int red, green, blue;
 
 			// Expects "r;g;b" with each part 0-255; "12;34;56" gives Pos1 2 and Pos2 5. A missing
 			// ';' or an out-of-range value throws.
@@ -20,13 +19,11 @@ namespace My_collection {
 			int Pos2 = colorString.IndexOf(';', Pos1 + 1);
 			int stringLen = colorString.Length;
 
-			temp1 = int.Parse(colorString.Substring(0, Pos1));
-			temp2 = int.Parse(colorString.Substring(Pos1 + 1, Pos2 - Pos1 - 1));
-			temp3 = int.Parse(colorString.Substring(Pos2 + 1, stringLen - Pos2 - 1));
+			red = int.Parse(colorString.Substring(0, Pos1));
+			green = int.Parse(colorString.Substring(Pos1 + 1, Pos2 - Pos1 - 1));
+			blue = int.Parse(colorString.Substring(Pos2 + 1, stringLen - Pos2 - 1));
 
-			tempColor = Color.FromArgb(temp1, temp2, temp3);
-
-			return tempColor;
+			return Color.FromArgb(red, green, blue);
 		}
 
 		public static String GetCPUId() {
