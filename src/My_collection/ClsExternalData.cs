@@ -191,7 +191,7 @@ namespace My_collection
                                             int fieldvalue = 0;
                                             foreach (string myfield in fieldsname)
                                             {
-                                                myhash.Add(myfield.ToString(), fieldvalue);
+                                                myhash.Add(myfield, fieldvalue);
                                                 fieldvalue++;
                                             }
                                         }
@@ -652,7 +652,7 @@ namespace My_collection
                                     ArrayList fields = SplitString(readfield, strFieldDel + strFieldSep + strFieldDel);
                                     foreach (string myfield in fields)
                                     {
-                                        strRet.Add(myfield.ToString());
+                                        strRet.Add(myfield);
                                     }
                                 }
                             }
@@ -704,7 +704,7 @@ namespace My_collection
                                     ArrayList fields = SplitString(readfield, strFieldDel + strFieldSep + strFieldDel);
                                     foreach (string myfield in fields)
                                     {
-                                        strRet.Add(myfield.ToString());
+                                        strRet.Add(myfield);
                                     }
                                 }
                             }

@@ -213,7 +213,7 @@ namespace My_collection
 				 }
 			 }
 			 intRemoteLocIndex=strFullPath.Length-strImageFolder.Length-1;
-			 strFullPath=strFullPath.Substring (strImageFolder.ToString().Length+1,intRemoteLocIndex);
+			 strFullPath=strFullPath.Substring (strImageFolder.Length+1,intRemoteLocIndex);
 			 return(strFullPath);
 		}	
 

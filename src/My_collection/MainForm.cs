@@ -91,8 +91,8 @@ namespace My_collection
         {
         	InitializeComponent();
         	dockPanel.Theme = new StandInTheme();
-        	imgDef = Application.StartupPath.ToString() + "\\default_img.png";
-        	dirFich = Application.StartupPath.ToString() + "\\DefinitionFiles";
+        	imgDef = Application.StartupPath + "\\default_img.png";
+        	dirFich = Application.StartupPath + "\\DefinitionFiles";
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace My_collection
 			{
 				// Every grid column is typed string, whatever the source type, and takes the name
 				// the reader reports.
-				dt.Columns.Add(new DataColumn(reader.GetName(i).ToString(), typeof(string)));
+				dt.Columns.Add(new DataColumn(reader.GetName(i), typeof(string)));
 			}
 								
 			//Linhas
@@ -208,7 +208,7 @@ namespace My_collection
 				{
 					// Only the first row of dtDados is read. Its column names must exist in the
 					// selected table, and every value is passed as text.
-					dr[dtDados.Columns[coluna].ColumnName.ToString()] = dtDados.Rows[0][coluna].ToString();
+					dr[dtDados.Columns[coluna].ColumnName] = dtDados.Rows[0][coluna].ToString();
 				}
 				ds.Tables[0].Rows.Add(dr);				
 				da.Update(ds);
@@ -224,7 +224,7 @@ namespace My_collection
 			drEdit.BeginEdit();
 			for (int coluna = 0; coluna < dtDados.Columns.Count; coluna++)
 			{
-				drEdit[dtDados.Columns[coluna].ColumnName.ToString()] = dtDados.Rows[0][coluna].ToString();
+				drEdit[dtDados.Columns[coluna].ColumnName] = dtDados.Rows[0][coluna].ToString();
 			}
 			drEdit.EndEdit();
 			da.Update(ds2, Tabela);

@@ -366,7 +366,7 @@ namespace My_collection
                         foreach (DataRow row in dt.Rows) 
                            {
                               // Exact, case-sensitive match after trimming both names.
-                              if (XcTable.ToString().Trim() == row["TABLE_NAME"].ToString().Trim())
+                              if (XcTable.Trim() == row["TABLE_NAME"].ToString().Trim())
                               {
                                  exists = true;
 

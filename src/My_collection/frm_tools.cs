@@ -135,7 +135,7 @@ namespace My_collection
 				item.Tag = dt.Rows[i].ItemArray[0].ToString();
 				// A missing icon file in the startup folder makes the Bitmap constructor throw and
 				// the menu fails to open.
-				item.Image = new Bitmap((Application.StartupPath.ToString() + @"\note_edit.png").Replace('\\', Path.DirectorySeparatorChar));
+				item.Image = new Bitmap((Application.StartupPath + @"\note_edit.png").Replace('\\', Path.DirectorySeparatorChar));
 				item.Click += this.Cont.MnCollectionClick;
 				this.contMenuCollection.Items.Add(item);
 			}
@@ -143,7 +143,7 @@ namespace My_collection
 			// The "<New Collection>" entry is always appended, even when the table is empty.
 			item = new ToolStripMenuItem();
 			item.Text = "<New Collection>";
-			item.Image = new Bitmap((Application.StartupPath.ToString() + @"\note_edit.png").Replace('\\', Path.DirectorySeparatorChar));
+			item.Image = new Bitmap((Application.StartupPath + @"\note_edit.png").Replace('\\', Path.DirectorySeparatorChar));
 			item.Click += this.Cont.MnNewCollectionClick;
 			this.contMenuCollection.Items.Add(item);
 			this.contMenuCollection.Visible = true;
@@ -292,21 +292,21 @@ namespace My_collection
 			//Adicionar Numbers
 			ToolStripMenuItem item = new ToolStripMenuItem();
 			item.Text = "Number";
-			item.Image = new Bitmap((Application.StartupPath.ToString() + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
+			item.Image = new Bitmap((Application.StartupPath + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
 			item.Click += Cont.MnTextBoxClick;
 			this.contMenuTextBox.Items.Add(item);
 
 			//Adicionar Texto
 			item = new ToolStripMenuItem();
 			item.Text = "Text";
-			item.Image = new Bitmap((Application.StartupPath.ToString() + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
+			item.Image = new Bitmap((Application.StartupPath + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
 			item.Click += Cont.MnTextBoxClick;
 			this.contMenuTextBox.Items.Add(item);
 
 			//Adicionar Combo
 			item = new ToolStripMenuItem();
 			item.Text = "Combo";
-			item.Image = new Bitmap((Application.StartupPath.ToString() + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
+			item.Image = new Bitmap((Application.StartupPath + @"\page-add-32x32.png").Replace('\\', Path.DirectorySeparatorChar));
 			item.Click += Cont.MnTextBoxClick;
 			this.contMenuTextBox.Items.Add(item);
 
@@ -341,7 +341,7 @@ namespace My_collection
 				// "X" and column 0 holds 7, Tag is "X@7".
 				item.Tag = dt.Rows[i].ItemArray[2].ToString() + "@" + dt.Rows[i].ItemArray[0].ToString();
 				item.ToolTipText = dt.Rows[i].ItemArray[2].ToString();
-				item.Image = new Bitmap((Application.StartupPath.ToString() + @"\process.png").Replace('\\', Path.DirectorySeparatorChar));
+				item.Image = new Bitmap((Application.StartupPath + @"\process.png").Replace('\\', Path.DirectorySeparatorChar));
 				item.Click += Cont.MnTextBoxClick;
 				this.contMenuCustom.Items.Add(item);
 			}
