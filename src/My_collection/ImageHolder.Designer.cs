@@ -136,11 +136,11 @@ namespace My_collection
 						dblPixelRate = Convert.ToDouble(intPictureHeight) / Convert.ToDouble(pb.Height);
 						intNewPbWidth = Convert.ToInt32(intPictureWidth / dblPixelRate);
 						pb.Width = intNewPbWidth;
-						pb.Top = Convert.ToInt32((this.Height - change.Height - view.Height) / 2 - intHeightConstraint / 2);
-						pb.Left = Convert.ToInt32(this.Width / 2 - intNewPbWidth / 2);
+						pb.Top = (this.Height - change.Height - view.Height) / 2 - intHeightConstraint / 2;
+						pb.Left = this.Width / 2 - intNewPbWidth / 2;
 					} else {
 						pb.Height = intNewPbHeight;
-						pb.Top = Convert.ToInt32((this.Height - change.Height - view.Height) / 2 - intNewPbHeight / 2);
+						pb.Top = (this.Height - change.Height - view.Height) / 2 - intNewPbHeight / 2;
 					}
 				}
 				if (intPictureHeight >= intPictureWidth) {
@@ -152,11 +152,11 @@ namespace My_collection
 						dblPixelRate = Convert.ToDouble(intPictureWidth) / Convert.ToDouble(pb.Width);
 						intNewPbHeight = Convert.ToInt32(intPictureHeight / dblPixelRate);
 						pb.Height = intNewPbHeight;
-						pb.Top = Convert.ToInt32((this.Height - change.Height - view.Height) / 2 - intNewPbHeight / 2);
-						pb.Left = Convert.ToInt32(this.Width / 2 - intWidthConstraint / 2);
+						pb.Top = (this.Height - change.Height - view.Height) / 2 - intNewPbHeight / 2;
+						pb.Left = this.Width / 2 - intWidthConstraint / 2;
 					} else {
 						pb.Width = intNewPbWidth;
-						pb.Left = Convert.ToInt32(this.Width / 2 - intNewPbWidth / 2);
+						pb.Left = this.Width / 2 - intNewPbWidth / 2;
 					}
 				}
 			}
