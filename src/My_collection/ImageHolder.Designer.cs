@@ -198,8 +198,8 @@ namespace My_collection
 			 FileInfo fiFile=new FileInfo(strFile);
 			 int intRemoteLocIndex=strFile.LastIndexOf("\\");
 			 string strFolderImages=(strFile.Substring (0,intRemoteLocIndex));
-			 int strFileNameLength=strFile.Length-strFile.LastIndexOf("\\")-1;
-			 string strFileName=strFile.Substring(strFile.LastIndexOf ("\\")+1,strFileNameLength);
+			 int intFileNameLength=strFile.Length-strFile.LastIndexOf("\\")-1;
+			 string strFileName=strFile.Substring(strFile.LastIndexOf ("\\")+1,intFileNameLength);
 			 string strImageFolder=Application.StartupPath +cmp_Default_Path;
 			 string strFullPath=strImageFolder+"\\"+strFileName;
 			 Directory.CreateDirectory(strImageFolder);
