@@ -180,19 +180,19 @@ namespace My_collection
 						File.Delete(sFileDefinition);
 					}
 
-					string sDirToCreate = Application.StartupPath + @"\DefinitionFiles\Images\" + this.lblCollection.Text;
-					if (Directory.Exists(sDirToCreate))
+					string sDirDefinitionImages = Application.StartupPath + @"\DefinitionFiles\Images\" + this.lblCollection.Text;
+					if (Directory.Exists(sDirDefinitionImages))
 					{
 
 						String[] sFiles;
-						sFiles = Directory.GetFiles(sDirToCreate);
+						sFiles = Directory.GetFiles(sDirDefinitionImages);
 						foreach (String str in sFiles)
 						{
 							File.Delete(str);
 						}
 						// Directory.Delete without recursion needs the folder empty; only
 						// top-level files were removed above, so a subfolder makes this throw.
-						Directory.Delete(sDirToCreate);
+						Directory.Delete(sDirDefinitionImages);
 					}
 
 					string sDirPhotos = Application.StartupPath + @"\images\" + this.lblCollection.Text;
