@@ -535,8 +535,7 @@ namespace My_collection
 				}
 				if (lblCollection.Text.Length > 0)
 				{
-					bool bCh = File.Exists(sFileDefinition);
-					if (bCh)
+					if (File.Exists(sFileDefinition))
 					{
 						btChangeMode.Visible = true;
 
