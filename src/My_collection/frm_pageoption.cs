@@ -151,12 +151,12 @@ namespace My_collection
 			Graphics dpi = this.CreateGraphics();
 			// Millimetres to pixels at the screen resolution: A4 width 210 / 25.4 * 96 dpi ≈
 			// 793.7, so the panel becomes 794 pixels wide.
-			double width2 = width / 25.4 * dpi.DpiX;
-			double height2 = height / 25.4 * dpi.DpiY;
+			double widthPixels = width / 25.4 * dpi.DpiX;
+			double heightPixels = height / 25.4 * dpi.DpiY;
 			// Convert.ToInt32 rounds to the nearest pixel, and exact halves go to the even
 			// integer.
-			Cont.pnlPrincipal.Width = Convert.ToInt32( width2);
-			Cont.pnlPrincipal.Height = Convert.ToInt32(height2);
+			Cont.pnlPrincipal.Width = Convert.ToInt32( widthPixels);
+			Cont.pnlPrincipal.Height = Convert.ToInt32(heightPixels);
 			Cont.drawgrid();
 			Cont.drawmargem();
 			dpi.Dispose();
