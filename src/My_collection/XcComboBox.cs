@@ -214,7 +214,7 @@ namespace My_collection
                         // The first reader is closed above, so the new command can run on the
                         // same connection.
                         Reader = cmdSelect.ExecuteReader();
-                        int xtrId = 0;
+                        int nextId = 0;
 
                         while (Reader.Read())
                         {
@@ -222,11 +222,11 @@ namespace My_collection
                             // so the first id is 1.
                             if (Reader.GetValue(0).ToString() == "")
                             {
-                                xtrId = 1;
+                                nextId = 1;
                             }
                             else
                             {
-                                xtrId = Reader.GetInt32(0) + 1;
+                                nextId = Reader.GetInt32(0) + 1;
                             }
 
                         }
@@ -237,7 +237,7 @@ namespace My_collection
                         // The id is spliced in as a number and the description passed as a
                         // parameter; values are in column order, id then descr.
                         string strQryInsert = "insert into [" + XcTable + "] values(" +
-                                    xtrId.ToString() + ", @value);";
+                                    nextId.ToString() + ", @value);";
 
                         ArrayList arrParam = new ArrayList();
                         arrParam.Add(new string[2] { "@value", XcDescription.Trim() });
