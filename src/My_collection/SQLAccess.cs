@@ -21,7 +21,6 @@ namespace My_collection
 			DataTable dt = new System.Data.DataTable();
 			DataRow dr;
 			int i=0;
-			int k=0;
 			OleDbConnection conn = new OleDbConnection(ConnString); 
 			conn.Open();
 			OleDbCommand cmd = new OleDbCommand (SQLString,conn);
@@ -39,13 +38,11 @@ namespace My_collection
 			while (reader.Read())
 			{
 				dr = dt.NewRow();
-				k=0;
 				for(i=0; i < reader.FieldCount; i++)
 				{
 					// GetValue(i).ToString() turns a DBNull into an empty string, so null fields
-					// show as blank text. k always equals i here.
-					dr[k] = reader.GetValue(i).ToString();
-					k = k + 1;
+					// show as blank text.
+					dr[i] = reader.GetValue(i).ToString();
 				}
 				dt.Rows.Add(dr);
 			}
