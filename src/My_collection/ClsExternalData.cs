@@ -149,7 +149,6 @@ namespace My_collection
                
                 readfield = "";
                 tempreadfield = "";
-                tempreadfield = "";
                 insert = "";
                 rowcount = 0;
                 ICSharpCode.SharpZipLib.Zip.ZipFile zfIn = new ICSharpCode.SharpZipLib.Zip.ZipFile(strFile);
@@ -533,13 +532,11 @@ namespace My_collection
 
             // Delete all files in the Temp folder.
             string[] filenames;
-            string f;
             filenames = Directory.GetFiles(temppath);
 
             foreach (string file in filenames)
             {
-                f = file;
-                File.Delete(f);
+                File.Delete(file);
             }
 
             Directory.Delete(temppath);
