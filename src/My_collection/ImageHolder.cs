@@ -257,9 +257,9 @@ namespace My_collection
 			this.frm_pb.Name = "frm_pb";
 			frm_pb.Size = new System.Drawing.Size(frm.Width,frm.Height-50);
 			if(blnResized) {
-				this.frm_pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode .StretchImage;;
+				this.frm_pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode .StretchImage;
 			} else {
-				this.frm_pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;;
+				this.frm_pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;
 			}
 			this.frm_pb.TabIndex = 0;
 			this.frm_pb.TabStop = false;

@@ -192,18 +192,18 @@ namespace My_collection
                     {                    	
                     	strUser = myReader["user"].ToString();
                         strPass = myReader["pass"].ToString();
-                    	lblUser.ForeColor = System.Drawing.Color.Black; ;
-                        lblPassword.ForeColor = System.Drawing.Color.Black; ;
-                        lblRepeatPassword.ForeColor = System.Drawing.Color.Black; ;
+                    	lblUser.ForeColor = System.Drawing.Color.Black;
+                        lblPassword.ForeColor = System.Drawing.Color.Black;
+                        lblRepeatPassword.ForeColor = System.Drawing.Color.Black;
                     }
                     if ((strUser == "user_test") && (strPass == "password"))
                     {
                     	// the program is using the default user password to login ... we must warn the user to change it ..
                     	strUser = "";
                         strPass = "";
-                    	lblUser.ForeColor = System.Drawing.Color.Red; ;
-                        lblPassword.ForeColor = System.Drawing.Color.Red; ;
-                        lblRepeatPassword.ForeColor = System.Drawing.Color.Red; ;
+                    	lblUser.ForeColor = System.Drawing.Color.Red;
+                        lblPassword.ForeColor = System.Drawing.Color.Red;
+                        lblRepeatPassword.ForeColor = System.Drawing.Color.Red;
                     	User.Focus();
                     }
                     User.Text = strUser;
