@@ -225,7 +225,6 @@ namespace My_collection
 			int intMaxWidth,intMaxHeight;
 			Rectangle rectBounds = SystemInformation.VirtualScreen;
 			intMaxWidth=rectBounds.Width - 50;
-			rectBounds = SystemInformation.VirtualScreen;
 			intMaxHeight=rectBounds.Height - 150;
 			double dblRatioWidth=0;
 			double dblRatioHeight=0;
