@@ -149,7 +149,6 @@ namespace My_collection
                
                 readfield = "";
                 tempreadfield = "";
-                tempreadfield = "";
                 insert = "";
                 rowcount = 0;
                 ICSharpCode.SharpZipLib.Zip.ZipFile zfIn = new ICSharpCode.SharpZipLib.Zip.ZipFile(strFile);
@@ -191,7 +190,7 @@ namespace My_collection
                                             int fieldvalue = 0;
                                             foreach (string myfield in fieldsname)
                                             {
-                                                myhash.Add(myfield.ToString(), fieldvalue);
+                                                myhash.Add(myfield, fieldvalue);
                                                 fieldvalue++;
                                             }
                                         }
@@ -533,13 +532,11 @@ namespace My_collection
 
             // Delete all files in the Temp folder.
             string[] filenames;
-            string f;
             filenames = Directory.GetFiles(temppath);
 
             foreach (string file in filenames)
             {
-                f = file;
-                File.Delete(f);
+                File.Delete(file);
             }
 
             Directory.Delete(temppath);
@@ -652,7 +649,7 @@ namespace My_collection
                                     ArrayList fields = SplitString(readfield, strFieldDel + strFieldSep + strFieldDel);
                                     foreach (string myfield in fields)
                                     {
-                                        strRet.Add(myfield.ToString());
+                                        strRet.Add(myfield);
                                     }
                                 }
                             }
@@ -704,7 +701,7 @@ namespace My_collection
                                     ArrayList fields = SplitString(readfield, strFieldDel + strFieldSep + strFieldDel);
                                     foreach (string myfield in fields)
                                     {
-                                        strRet.Add(myfield.ToString());
+                                        strRet.Add(myfield);
                                     }
                                 }
                             }

@@ -21,7 +21,6 @@ namespace My_collection
 			DataTable dt = new System.Data.DataTable();
 			DataRow dr;
 			int i=0;
-			int k=0;
 			OleDbConnection conn = new OleDbConnection(ConnString); 
 			conn.Open();
 			OleDbCommand cmd = new OleDbCommand (SQLString,conn);
@@ -32,20 +31,18 @@ namespace My_collection
 			{
 				// Every grid column is typed string, whatever the source type, and takes the name
 				// the reader reports.
-				dt.Columns.Add(new DataColumn(reader.GetName(i).ToString(), typeof(string)));
+				dt.Columns.Add(new DataColumn(reader.GetName(i), typeof(string)));
 			}
 								
 			//Linhas
 			while (reader.Read())
 			{
 				dr = dt.NewRow();
-				k=0;
 				for(i=0; i < reader.FieldCount; i++)
 				{
 					// GetValue(i).ToString() turns a DBNull into an empty string, so null fields
-					// show as blank text. k always equals i here.
-					dr[k] = reader.GetValue(i).ToString();
-					k = k + 1;
+					// show as blank text.
+					dr[i] = reader.GetValue(i).ToString();
 				}
 				dt.Rows.Add(dr);
 			}
@@ -208,7 +205,7 @@ namespace My_collection
 				{
 					// Only the first row of dtDados is read. Its column names must exist in the
 					// selected table, and every value is passed as text.
-					dr[dtDados.Columns[coluna].ColumnName.ToString()] = dtDados.Rows[0][coluna].ToString();
+					dr[dtDados.Columns[coluna].ColumnName] = dtDados.Rows[0][coluna].ToString();
 				}
 				ds.Tables[0].Rows.Add(dr);				
 				da.Update(ds);
@@ -224,7 +221,7 @@ namespace My_collection
 			drEdit.BeginEdit();
 			for (int coluna = 0; coluna < dtDados.Columns.Count; coluna++)
 			{
-				drEdit[dtDados.Columns[coluna].ColumnName.ToString()] = dtDados.Rows[0][coluna].ToString();
+				drEdit[dtDados.Columns[coluna].ColumnName] = dtDados.Rows[0][coluna].ToString();
 			}
 			drEdit.EndEdit();
 			da.Update(ds2, Tabela);

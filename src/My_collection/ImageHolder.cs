@@ -136,11 +136,11 @@ namespace My_collection
 						dblPixelRate = Convert.ToDouble(intPictureHeight) / Convert.ToDouble(pb.Height);
 						intNewPbWidth = Convert.ToInt32(intPictureWidth / dblPixelRate);
 						pb.Width = intNewPbWidth;
-						pb.Top = Convert.ToInt32((this.Height - change.Height - view.Height) / 2 - intHeightConstraint / 2);
-						pb.Left = Convert.ToInt32(this.Width / 2 - intNewPbWidth / 2);
+						pb.Top = (this.Height - change.Height - view.Height) / 2 - intHeightConstraint / 2;
+						pb.Left = this.Width / 2 - intNewPbWidth / 2;
 					} else {
 						pb.Height = intNewPbHeight;
-						pb.Top = Convert.ToInt32((this.Height - change.Height - view.Height) / 2 - intNewPbHeight / 2);
+						pb.Top = (this.Height - change.Height - view.Height) / 2 - intNewPbHeight / 2;
 					}
 				}
 				if (intPictureHeight >= intPictureWidth) {
@@ -152,11 +152,11 @@ namespace My_collection
 						dblPixelRate = Convert.ToDouble(intPictureWidth) / Convert.ToDouble(pb.Width);
 						intNewPbHeight = Convert.ToInt32(intPictureHeight / dblPixelRate);
 						pb.Height = intNewPbHeight;
-						pb.Top = Convert.ToInt32((this.Height - change.Height - view.Height) / 2 - intNewPbHeight / 2);
-						pb.Left = Convert.ToInt32(this.Width / 2 - intWidthConstraint / 2);
+						pb.Top = (this.Height - change.Height - view.Height) / 2 - intNewPbHeight / 2;
+						pb.Left = this.Width / 2 - intWidthConstraint / 2;
 					} else {
 						pb.Width = intNewPbWidth;
-						pb.Left = Convert.ToInt32(this.Width / 2 - intNewPbWidth / 2);
+						pb.Left = this.Width / 2 - intNewPbWidth / 2;
 					}
 				}
 			}
@@ -198,8 +198,8 @@ namespace My_collection
 			 FileInfo fiFile=new FileInfo(strFile);
 			 int intRemoteLocIndex=strFile.LastIndexOf("\\");
 			 string strFolderImages=(strFile.Substring (0,intRemoteLocIndex));
-			 int strFileNameLength=strFile.Length-strFile.LastIndexOf("\\")-1;
-			 string strFileName=strFile.Substring(strFile.LastIndexOf ("\\")+1,strFileNameLength);
+			 int intFileNameLength=strFile.Length-strFile.LastIndexOf("\\")-1;
+			 string strFileName=strFile.Substring(strFile.LastIndexOf ("\\")+1,intFileNameLength);
 			 string strImageFolder=Application.StartupPath +cmp_Default_Path;
 			 string strFullPath=strImageFolder+"\\"+strFileName;
 			 Directory.CreateDirectory(strImageFolder);
@@ -213,7 +213,7 @@ namespace My_collection
 				 }
 			 }
 			 intRemoteLocIndex=strFullPath.Length-strImageFolder.Length-1;
-			 strFullPath=strFullPath.Substring (strImageFolder.ToString().Length+1,intRemoteLocIndex);
+			 strFullPath=strFullPath.Substring (strImageFolder.Length+1,intRemoteLocIndex);
 			 return(strFullPath);
 		}	
 
@@ -225,7 +225,6 @@ namespace My_collection
 			int intMaxWidth,intMaxHeight;
 			Rectangle rectBounds = SystemInformation.VirtualScreen;
 			intMaxWidth=rectBounds.Width - 50;
-			rectBounds = SystemInformation.VirtualScreen;
 			intMaxHeight=rectBounds.Height - 150;
 			double dblRatioWidth=0;
 			double dblRatioHeight=0;
@@ -257,9 +256,9 @@ namespace My_collection
 			this.frm_pb.Name = "frm_pb";
 			frm_pb.Size = new System.Drawing.Size(frm.Width,frm.Height-50);
 			if(blnResized) {
-				this.frm_pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode .StretchImage;;
+				this.frm_pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode .StretchImage;
 			} else {
-				this.frm_pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;;
+				this.frm_pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;
 			}
 			this.frm_pb.TabIndex = 0;
 			this.frm_pb.TabStop = false;
