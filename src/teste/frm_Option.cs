@@ -68,18 +68,18 @@ namespace teste
                     string cmdText = "select count(*) from sys_param_option;";
                     OleDbCommand command = new OleDbCommand(cmdText, connection);
                     OleDbDataReader reader = command.ExecuteReader();
-                    string str2 = "";
+                    string strTips = "";
                     if (this.chktips.Checked)
                     {
-                        str2 = "Y";
+                        strTips = "Y";
                     }
                     else
                     {
-                        str2 = "N";
+                        strTips = "N";
                     }
                     while (reader.Read())
                     {
-                        string str3;
+                        string strInsert;
                         if (reader.GetValue(0).ToString() != "0")
                         {
                             cmdText = "update sys_param_option set imageFolder = '', tablePrefix = ?, " + 
@@ -89,7 +89,7 @@ namespace teste
                             command.Parameters.AddWithValue("@tablePrefix", this.txtTablePrefix.Text);
                             command.Parameters.AddWithValue("@nameRegistered", this.txtNameRegistered.Text);
                             command.Parameters.AddWithValue("@coRegistered", this.txtCoRegistered.Text);
-                            command.Parameters.AddWithValue("@tips", str2);
+                            command.Parameters.AddWithValue("@tips", strTips);
                             command.Parameters.AddWithValue("@buttonColor", this.txtButtonColor.Text);
                             command.Parameters.AddWithValue("@formColor", this.txtFormColor.Text);
                             command.Parameters.AddWithValue("@licenseRegistered", this.strLicenseRegistered);
@@ -101,10 +101,10 @@ namespace teste
                         }
                         else
                         {
-                            str3 = "insert into sys_param_option values('', ?, ?, ?, ?);";
-                            command = new OleDbCommand(str3, connection);
+                            strInsert = "insert into sys_param_option values('', ?, ?, ?, ?);";
+                            command = new OleDbCommand(strInsert, connection);
                             command.Parameters.AddWithValue("@tablePrefix", this.txtTablePrefix.Text);
-                            command.Parameters.AddWithValue("@tips", str2);
+                            command.Parameters.AddWithValue("@tips", strTips);
                             command.Parameters.AddWithValue("@buttonColor", this.txtButtonColor.Text);
                             command.Parameters.AddWithValue("@formColor", this.txtFormColor.Text);
                             command.ExecuteNonQuery();
