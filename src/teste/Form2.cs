@@ -954,7 +954,7 @@ namespace teste
 
 					foreach (DataRow tableRow in cn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" }).Rows)
 					{
-						if (tbCombo.ToString().Trim() == tableRow["TABLE_NAME"].ToString().Trim())
+						if (tbCombo.Trim() == tableRow["TABLE_NAME"].ToString().Trim())
 						{
 							check = true;
 						}
@@ -1135,7 +1135,7 @@ namespace teste
 
 							foreach (DataRow tableRow in cn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" }).Rows)
 							{
-								if (tbCombo.ToString().Trim() == tableRow["TABLE_NAME"].ToString().Trim())
+								if (tbCombo.Trim() == tableRow["TABLE_NAME"].ToString().Trim())
 								{
 									check = true;
 								}
@@ -1198,7 +1198,7 @@ namespace teste
 
 						foreach (DataRow tableRow in cn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" }).Rows)
 						{
-							if (tbCombo.ToString().Trim() == tableRow["TABLE_NAME"].ToString().Trim())
+							if (tbCombo.Trim() == tableRow["TABLE_NAME"].ToString().Trim())
 							{
 								check = true;
 							}
@@ -1323,7 +1323,7 @@ namespace teste
 
 					foreach (DataRow tableRow in cn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" }).Rows)
 					{
-						if (tbCombo.ToString().Trim() == tableRow["TABLE_NAME"].ToString().Trim())
+						if (tbCombo.Trim() == tableRow["TABLE_NAME"].ToString().Trim())
 						{
 							check = true;
 						}

@@ -135,7 +135,7 @@ namespace teste
 		  // Strips the startup folder plus its separator, e.g. C:\App\img\a.jpg with startup
 		  // C:\App gives img\a.jpg.
 		  fPos  = fSelf.Length - Application.StartupPath.Length - 1;
-		  fSelf = fSelf.Substring(Application.StartupPath.ToString().Length+1, fPos);
+		  fSelf = fSelf.Substring(Application.StartupPath.Length+1, fPos);
 		// return
 		return fSelf;
 		}

@@ -452,7 +452,7 @@ namespace teste {
                                 DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
                                 foreach (DataRow dr in schemaTable.Rows) {
-                                    if ((strTableName.ToString()).Trim() == dr["TABLE_NAME"].ToString().Trim()) {
+                                    if (strTableName.Trim() == dr["TABLE_NAME"].ToString().Trim()) {
                                         fl_exists = true;
                                     }
                                 }
@@ -614,7 +614,7 @@ namespace teste {
                                 DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
                                 foreach (DataRow dr in schemaTable.Rows) {
-                                    if ((strTableName.ToString()).Trim() == dr["TABLE_NAME"].ToString().Trim()) {
+                                    if (strTableName.Trim() == dr["TABLE_NAME"].ToString().Trim()) {
                                         fl_exists = true;
                                     }
                                 }
@@ -1143,7 +1143,7 @@ namespace teste {
                 DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
                 foreach (DataRow dr in schemaTable.Rows) {
-                    if ((strTableName.ToString()).Trim() == dr["TABLE_NAME"].ToString().Trim()) {
+                    if (strTableName.Trim() == dr["TABLE_NAME"].ToString().Trim()) {
                         fl_exists = true;
                     }
                 }
@@ -1421,7 +1421,7 @@ namespace teste {
                 DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
                 foreach (DataRow dr in schemaTable.Rows) {
-                    if ((strTableName.ToString()).Trim() == dr["TABLE_NAME"].ToString().Trim()) {
+                    if (strTableName.Trim() == dr["TABLE_NAME"].ToString().Trim()) {
                         fl_exists = true;
                     }
                 }

@@ -644,7 +644,7 @@ namespace teste
 	            
 				// The chosen id is passed back by writing it into the Id_List text box of the
 				// management window, which is found by its form name.
-				txtId_List.Text = lV.SelectedItems[0].SubItems[0].Text.ToString() ;
+				txtId_List.Text = lV.SelectedItems[0].SubItems[0].Text ;
 				this.Close();
 			}
 		}

@@ -293,7 +293,7 @@ namespace teste
 			char[] delimiters = new char[] {':'};
 			string test = sender.ToString();
 			string[] parameters = test.Split(delimiters);
-			strTableName = txtTablePrefix.Text.Trim() + parameters[1].ToString().Trim();
+			strTableName = txtTablePrefix.Text.Trim() + parameters[1].Trim();
 
 			frmCollection.Clear();
 			if (frm != null){
@@ -356,7 +356,7 @@ namespace teste
 					"from sys_collection " +
 					"where name = ?;";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
-				myCommand.Parameters.AddWithValue("@name", parameters[1].ToString().Trim());
+				myCommand.Parameters.AddWithValue("@name", parameters[1].Trim());
 				OleDbDataReader myReader;
 				myReader = myCommand.ExecuteReader();
 				int intColid = 0;
@@ -387,9 +387,9 @@ namespace teste
 				labelTitle.Font =new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 				labelTitle.Location = new Point(5,5);
 				if (!myReader.HasRows || myReader["lname"].ToString() == ""){
- 					labelTitle.Text = parameters[1].ToString();
+ 					labelTitle.Text = parameters[1];
 					}else{
- 						labelTitle.Text = myReader["lname"].ToString() + " [" + parameters[1].ToString().Trim() + "]";
+ 						labelTitle.Text = myReader["lname"].ToString() + " [" + parameters[1].Trim() + "]";
 				}
 
 				string strTest = labelTitle.Text;
@@ -779,7 +779,7 @@ namespace teste
 				btnList.Size = new System.Drawing.Size(75, 23);
 				btnList.TabIndex = 1008;
 				btnList.Text = "&List";
-				btnList.Tag = parameters[1].ToString().Trim();
+				btnList.Tag = parameters[1].Trim();
 				btnList.UseVisualStyleBackColor = true;
 				btnList.Click += new EventHandler(btnListClick);
 				frm.Controls.Add(btnList);
@@ -1045,7 +1045,7 @@ namespace teste
 				strSQLCommand = strSQLCommand.Substring(0, strSQLCommand.Length - 2);
 
 				TextBox txt1 = (TextBox)frm.Controls["Id_collection_field"];
-				string strSecondCommand1 = (string)txt1.Text;
+				string strSecondCommand1 = txt1.Text;
 				strSQLCommand = strSQLCommand + " where id = " + int.Parse(strSecondCommand1) + ";";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				myCommand.ExecuteNonQuery ();
