@@ -600,12 +600,12 @@ namespace teste
 					}
 				}
 
-				int intMaxHeight = 0;
+				int intMaxWidth = 0;
 				foreach (Control item in frm.Controls) {
 					if (item.Name == "collection_field"){
 						item.Left = intLabelMaxLength + 20;
-						if (intMaxHeight < item.Width + item.Left){
-							intMaxHeight = item.Width + item.Left;
+						if (intMaxWidth < item.Width + item.Left){
+							intMaxWidth = item.Width + item.Left;
 						}
 					}
 				}
@@ -633,8 +633,8 @@ namespace teste
 				if (intVertPos < 280){
 					intVertPos = 280;
 				}
-				if (intMaxHeight < 360){
-					intMaxHeight = 360;
+				if (intMaxWidth < 360){
+					intMaxWidth = 360;
 				}
 
 				System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_menu_collection));
@@ -670,7 +670,7 @@ namespace teste
 				ProgressBar.Location = new System.Drawing.Point(100, intVertPos + 50);
 				ProgressBar.TabIndex = 205;
 				ProgressBar.TabStop = false;
-				ProgressBar.Size = new Size(intMaxHeight - 100,30);
+				ProgressBar.Size = new Size(intMaxWidth - 100,30);
 				ProgressBar.SuspendLayout();
 				ProgressBar.Name = "ProgressBar";
 				frm.Controls.Add(ProgressBar);
@@ -678,7 +678,7 @@ namespace teste
 				Button btnNew = new Button();
 				btnNew.FlatStyle = FlatStyle.Flat;
 				btnNew.BackColor = buttonColor;
-				btnNew.Location = new System.Drawing.Point(intMaxHeight + 20, 40);
+				btnNew.Location = new System.Drawing.Point(intMaxWidth + 20, 40);
 				btnNew.Name = "btnNew";
 				btnNew.Size = new System.Drawing.Size(75, 23);
 				btnNew.TabIndex = 1000;
@@ -690,7 +690,7 @@ namespace teste
 				Button btnSave = new Button();
 				btnSave.FlatStyle = FlatStyle.Flat;
 				btnSave.BackColor = buttonColor;
-				btnSave.Location = new System.Drawing.Point(intMaxHeight + 20, 69);
+				btnSave.Location = new System.Drawing.Point(intMaxWidth + 20, 69);
 				btnSave.Name = "btnSave";
 				btnSave.Size = new System.Drawing.Size(75, 23);
 				btnSave.TabIndex = 1001;
@@ -702,7 +702,7 @@ namespace teste
 				Button btnUpdate = new Button();
 				btnUpdate.FlatStyle = FlatStyle.Flat;
 				btnUpdate.BackColor = buttonColor;
-				btnUpdate.Location = new System.Drawing.Point(intMaxHeight + 20, 98);
+				btnUpdate.Location = new System.Drawing.Point(intMaxWidth + 20, 98);
 				btnUpdate.Name = "btnUpdate";
 				btnUpdate.Size = new System.Drawing.Size(75, 23);
 				btnUpdate.TabIndex = 1002;
@@ -714,7 +714,7 @@ namespace teste
 				Button btnRemove = new Button();
 				btnRemove.FlatStyle = FlatStyle.Flat;
 				btnRemove.BackColor = buttonColor;
-				btnRemove.Location = new System.Drawing.Point(intMaxHeight + 20, 127);
+				btnRemove.Location = new System.Drawing.Point(intMaxWidth + 20, 127);
 				btnRemove.Name = "btnRemove";
 				btnRemove.Size = new System.Drawing.Size(75, 23);
 				btnRemove.TabIndex = 1003;
@@ -726,7 +726,7 @@ namespace teste
 				Button btnPrint = new Button();
 				btnPrint.FlatStyle = FlatStyle.Flat;
 				btnPrint.BackColor = buttonColor;
-				btnPrint.Location = new System.Drawing.Point(intMaxHeight + 20, 166);
+				btnPrint.Location = new System.Drawing.Point(intMaxWidth + 20, 166);
 				btnPrint.Name = "btnPrint";
 				btnPrint.Size = new System.Drawing.Size(75, 23);
 				btnPrint.TabIndex = 1004;
@@ -738,7 +738,7 @@ namespace teste
 				Button btnPrintAll = new Button();
 				btnPrintAll.FlatStyle = FlatStyle.Flat;
 				btnPrintAll.BackColor = buttonColor;
-				btnPrintAll.Location = new System.Drawing.Point(intMaxHeight + 20, 195);
+				btnPrintAll.Location = new System.Drawing.Point(intMaxWidth + 20, 195);
 				btnPrintAll.Name = "btnPrintAll";
 				btnPrintAll.Size = new System.Drawing.Size(75, 23);
 				btnPrintAll.TabIndex = 1005;
@@ -750,7 +750,7 @@ namespace teste
 				Button btnExport = new Button();
 				btnExport.FlatStyle = FlatStyle.Flat;
 				btnExport.BackColor = buttonColor;
-				btnExport.Location = new System.Drawing.Point(intMaxHeight + 20, 234);
+				btnExport.Location = new System.Drawing.Point(intMaxWidth + 20, 234);
 				btnExport.Name = "btnExport";
 				btnExport.Size = new System.Drawing.Size(75, 23);
 				btnExport.TabIndex = 1006;
@@ -762,7 +762,7 @@ namespace teste
 				Button btnImport = new Button();
 				btnImport.FlatStyle = FlatStyle.Flat;
 				btnImport.BackColor = buttonColor;
-				btnImport.Location = new System.Drawing.Point(intMaxHeight + 20, 263);
+				btnImport.Location = new System.Drawing.Point(intMaxWidth + 20, 263);
 				btnImport.Name = "btnImport";
 				btnImport.Size = new System.Drawing.Size(75, 23);
 				btnImport.TabIndex = 1007;
@@ -774,7 +774,7 @@ namespace teste
 				Button btnList = new Button();
 				btnList.FlatStyle = FlatStyle.Flat;
 				btnList.BackColor = buttonColor;
-				btnList.Location = new System.Drawing.Point(intMaxHeight + 20, 302);
+				btnList.Location = new System.Drawing.Point(intMaxWidth + 20, 302);
 				btnList.Name = "btnList";
 				btnList.Size = new System.Drawing.Size(75, 23);
 				btnList.TabIndex = 1008;
@@ -787,7 +787,7 @@ namespace teste
 				Button btnQuit = new Button();
 				btnQuit.FlatStyle = FlatStyle.Flat;
 				btnQuit.BackColor = buttonColor;
-				btnQuit.Location = new System.Drawing.Point(intMaxHeight + 20, intVertPos + 65);
+				btnQuit.Location = new System.Drawing.Point(intMaxWidth + 20, intVertPos + 65);
 				btnQuit.Name = "btnQuit";
 				btnQuit.Size = new System.Drawing.Size(75, 23);
 				btnQuit.TabIndex = 2000;
