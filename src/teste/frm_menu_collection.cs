@@ -907,12 +907,12 @@ namespace teste
 				myConnection.Open();
 
 				TextBox txt1 = (TextBox)frm.Controls["Id_List"];
-				int intCounter = int.Parse(txt1.Text);
+				int intId = int.Parse(txt1.Text);
 				TextBox txt2 = (TextBox)frm.Controls["Id_collection_field"];
 				txt2.Text = txt1.Text;
 
 				string strSQLCommand;
-				strSQLCommand = "select * from [" + strTableName + "] where id = " + intCounter + " order by id;";
+				strSQLCommand = "select * from [" + strTableName + "] where id = " + intId + " order by id;";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				OleDbDataReader myReader;
 				myReader = myCommand.ExecuteReader();
