@@ -717,20 +717,20 @@ namespace teste {
         /// collection. Duplicate names would create duplicate columns at generation time.
         /// </summary>
         private bool exists_in_collection() {
-            bool flag = false;
+            bool boolExists = false;
             if (lstField.Text != "") {
                 if (lstCollection.Items.Contains(lstField.Text)) {
-                    flag = true;
+                    boolExists = true;
                 }
             }
 
-            if (name.Text != "" && flag == false) {
+            if (name.Text != "" && boolExists == false) {
                 if (lstCollection.Items.Contains(name.Text)) {
-                    flag = true;
+                    boolExists = true;
                 }
             }
 
-            return flag;
+            return boolExists;
         }
 
         void name_TextChanged(object sender, System.EventArgs e) {
