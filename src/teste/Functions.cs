@@ -20,19 +20,19 @@ namespace teste
 			int intRed;
 			int intGreen;
 			int intBlue;
-			int Red;
-			int Green;
-			int Blue;
+			int RedEnd;
+			int GreenEnd;
+			int BlueEnd;
 			
-			// Expects exactly two semicolons, e.g. "255;128;0": Red=3, Green=7, giving 255, 128
+			// Expects exactly two semicolons, e.g. "255;128;0": RedEnd=3, GreenEnd=7, giving 255, 128
 			// and 0. A missing separator makes Substring or int.Parse throw, and a part outside
 			// 0-255 makes Color.FromArgb throw.
-			Red     = colorString.IndexOf(";");
-			Green   = colorString.IndexOf(";", (Red + 1));
-			Blue    = colorString.Length;
-			intRed  = int.Parse(colorString.Substring(0, Red));
-			intGreen    = int.Parse(colorString.Substring((Red + 1), (Green - Red - 1)));
-			intBlue     = int.Parse(colorString.Substring((Green + 1), (Blue - Green - 1)));
+			RedEnd     = colorString.IndexOf(";");
+			GreenEnd   = colorString.IndexOf(";", (RedEnd + 1));
+			BlueEnd    = colorString.Length;
+			intRed  = int.Parse(colorString.Substring(0, RedEnd));
+			intGreen    = int.Parse(colorString.Substring((RedEnd + 1), (GreenEnd - RedEnd - 1)));
+			intBlue     = int.Parse(colorString.Substring((GreenEnd + 1), (BlueEnd - GreenEnd - 1)));
 			
 			color = Color.FromArgb(intRed, intGreen, intBlue);
 			return color;
