@@ -1555,7 +1555,6 @@ namespace teste
 					XmlElement Record = null;
 					if (node is XmlElement){
 						Record = (XmlElement)node;
-						string tag = Record.Name;
 						strId = Record.GetAttribute("id");
 					}
 
