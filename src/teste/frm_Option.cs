@@ -150,26 +150,26 @@ namespace teste
 
         private void BtnButtonColorClick(object sender, EventArgs e)
         {
-            ColorDialog dialog1 = new ColorDialog {
+            ColorDialog dialog = new ColorDialog {
                 AllowFullOpen = true,
                 AnyColor = false,
                 Color = this.btnButtonColor.BackColor
             };
-            dialog1.ShowDialog();
-            this.btnButtonColor.BackColor = dialog1.Color;
-            this.txtButtonColor.Text = string.Concat(dialog1.Color.R.ToString(), ";", dialog1.Color.G.ToString(), ";", dialog1.Color.B.ToString());
+            dialog.ShowDialog();
+            this.btnButtonColor.BackColor = dialog.Color;
+            this.txtButtonColor.Text = string.Concat(dialog.Color.R.ToString(), ";", dialog.Color.G.ToString(), ";", dialog.Color.B.ToString());
         }
 
         private void BtnFormColorClick(object sender, EventArgs e)
         {
-            ColorDialog dialog1 = new ColorDialog {
+            ColorDialog dialog = new ColorDialog {
                 AllowFullOpen = true,
                 AnyColor = false,
                 Color = this.btnFormColor.BackColor
             };
-            dialog1.ShowDialog();
-            this.btnFormColor.BackColor = dialog1.Color;
-            this.txtFormColor.Text = string.Concat(dialog1.Color.R.ToString(), ";", dialog1.Color.G.ToString(), ";", dialog1.Color.B.ToString());
+            dialog.ShowDialog();
+            this.btnFormColor.BackColor = dialog.Color;
+            this.txtFormColor.Text = string.Concat(dialog.Color.R.ToString(), ";", dialog.Color.G.ToString(), ";", dialog.Color.B.ToString());
         }
 
         protected override void Dispose(bool disposing)
