@@ -452,7 +452,7 @@ namespace teste {
                                 DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
                                 foreach (DataRow dr in schemaTable.Rows) {
-                                    if ((strTableName.ToString()).Trim() == dr["TABLE_NAME"].ToString().Trim()) {
+                                    if (strTableName.Trim() == dr["TABLE_NAME"].ToString().Trim()) {
                                         fl_exists = true;
                                     }
                                 }
@@ -614,7 +614,7 @@ namespace teste {
                                 DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
                                 foreach (DataRow dr in schemaTable.Rows) {
-                                    if ((strTableName.ToString()).Trim() == dr["TABLE_NAME"].ToString().Trim()) {
+                                    if (strTableName.Trim() == dr["TABLE_NAME"].ToString().Trim()) {
                                         fl_exists = true;
                                     }
                                 }
@@ -717,20 +717,20 @@ namespace teste {
         /// collection. Duplicate names would create duplicate columns at generation time.
         /// </summary>
         private bool exists_in_collection() {
-            bool flag = false;
+            bool boolExists = false;
             if (lstField.Text != "") {
                 if (lstCollection.Items.Contains(lstField.Text)) {
-                    flag = true;
+                    boolExists = true;
                 }
             }
 
-            if (name.Text != "" && flag == false) {
+            if (name.Text != "" && boolExists == false) {
                 if (lstCollection.Items.Contains(name.Text)) {
-                    flag = true;
+                    boolExists = true;
                 }
             }
 
-            return flag;
+            return boolExists;
         }
 
         void name_TextChanged(object sender, System.EventArgs e) {
@@ -1143,7 +1143,7 @@ namespace teste {
                 DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
                 foreach (DataRow dr in schemaTable.Rows) {
-                    if ((strTableName.ToString()).Trim() == dr["TABLE_NAME"].ToString().Trim()) {
+                    if (strTableName.Trim() == dr["TABLE_NAME"].ToString().Trim()) {
                         fl_exists = true;
                     }
                 }
@@ -1421,7 +1421,7 @@ namespace teste {
                 DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
                 foreach (DataRow dr in schemaTable.Rows) {
-                    if ((strTableName.ToString()).Trim() == dr["TABLE_NAME"].ToString().Trim()) {
+                    if (strTableName.Trim() == dr["TABLE_NAME"].ToString().Trim()) {
                         fl_exists = true;
                     }
                 }

@@ -293,7 +293,7 @@ namespace teste
 			char[] delimiters = new char[] {':'};
 			string test = sender.ToString();
 			string[] parameters = test.Split(delimiters);
-			strTableName = txtTablePrefix.Text.Trim() + parameters[1].ToString().Trim();
+			strTableName = txtTablePrefix.Text.Trim() + parameters[1].Trim();
 
 			frmCollection.Clear();
 			if (frm != null){
@@ -356,7 +356,7 @@ namespace teste
 					"from sys_collection " +
 					"where name = ?;";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
-				myCommand.Parameters.AddWithValue("@name", parameters[1].ToString().Trim());
+				myCommand.Parameters.AddWithValue("@name", parameters[1].Trim());
 				OleDbDataReader myReader;
 				myReader = myCommand.ExecuteReader();
 				int intColid = 0;
@@ -387,9 +387,9 @@ namespace teste
 				labelTitle.Font =new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 				labelTitle.Location = new Point(5,5);
 				if (!myReader.HasRows || myReader["lname"].ToString() == ""){
- 					labelTitle.Text = parameters[1].ToString();
+ 					labelTitle.Text = parameters[1];
 					}else{
- 						labelTitle.Text = myReader["lname"].ToString() + " [" + parameters[1].ToString().Trim() + "]";
+ 						labelTitle.Text = myReader["lname"].ToString() + " [" + parameters[1].Trim() + "]";
 				}
 
 				string strTest = labelTitle.Text;
@@ -600,12 +600,12 @@ namespace teste
 					}
 				}
 
-				int intMaxHeight = 0;
+				int intMaxWidth = 0;
 				foreach (Control item in frm.Controls) {
 					if (item.Name == "collection_field"){
 						item.Left = intLabelMaxLength + 20;
-						if (intMaxHeight < item.Width + item.Left){
-							intMaxHeight = item.Width + item.Left;
+						if (intMaxWidth < item.Width + item.Left){
+							intMaxWidth = item.Width + item.Left;
 						}
 					}
 				}
@@ -633,8 +633,8 @@ namespace teste
 				if (intVertPos < 280){
 					intVertPos = 280;
 				}
-				if (intMaxHeight < 360){
-					intMaxHeight = 360;
+				if (intMaxWidth < 360){
+					intMaxWidth = 360;
 				}
 
 				System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_menu_collection));
@@ -670,7 +670,7 @@ namespace teste
 				ProgressBar.Location = new System.Drawing.Point(100, intVertPos + 50);
 				ProgressBar.TabIndex = 205;
 				ProgressBar.TabStop = false;
-				ProgressBar.Size = new Size(intMaxHeight - 100,30);
+				ProgressBar.Size = new Size(intMaxWidth - 100,30);
 				ProgressBar.SuspendLayout();
 				ProgressBar.Name = "ProgressBar";
 				frm.Controls.Add(ProgressBar);
@@ -678,7 +678,7 @@ namespace teste
 				Button btnNew = new Button();
 				btnNew.FlatStyle = FlatStyle.Flat;
 				btnNew.BackColor = buttonColor;
-				btnNew.Location = new System.Drawing.Point(intMaxHeight + 20, 40);
+				btnNew.Location = new System.Drawing.Point(intMaxWidth + 20, 40);
 				btnNew.Name = "btnNew";
 				btnNew.Size = new System.Drawing.Size(75, 23);
 				btnNew.TabIndex = 1000;
@@ -690,7 +690,7 @@ namespace teste
 				Button btnSave = new Button();
 				btnSave.FlatStyle = FlatStyle.Flat;
 				btnSave.BackColor = buttonColor;
-				btnSave.Location = new System.Drawing.Point(intMaxHeight + 20, 69);
+				btnSave.Location = new System.Drawing.Point(intMaxWidth + 20, 69);
 				btnSave.Name = "btnSave";
 				btnSave.Size = new System.Drawing.Size(75, 23);
 				btnSave.TabIndex = 1001;
@@ -702,7 +702,7 @@ namespace teste
 				Button btnUpdate = new Button();
 				btnUpdate.FlatStyle = FlatStyle.Flat;
 				btnUpdate.BackColor = buttonColor;
-				btnUpdate.Location = new System.Drawing.Point(intMaxHeight + 20, 98);
+				btnUpdate.Location = new System.Drawing.Point(intMaxWidth + 20, 98);
 				btnUpdate.Name = "btnUpdate";
 				btnUpdate.Size = new System.Drawing.Size(75, 23);
 				btnUpdate.TabIndex = 1002;
@@ -714,7 +714,7 @@ namespace teste
 				Button btnRemove = new Button();
 				btnRemove.FlatStyle = FlatStyle.Flat;
 				btnRemove.BackColor = buttonColor;
-				btnRemove.Location = new System.Drawing.Point(intMaxHeight + 20, 127);
+				btnRemove.Location = new System.Drawing.Point(intMaxWidth + 20, 127);
 				btnRemove.Name = "btnRemove";
 				btnRemove.Size = new System.Drawing.Size(75, 23);
 				btnRemove.TabIndex = 1003;
@@ -726,7 +726,7 @@ namespace teste
 				Button btnPrint = new Button();
 				btnPrint.FlatStyle = FlatStyle.Flat;
 				btnPrint.BackColor = buttonColor;
-				btnPrint.Location = new System.Drawing.Point(intMaxHeight + 20, 166);
+				btnPrint.Location = new System.Drawing.Point(intMaxWidth + 20, 166);
 				btnPrint.Name = "btnPrint";
 				btnPrint.Size = new System.Drawing.Size(75, 23);
 				btnPrint.TabIndex = 1004;
@@ -738,7 +738,7 @@ namespace teste
 				Button btnPrintAll = new Button();
 				btnPrintAll.FlatStyle = FlatStyle.Flat;
 				btnPrintAll.BackColor = buttonColor;
-				btnPrintAll.Location = new System.Drawing.Point(intMaxHeight + 20, 195);
+				btnPrintAll.Location = new System.Drawing.Point(intMaxWidth + 20, 195);
 				btnPrintAll.Name = "btnPrintAll";
 				btnPrintAll.Size = new System.Drawing.Size(75, 23);
 				btnPrintAll.TabIndex = 1005;
@@ -750,7 +750,7 @@ namespace teste
 				Button btnExport = new Button();
 				btnExport.FlatStyle = FlatStyle.Flat;
 				btnExport.BackColor = buttonColor;
-				btnExport.Location = new System.Drawing.Point(intMaxHeight + 20, 234);
+				btnExport.Location = new System.Drawing.Point(intMaxWidth + 20, 234);
 				btnExport.Name = "btnExport";
 				btnExport.Size = new System.Drawing.Size(75, 23);
 				btnExport.TabIndex = 1006;
@@ -762,7 +762,7 @@ namespace teste
 				Button btnImport = new Button();
 				btnImport.FlatStyle = FlatStyle.Flat;
 				btnImport.BackColor = buttonColor;
-				btnImport.Location = new System.Drawing.Point(intMaxHeight + 20, 263);
+				btnImport.Location = new System.Drawing.Point(intMaxWidth + 20, 263);
 				btnImport.Name = "btnImport";
 				btnImport.Size = new System.Drawing.Size(75, 23);
 				btnImport.TabIndex = 1007;
@@ -774,12 +774,12 @@ namespace teste
 				Button btnList = new Button();
 				btnList.FlatStyle = FlatStyle.Flat;
 				btnList.BackColor = buttonColor;
-				btnList.Location = new System.Drawing.Point(intMaxHeight + 20, 302);
+				btnList.Location = new System.Drawing.Point(intMaxWidth + 20, 302);
 				btnList.Name = "btnList";
 				btnList.Size = new System.Drawing.Size(75, 23);
 				btnList.TabIndex = 1008;
 				btnList.Text = "&List";
-				btnList.Tag = parameters[1].ToString().Trim();
+				btnList.Tag = parameters[1].Trim();
 				btnList.UseVisualStyleBackColor = true;
 				btnList.Click += new EventHandler(btnListClick);
 				frm.Controls.Add(btnList);
@@ -787,7 +787,7 @@ namespace teste
 				Button btnQuit = new Button();
 				btnQuit.FlatStyle = FlatStyle.Flat;
 				btnQuit.BackColor = buttonColor;
-				btnQuit.Location = new System.Drawing.Point(intMaxHeight + 20, intVertPos + 65);
+				btnQuit.Location = new System.Drawing.Point(intMaxWidth + 20, intVertPos + 65);
 				btnQuit.Name = "btnQuit";
 				btnQuit.Size = new System.Drawing.Size(75, 23);
 				btnQuit.TabIndex = 2000;
@@ -907,12 +907,12 @@ namespace teste
 				myConnection.Open();
 
 				TextBox txt1 = (TextBox)frm.Controls["Id_List"];
-				int intCounter = int.Parse(txt1.Text);
+				int intId = int.Parse(txt1.Text);
 				TextBox txt2 = (TextBox)frm.Controls["Id_collection_field"];
 				txt2.Text = txt1.Text;
 
 				string strSQLCommand;
-				strSQLCommand = "select * from [" + strTableName + "] where id = " + intCounter + " order by id;";
+				strSQLCommand = "select * from [" + strTableName + "] where id = " + intId + " order by id;";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				OleDbDataReader myReader;
 				myReader = myCommand.ExecuteReader();
@@ -1045,7 +1045,7 @@ namespace teste
 				strSQLCommand = strSQLCommand.Substring(0, strSQLCommand.Length - 2);
 
 				TextBox txt1 = (TextBox)frm.Controls["Id_collection_field"];
-				string strSecondCommand1 = (string)txt1.Text;
+				string strSecondCommand1 = txt1.Text;
 				strSQLCommand = strSQLCommand + " where id = " + int.Parse(strSecondCommand1) + ";";
 				OleDbCommand myCommand = new OleDbCommand(strSQLCommand, myConnection);
 				myCommand.ExecuteNonQuery ();
@@ -1555,7 +1555,6 @@ namespace teste
 					XmlElement Record = null;
 					if (node is XmlElement){
 						Record = (XmlElement)node;
-						string tag = Record.Name;
 						strId = Record.GetAttribute("id");
 					}
 
