@@ -137,8 +137,8 @@ namespace My_collection
                 if (Tools.radioButton2.Checked == true)
                 {
                     //permitir colocalização dos componentes num espaço (passo). Ex: Passo = 10, os componentes são alocados em múltiplos de 10.
-                    int tmpX = Convert.ToInt32(Math.Floor(Convert.ToDouble(newPt.X / Main.passo))) * Main.passo;
-                    int tmpY = Convert.ToInt32(Math.Floor(Convert.ToDouble(newPt.Y / Main.passo))) * Main.passo;
+                    int tmpX = newPt.X / Main.passo * Main.passo;
+                    int tmpY = newPt.Y / Main.passo * Main.passo;
                     rect[0] = tmpX;
                     rect[1] = tmpY;
                     rectangulos[intersect] = rect;
@@ -390,7 +390,7 @@ namespace My_collection
 
                     if (objLabelTmp.Name.Contains("objLabel"))
                     {
-                        numLabelTmp = Convert.ToInt32(objLabelTmp.Name.ToString().Trim().Substring(8, objLabelTmp.Name.ToString().Trim().Length - 8));
+                        numLabelTmp = Convert.ToInt32(objLabelTmp.Name.Trim().Substring(8, objLabelTmp.Name.Trim().Length - 8));
                         if (numLabelTmp > numLabel) { numLabel = numLabelTmp; }
                     }
                 }
@@ -470,7 +470,7 @@ namespace My_collection
                     objTextboxTmp = (XcTextBox)varInstance;
                     if (objTextboxTmp.Name.Contains("objTextBox"))
                     {
-                        numTextboxTmp = Convert.ToInt32(objTextboxTmp.Name.ToString().Trim().Substring(10, objTextboxTmp.Name.ToString().Trim().Length - 10));
+                        numTextboxTmp = Convert.ToInt32(objTextboxTmp.Name.Trim().Substring(10, objTextboxTmp.Name.Trim().Length - 10));
                         if (numTextboxTmp > numTextbox) { numTextbox = numTextboxTmp; }
                     }
                 }
@@ -600,7 +600,7 @@ namespace My_collection
                     objCBTmp = (XcComboBox)varInstance;
                     if (objCBTmp.Name.Contains("objComboBox"))
                     {
-                        numCBTmp = Convert.ToInt32(objCBTmp.Name.ToString().Trim().Substring(11, objCBTmp.Name.ToString().Trim().Length - 11));
+                        numCBTmp = Convert.ToInt32(objCBTmp.Name.Trim().Substring(11, objCBTmp.Name.Trim().Length - 11));
                         if (numCBTmp > numCB) { numCB = numCBTmp; }
                     }
                 }
@@ -679,7 +679,7 @@ namespace My_collection
                 if (varInstance.GetType() == typeof(PictureBox))
                 {
                     objPicBoxTmp = (PictureBox)varInstance;
-                    numPicBoxTmp = Convert.ToInt32(objPicBoxTmp.Name.ToString().Trim().Substring(13, objPicBoxTmp.Name.ToString().Trim().Length - 13));
+                    numPicBoxTmp = Convert.ToInt32(objPicBoxTmp.Name.Trim().Substring(13, objPicBoxTmp.Name.Trim().Length - 13));
                     if (numPicBoxTmp > numPicBox) { numPicBox = numPicBoxTmp; }
                 }
             }
@@ -768,14 +768,14 @@ namespace My_collection
         {
             int numIH = 0;
             int numIHTmp = 0;
-            ImageHolder objPicBoxTmp;
+            ImageHolder objIHTmp;
 
             foreach (Control varInstance in pnlPrincipal.Controls)
             {
                 if (varInstance.GetType() == typeof(ImageHolder))
                 {
-                    objPicBoxTmp = (ImageHolder)varInstance;
-                    numIHTmp = Convert.ToInt32(objPicBoxTmp.Name.ToString().Trim().Substring(14, objPicBoxTmp.Name.ToString().Trim().Length - 14));
+                    objIHTmp = (ImageHolder)varInstance;
+                    numIHTmp = Convert.ToInt32(objIHTmp.Name.Trim().Substring(14, objIHTmp.Name.Trim().Length - 14));
                     if (numIHTmp > numIH) { numIH = numIHTmp; }
                 }
             }
