@@ -594,20 +594,19 @@ namespace My_collection
 			if(controlDragging && !selectIntersect) {
                 var activeControl = (Control)sender;
 				
-			    Point mousePos = new Point();
-			    mousePos = pnlPrincipal.PointToClient(Control.MousePosition);
+			    Point mousePos = pnlPrincipal.PointToClient(Control.MousePosition);
 				
 			    mousePos.Offset(mouseX, mouseY);
 				if (Tools.radioButton1.Checked) {
-				    bool confirmed = false;
-				    bool confirmed2 = false;
-				    var X = 0;
-				    var Y = 0;
-				    var W = 0;
-				    var H = 0;
+				    bool foundHorizontal = false;
+				    bool foundVertical = false;
+				    var horizX = 0;
+				    var horizY = 0;
+				    var vertX = 0;
+				    var vertWidth = 0;
 				    var supY = 0;
-				    int W1 = 0;
-				    int H1 = 0;
+				    int horizHeight = 0;
+				    int vertHeight = 0;
 				    // item alternates a name with that item's int[] bounds, and the extra i++
 				    // consumes each pair. Here [0] and [1] are left and top, [3] is height and [2]
 				    // is used as a width.
@@ -618,68 +617,68 @@ namespace My_collection
 				    	// Horizontal snap takes the first other item whose left edge is within
 				    	// Main.passo of the dragged left edge, on either side. Matching by name
 				    	// excludes the dragged item itself.
-				    	if (mousePos.X-valores[0] < Main.passo && mousePos.X >= valores[0] && activeControl.Name != name && !confirmed) {
-                            confirmed = true;
-                            X = valores[0];
-				            Y = valores[1];
-				            W1 = valores[3];
+				    	if (mousePos.X-valores[0] < Main.passo && mousePos.X >= valores[0] && activeControl.Name != name && !foundHorizontal) {
+                            foundHorizontal = true;
+                            horizX = valores[0];
+				            horizY = valores[1];
+				            horizHeight = valores[3];
 				        } else 
-                        	if (valores[0]-mousePos.X < Main.passo && valores[0] > mousePos.X && activeControl.Name != name && !confirmed) {
-                            confirmed = true;
-                            X = valores[0];
-				            Y = valores[1];
-				            W1 = valores[3];
+                        	if (valores[0]-mousePos.X < Main.passo && valores[0] > mousePos.X && activeControl.Name != name && !foundHorizontal) {
+                            foundHorizontal = true;
+                            horizX = valores[0];
+				            horizY = valores[1];
+				            horizHeight = valores[3];
                         } 
                     	// Vertical snap aligns bottom edges. supY is the top that puts the dragged
                     	// item's bottom level with the neighbour's bottom.
-                    	if (mousePos.Y+activeControl.Height-valores[1]-valores[3] < Main.passo && mousePos.Y+activeControl.Height >= valores[1]+valores[3] && activeControl.Name != name && !confirmed2) {
-                            confirmed2 = true;
-                            W = valores[0];
+                    	if (mousePos.Y+activeControl.Height-valores[1]-valores[3] < Main.passo && mousePos.Y+activeControl.Height >= valores[1]+valores[3] && activeControl.Name != name && !foundVertical) {
+                            foundVertical = true;
+                            vertX = valores[0];
 				            supY = valores[1]+valores[3]-activeControl.Height;
-				            H = valores[2];
-				            H1 = valores[3];
+				            vertWidth = valores[2];
+				            vertHeight = valores[3];
                         } else 
-                        	if (valores[1]+valores[3]-mousePos.Y-activeControl.Height < Main.passo && valores[1]+valores[3] > mousePos.Y+activeControl.Height && activeControl.Name != name && !confirmed2) {
-                            confirmed2 = true;
-                            W = valores[0];
+                        	if (valores[1]+valores[3]-mousePos.Y-activeControl.Height < Main.passo && valores[1]+valores[3] > mousePos.Y+activeControl.Height && activeControl.Name != name && !foundVertical) {
+                            foundVertical = true;
+                            vertX = valores[0];
 				            supY = valores[1]+valores[3]-activeControl.Height;
-				            H = valores[2];
-				            H1 = valores[3];
+				            vertWidth = valores[2];
+				            vertHeight = valores[3];
                         }
 				    }
-                    if (confirmed2 && confirmed != false) {
+                    if (foundVertical && foundHorizontal != false) {
 
                         // The guide lines run 10px past whichever of the two aligned items extends
                         // further.
-                        int menorY = (activeControl.Top > Y ? Y-10 : activeControl.Top-10);
-                        int maiorY = (activeControl.Top > Y ? activeControl.Top+activeControl.Height+10 : Y+W1+10);
-                        int menorX = (activeControl.Left > W ? W-10 : activeControl.Left-10);
-                        int maiorX = (activeControl.Left > W ? activeControl.Left+activeControl.Width+10 : W+H+10);
+                        int menorY = (activeControl.Top > horizY ? horizY-10 : activeControl.Top-10);
+                        int maiorY = (activeControl.Top > horizY ? activeControl.Top+activeControl.Height+10 : horizY+horizHeight+10);
+                        int menorX = (activeControl.Left > vertX ? vertX-10 : activeControl.Left-10);
+                        int maiorX = (activeControl.Left > vertX ? activeControl.Left+activeControl.Width+10 : vertX+vertWidth+10);
 
-                        activeControl.Left = X;
+                        activeControl.Left = horizX;
                         activeControl.Top = supY;
 			            // The previous guides are painted over before the new ones are drawn, so
 			            // only the current alignment shows.
 			            undrawline(backX-1, 0, activeControl.Parent.BackColor);
 			            undrawline(0, backY+activeControl.Height+1, activeControl.Parent.BackColor);
-                        backX = X;
+                        backX = horizX;
                         backY = supY;
                         drawline(activeControl.Left - 1, menorY, activeControl.Left - 1, maiorY);
                         drawline(menorX, activeControl.Top+activeControl.Height+1, maiorX, activeControl.Top+activeControl.Height+1);
-                    } else if (confirmed) {
-                        activeControl.Left = X;
+                    } else if (foundHorizontal) {
+                        activeControl.Left = horizX;
                         activeControl.Top = mousePos.Y;
-                        int menorY = (activeControl.Top > Y ? Y-10 : activeControl.Top-10);
-                        int maiorY = (activeControl.Top > Y ? activeControl.Top+activeControl.Height+10 : Y+W1+10);
+                        int menorY = (activeControl.Top > horizY ? horizY-10 : activeControl.Top-10);
+                        int maiorY = (activeControl.Top > horizY ? activeControl.Top+activeControl.Height+10 : horizY+horizHeight+10);
 			            undrawline(backX-1, 0, this.pnlPrincipal.BackColor);
 			            undrawline(0, backY+activeControl.Height+1, this.pnlPrincipal.BackColor);
-                        backX = X;
+                        backX = horizX;
                         drawline(activeControl.Left - 1, menorY, activeControl.Left - 1, maiorY);
-                    } else if (confirmed2) {
+                    } else if (foundVertical) {
                         activeControl.Left = mousePos.X;
                         activeControl.Top = supY;
-                        int menorX = (activeControl.Left > W ? W-10 : activeControl.Left-10);
-                        int maiorX = (activeControl.Left > W ? activeControl.Left+activeControl.Width+10 : W+H+10);
+                        int menorX = (activeControl.Left > vertX ? vertX-10 : activeControl.Left-10);
+                        int maiorX = (activeControl.Left > vertX ? activeControl.Left+activeControl.Width+10 : vertX+vertWidth+10);
 			            undrawline(backX-1, 0, this.pnlPrincipal.BackColor);
 			            undrawline(0, backY+activeControl.Height+1, this.pnlPrincipal.BackColor);
                         backY = supY;
@@ -694,8 +693,8 @@ namespace My_collection
 				if (Tools.radioButton2.Checked) {
 					// Grid mode: integer division already drops the remainder, so with Main.passo
 					// 10 a position of 57 snaps to 50.
-					int XX = Convert.ToInt32(Math.Floor(Convert.ToDouble(mousePos.X/Main.passo))) * Main.passo;
-					int YY = Convert.ToInt32(Math.Floor(Convert.ToDouble(mousePos.Y/Main.passo))) * Main.passo;
+					int XX = mousePos.X/Main.passo * Main.passo;
+					int YY = mousePos.Y/Main.passo * Main.passo;
                     activeControl.Left = XX;
                     activeControl.Top = YY;
 				}
