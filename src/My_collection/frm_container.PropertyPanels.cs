@@ -77,9 +77,8 @@ namespace My_collection
             {
                 this.chkPropThousandSeparated.Enabled = true;
                 this.cmbDecimais.Enabled = true;
-                // Convert.ToBoolean turns the stored thousand-separator setting into the check
-                // state.
-                this.chkPropThousandSeparated.Checked = Convert.ToBoolean(this.txtObject.XcThousandSeparated);
+                // The stored thousand-separator setting becomes the check state.
+                this.chkPropThousandSeparated.Checked = this.txtObject.XcThousandSeparated;
                 this.cmbDecimais.Text = this.txtObject.XcDecimal.ToString();
             }
             else
@@ -135,19 +134,18 @@ namespace My_collection
             // tabela correspondente
             this.cmbPropTable.Items.Clear();
 
-            string conStr = this.connectionString;
-            System.Data.OleDb.OleDbConnection objConn2 = new System.Data.OleDb.OleDbConnection(conStr);
+            System.Data.OleDb.OleDbConnection objConn = new System.Data.OleDb.OleDbConnection(this.connectionString);
 
-            objConn2.Open();
+            objConn.Open();
             this.cmbPropTable.Items.Clear();
             // The restriction array filters on the fourth column, TABLE_TYPE, so only user tables
             // are returned and system tables and views are left out.
-            DataTable schemaTable2 = objConn2.GetOleDbSchemaTable(
+            DataTable schemaTable = objConn.GetOleDbSchemaTable(
                 System.Data.OleDb.OleDbSchemaGuid.Tables,
                    new object[] { null, null, null, "TABLE" });
-            objConn2.Close();
+            objConn.Close();
 
-            foreach (DataRow rowTables in schemaTable2.Rows)
+            foreach (DataRow rowTables in schemaTable.Rows)
             {
                 // Only schema tables whose name starts with "cmb_" are listed, shown without that
                 // four-letter prefix: "cmb_Paises" appears as "Paises".
@@ -342,7 +340,7 @@ namespace My_collection
         private void BtImagemClick(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.InitialDirectory = Application.StartupPath.ToString();
+            ofd.InitialDirectory = Application.StartupPath;
             ofd.Title = "Escolher imagem!";
             ofd.Filter = "Image files (*.jpg; *.gif; *.png)|*.jpg; *.gif; *.png";
 
@@ -358,7 +356,7 @@ namespace My_collection
 
                 if (fexist)
                 {
-                    this.lblImagem.Text = ofd.FileName.ToString();
+                    this.lblImagem.Text = ofd.FileName;
                 }
                 else
                 {
@@ -455,7 +453,7 @@ namespace My_collection
             {
                 // The control is removed from the panel before Dispose, and the field is set to
                 // null so the deleted element can no longer be reached through it.
-                this.pnlPrincipal.Controls.Remove((Control)this.lblObject);
+                this.pnlPrincipal.Controls.Remove(this.lblObject);
                 this.lblObject.Dispose();
                 this.lblObject = null;
                 this.pnlPrincipal.Invalidate();
@@ -463,7 +461,7 @@ namespace My_collection
 
             if (objName.Contains("objPictureBox"))
             {
-                this.pnlPrincipal.Controls.Remove((Control)this.picObject);
+                this.pnlPrincipal.Controls.Remove(this.picObject);
                 this.picObject.Dispose();
                 this.picObject = null;
                 this.pnlPrincipal.Invalidate();
@@ -475,7 +473,7 @@ namespace My_collection
                 // before the control is disposed, while objName still names it. Labels and
                 // pictures only exist on the form and have no column.
                 this.dbClass.removeColumn(objName, this.Tools.lblCollection.Text, this.connectionString);
-                this.pnlPrincipal.Controls.Remove((Control)this.IHObject);
+                this.pnlPrincipal.Controls.Remove(this.IHObject);
                 this.IHObject.Dispose();
                 this.IHObject = null;
                 this.pnlPrincipal.Invalidate();
@@ -484,7 +482,7 @@ namespace My_collection
             if (objName.Contains("objTextBox"))
             {
                 this.dbClass.removeColumn(objName, this.Tools.lblCollection.Text, this.connectionString);
-                this.pnlPrincipal.Controls.Remove((Control)this.txtObject);
+                this.pnlPrincipal.Controls.Remove(this.txtObject);
                 this.txtObject.Dispose();
                 this.txtObject = null;
                 this.pnlPrincipal.Invalidate();
@@ -493,7 +491,7 @@ namespace My_collection
             if (objName.Contains("objComboBox"))
             {
                 this.dbClass.removeColumn(objName, this.Tools.lblCollection.Text, this.connectionString);
-                this.pnlPrincipal.Controls.Remove((Control)this.cmbObject);
+                this.pnlPrincipal.Controls.Remove(this.cmbObject);
                 this.cmbObject.Dispose();
                 this.cmbObject = null;
                 this.pnlPrincipal.Invalidate();
