@@ -301,7 +301,7 @@ namespace My_collection
                         // -------------------------------
 
                         XmlNode nFontLetraName = xmlDoc.CreateElement("FonteTipoLetra");
-                        nFontLetraName.InnerText = lblObject.Font.Name.ToString();
+                        nFontLetraName.InnerText = lblObject.Font.Name;
                         nTemp.AppendChild(nFontLetraName);
 
                         XmlNode nFontBold = xmlDoc.CreateElement("FonteBold");
@@ -438,7 +438,7 @@ namespace My_collection
 
 
                         XmlNode nFontLetraName = xmlDoc.CreateElement("FonteTipoLetra");
-                        nFontLetraName.InnerText = txtObject.Font.Name.ToString();
+                        nFontLetraName.InnerText = txtObject.Font.Name;
                         nTemp.AppendChild(nFontLetraName);
 
                         XmlNode nFontBold = xmlDoc.CreateElement("FonteBold");
@@ -578,7 +578,7 @@ namespace My_collection
                         // -------------------------------
 
                         XmlNode nFontLetraName = xmlDoc.CreateElement("FonteTipoLetra");
-                        nFontLetraName.InnerText = cmbObject.Font.Name.ToString();
+                        nFontLetraName.InnerText = cmbObject.Font.Name;
                         nTemp.AppendChild(nFontLetraName);
 
                         XmlNode nFontBold = xmlDoc.CreateElement("FonteBold");
@@ -657,8 +657,7 @@ namespace My_collection
                         // "PictureBox3" with a Tag ending in ".jpg" is written as
                         // "PictureBox3.jpg". A null Tag throws here and stops the whole save.
                         FileInfo fich = new FileInfo(picObject.Tag.ToString());
-                        string extensao;
-                        extensao = fich.Extension;
+                        string extensao = fich.Extension;
                         string nomeimagem = picObject.Name + extensao;
 
                         XmlNode nImagem = xmlDoc.CreateElement("Imagem");
@@ -745,7 +744,7 @@ namespace My_collection
                 // The declaration is created last but inserted before the root, so it still heads
                 // the file. Save writes the document in the ISO-8859-1 encoding that the
                 // declaration names.
-                xmlDoc.InsertBefore((XmlNode)xmldecl, Def);
+                xmlDoc.InsertBefore(xmldecl, Def);
 
                 // Save overwrites any existing file at nomeFich. If it throws, the rest of this
                 // block does not run.
