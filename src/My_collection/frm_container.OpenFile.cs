@@ -35,11 +35,11 @@ namespace My_collection
         	// pnlPrincipal.Controls while enumerating it would change the collection during the
         	// loop.
         	foreach (Control c1 in alTemp) {
-        		if (c1.GetType() == typeof(ImageHolder))   this.pnlPrincipal.Controls.Remove((ImageHolder)c1);
-        		if (c1.GetType() == typeof(Label))         this.pnlPrincipal.Controls.Remove((Label)c1);
-        		if (c1.GetType() == typeof(XcTextBox))     this.pnlPrincipal.Controls.Remove((XcTextBox)c1);
-        		if (c1.GetType() == typeof(XcComboBox))    this.pnlPrincipal.Controls.Remove((XcComboBox)c1);
-        		if (c1.GetType() == typeof(PictureBox))    this.pnlPrincipal.Controls.Remove((PictureBox)c1);
+        		if (c1.GetType() == typeof(ImageHolder))   this.pnlPrincipal.Controls.Remove(c1);
+        		if (c1.GetType() == typeof(Label))         this.pnlPrincipal.Controls.Remove(c1);
+        		if (c1.GetType() == typeof(XcTextBox))     this.pnlPrincipal.Controls.Remove(c1);
+        		if (c1.GetType() == typeof(XcComboBox))    this.pnlPrincipal.Controls.Remove(c1);
+        		if (c1.GetType() == typeof(PictureBox))    this.pnlPrincipal.Controls.Remove(c1);
         		c1.Dispose();
         	}
         	    
@@ -108,55 +108,55 @@ namespace My_collection
 					// É uma Imagem (ImageHolder)
 					if (nNodeLayer.Name.IndexOf("ImageHolder") > 0)
 					{
-						ImageHolder nlPicBox = new ImageHolder();
-						nlPicBox.Name = nNodeLayer.SelectSingleNode("Name").InnerText;
-						nlPicBox.AutoSize = false;
-						nlPicBox.cmp_ColorForm = Color.FromArgb(Convert.ToInt32(nNodeLayer.SelectSingleNode("BackColorA").InnerText),
+						ImageHolder nlImageHolder = new ImageHolder();
+						nlImageHolder.Name = nNodeLayer.SelectSingleNode("Name").InnerText;
+						nlImageHolder.AutoSize = false;
+						nlImageHolder.cmp_ColorForm = Color.FromArgb(Convert.ToInt32(nNodeLayer.SelectSingleNode("BackColorA").InnerText),
 						Convert.ToInt32(nNodeLayer.SelectSingleNode("BackColorR").InnerText),
 						Convert.ToInt32(nNodeLayer.SelectSingleNode("BackColorG").InnerText),
 						Convert.ToInt32(nNodeLayer.SelectSingleNode("BackColorB").InnerText));
 						
-						nlPicBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
+						nlImageHolder.BorderStyle = System.Windows.Forms.BorderStyle.None;
 						if (nNodeLayer.SelectSingleNode("Box").InnerText == "FixedSingle")
-							nlPicBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+							nlImageHolder.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 						else
-							nlPicBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
+							nlImageHolder.BorderStyle = System.Windows.Forms.BorderStyle.None;
 							
 						
-						nlPicBox.Enabled = true;
-						nlPicBox.cmp_ColorFont = Color.FromArgb(Convert.ToInt32(nNodeLayer.SelectSingleNode("FontColorA").InnerText), 
+						nlImageHolder.Enabled = true;
+						nlImageHolder.cmp_ColorFont = Color.FromArgb(Convert.ToInt32(nNodeLayer.SelectSingleNode("FontColorA").InnerText), 
 						                                        Convert.ToInt32(nNodeLayer.SelectSingleNode("FontColorR").InnerText), 
 						                                        Convert.ToInt32(nNodeLayer.SelectSingleNode("FontColorG").InnerText), 
 						                                        Convert.ToInt32(nNodeLayer.SelectSingleNode("FontColorB").InnerText));
-						nlPicBox.cmp_ColorButton = Color.FromArgb(Convert.ToInt32(nNodeLayer.SelectSingleNode("ButtonColorA").InnerText), 
+						nlImageHolder.cmp_ColorButton = Color.FromArgb(Convert.ToInt32(nNodeLayer.SelectSingleNode("ButtonColorA").InnerText), 
 						                                        Convert.ToInt32(nNodeLayer.SelectSingleNode("ButtonColorR").InnerText), 
 						                                        Convert.ToInt32(nNodeLayer.SelectSingleNode("ButtonColorG").InnerText), 
 						                                        Convert.ToInt32(nNodeLayer.SelectSingleNode("ButtonColorB").InnerText));
-						nlPicBox.cmp_Default_Path = nNodeLayer.SelectSingleNode("DefaultPath").InnerText;
-						nlPicBox.cmp_Margin_Width = Convert.ToInt32(nNodeLayer.SelectSingleNode("Margin").InnerText);
-						nlPicBox.cmp_Respect_Ratio = Convert.ToBoolean(nNodeLayer.SelectSingleNode("KeepRatio").InnerText);
-						nlPicBox.Visible = true;
-						nlPicBox.TabIndex = 0;
-						nlPicBox.TabStop = true;
-						nlPicBox.ContextMenuStrip = contMenu;
+						nlImageHolder.cmp_Default_Path = nNodeLayer.SelectSingleNode("DefaultPath").InnerText;
+						nlImageHolder.cmp_Margin_Width = Convert.ToInt32(nNodeLayer.SelectSingleNode("Margin").InnerText);
+						nlImageHolder.cmp_Respect_Ratio = Convert.ToBoolean(nNodeLayer.SelectSingleNode("KeepRatio").InnerText);
+						nlImageHolder.Visible = true;
+						nlImageHolder.TabIndex = 0;
+						nlImageHolder.TabStop = true;
+						nlImageHolder.ContextMenuStrip = contMenu;
 						
-						nlPicBox.MouseEnter += new System.EventHandler(this.objMouseEnter);
-						nlPicBox.MouseLeave += new System.EventHandler(this.objMouseLeave);
-						nlPicBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.objMouseMove);
-						nlPicBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.objMouseDown);
-						nlPicBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.objMouseUp);
-						nlPicBox.MouseHover += new System.EventHandler(this.IHMouseHover);
+						nlImageHolder.MouseEnter += new System.EventHandler(this.objMouseEnter);
+						nlImageHolder.MouseLeave += new System.EventHandler(this.objMouseLeave);
+						nlImageHolder.MouseMove += new System.Windows.Forms.MouseEventHandler(this.objMouseMove);
+						nlImageHolder.MouseDown += new System.Windows.Forms.MouseEventHandler(this.objMouseDown);
+						nlImageHolder.MouseUp += new System.Windows.Forms.MouseEventHandler(this.objMouseUp);
+						nlImageHolder.MouseHover += new System.EventHandler(this.IHMouseHover);
 						
 						// The control joins the panel before its size and position are applied
 						// from the file.
-						this.pnlPrincipal.Controls.Add(nlPicBox);
-                        nlPicBox.Size = new System.Drawing.Size(Convert.ToInt32(nNodeLayer.SelectSingleNode("Width").InnerText), Convert.ToInt32(nNodeLayer.SelectSingleNode("Height").InnerText));
-                        nlPicBox.Top = Convert.ToInt32(nNodeLayer.SelectSingleNode("Top").InnerText);
-                        nlPicBox.Left = Convert.ToInt32(nNodeLayer.SelectSingleNode("Left").InnerText);
+						this.pnlPrincipal.Controls.Add(nlImageHolder);
+                        nlImageHolder.Size = new System.Drawing.Size(Convert.ToInt32(nNodeLayer.SelectSingleNode("Width").InnerText), Convert.ToInt32(nNodeLayer.SelectSingleNode("Height").InnerText));
+                        nlImageHolder.Top = Convert.ToInt32(nNodeLayer.SelectSingleNode("Top").InnerText);
+                        nlImageHolder.Left = Convert.ToInt32(nNodeLayer.SelectSingleNode("Left").InnerText);
                         
                         // SendToBack keeps newly loaded elements behind controls already on the
                         // panel, such as pnlPropriedades, which is brought to front after loading.
-                        nlPicBox.SendToBack();
+                        nlImageHolder.SendToBack();
 					}
 
 					// É uma Etiqueta (Label)
@@ -402,12 +402,11 @@ namespace My_collection
 					// É um rectangulo
 					if (nNodeLayer.Name.Contains("rectangulo"))
 					{
-						ArrayList nl = this.rectangulos;
 						
                         // Each rectangle is stored as nine ints: X, Y, width, height, line colour
                         // A, R, G, B, and line width. Doc_PrintPage reads the same indices, so
                         // this order must not change.
-                        int[] strArgb = new int[9] {Convert.ToInt32(nNodeLayer.SelectSingleNode("X").InnerText),
+                        int[] coordenadas = new int[9] {Convert.ToInt32(nNodeLayer.SelectSingleNode("X").InnerText),
 						                            Convert.ToInt32(nNodeLayer.SelectSingleNode("Y").InnerText),
 						                            Convert.ToInt32(nNodeLayer.SelectSingleNode("comprimento").InnerText),
 						                            Convert.ToInt32(nNodeLayer.SelectSingleNode("altura").InnerText),
@@ -417,7 +416,7 @@ namespace My_collection
 						                            Convert.ToInt32(nNodeLayer.SelectSingleNode("CorLinhaB").InnerText),
 						                            Convert.ToInt32(nNodeLayer.SelectSingleNode("LarguraLinha").InnerText)};
 
-						nl.Add(strArgb);								
+						this.rectangulos.Add(coordenadas);								
 					}
 
 				}
@@ -487,11 +486,11 @@ namespace My_collection
         	foreach (Control c1 in alTemp) {
         		// Like loading, clearing disposes each removed control, since the controls are
         		// not reused.
-        		if (c1.GetType() == typeof(ImageHolder))   {ImageHolder c11 = (ImageHolder)c1; c11.Text=""; this.pnlPrincipal.Controls.Remove(c11); c11.Dispose(); c11 = null;}
-        		if (c1.GetType() == typeof(Label))         {Label c12 = (Label)c1; this.pnlPrincipal.Controls.Remove(c12); c12.Dispose(); c12 = null;}
-        		if (c1.GetType() == typeof(XcTextBox))     {XcTextBox c13 = (XcTextBox)c1; this.pnlPrincipal.Controls.Remove(c13); c13.Dispose(); c13 = null;}
-        		if (c1.GetType() == typeof(XcComboBox))    {XcComboBox c14 = (XcComboBox)c1; this.pnlPrincipal.Controls.Remove(c14); c14.Dispose(); c14 = null;}
-        		if (c1.GetType() == typeof(PictureBox))    {PictureBox c15 = (PictureBox)c1; this.pnlPrincipal.Controls.Remove(c15); c15.Dispose(); c15 = null;}
+        		if (c1.GetType() == typeof(ImageHolder))   {ImageHolder ih = (ImageHolder)c1; ih.Text=""; this.pnlPrincipal.Controls.Remove(ih); ih.Dispose(); ih = null;}
+        		if (c1.GetType() == typeof(Label))         {Label lbl = (Label)c1; this.pnlPrincipal.Controls.Remove(lbl); lbl.Dispose(); lbl = null;}
+        		if (c1.GetType() == typeof(XcTextBox))     {XcTextBox txt = (XcTextBox)c1; this.pnlPrincipal.Controls.Remove(txt); txt.Dispose(); txt = null;}
+        		if (c1.GetType() == typeof(XcComboBox))    {XcComboBox cmb = (XcComboBox)c1; this.pnlPrincipal.Controls.Remove(cmb); cmb.Dispose(); cmb = null;}
+        		if (c1.GetType() == typeof(PictureBox))    {PictureBox pic = (PictureBox)c1; this.pnlPrincipal.Controls.Remove(pic); pic.Dispose(); pic = null;}
         	}
         	    
 		    //limpar os objectos
@@ -513,7 +512,7 @@ namespace My_collection
 			Single leftMargin = e.MarginBounds.Left;
 			Single topMargin = e.MarginBounds.Top;
 
-            PictureBox tempBitmap = new PictureBox();
+            PictureBox pbTmp = new PictureBox();
             // NoClip: a line that overflows its box is still drawn (Mono's printer graphics drops a line
             // whose box is about one line high).
             StringFormat stringFormat = new StringFormat(StringFormatFlags.NoClip);
@@ -547,7 +546,7 @@ namespace My_collection
 				if (c.Name.Contains("objTextBox"))
 				{
 					XcTextBox tB = (XcTextBox)c;
-					Graphics graphs = tempBitmap.CreateGraphics();
+					Graphics graphs = pbTmp.CreateGraphics();
 					// The measured width is formatted with "00000" and parsed back, which rounds
 					// it to a whole number. For example, 123.6 becomes "00124", which gives 124.
 					int largText = Int32.Parse(get_measure(graphs,tB.Text,tB.Font).Width.ToString("00000"));
@@ -581,15 +580,15 @@ namespace My_collection
 			// Rectangles are drawn after all controls, so frames print on top of the element
 			// contents.
 			for (int i = 0; i < this.rectangulos.Count; i++) {
-				int[] rec2 = (int[])rectangulos[i];
-				Rectangle myRec1 = new Rectangle(rec2[0],rec2[1],rec2[2],rec2[3]);
+				int[] arrDados = (int[])rectangulos[i];
+				Rectangle objRectangle = new Rectangle(arrDados[0],arrDados[1],arrDados[2],arrDados[3]);
 				
 				// The indices follow the nine-int layout built when rectangles are loaded: 4 to 7
 				// are ARGB and 8 is the pen width.
-				Color myColour = Color.FromArgb((int)rec2[4], (int)rec2[5], (int)rec2[6], (int)rec2[7]);
-				Pen myPen = new Pen(myColour,(int)rec2[8]);
+				Color myColour = Color.FromArgb(arrDados[4], arrDados[5], arrDados[6], arrDados[7]);
+				Pen myPen = new Pen(myColour,arrDados[8]);
 				
-				e.Graphics.DrawRectangle(myPen, myRec1);
+				e.Graphics.DrawRectangle(myPen, objRectangle);
 			}
 				
 		}
@@ -664,11 +663,7 @@ namespace My_collection
 		// Calcula o texto para o textbox
 		SizeF get_measure(Graphics g,string strMeasure, Font f)
 		{
-		   SizeF retValue = new SizeF();
-
-		   retValue = g.MeasureString(strMeasure, f);
-		   
-		   return retValue;
+		   return g.MeasureString(strMeasure, f);
 		}
 		
         private void PbPnlPrintCancelClick(object sender, EventArgs e)
