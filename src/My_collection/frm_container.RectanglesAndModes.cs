@@ -159,9 +159,7 @@ namespace My_collection
 			nudPropRComprimento.Text = arrDados[2].ToString();
 			nudPropRAltura.Text = arrDados[3].ToString();		
 			
-			Color objColor;
-			objColor = Color.FromArgb(arrDados[4], arrDados[5], arrDados[6], arrDados[7]);
-			lblRCorLinha.BackColor = objColor;
+			lblRCorLinha.BackColor = Color.FromArgb(arrDados[4], arrDados[5], arrDados[6], arrDados[7]);
 			
 			nudPropRTamanhoLinha.Text = arrDados[8].ToString();	// Tamanho da linha
 			
@@ -383,22 +381,22 @@ namespace My_collection
 					}
 					
 					if (obj.GetType() == typeof(ImageHolder)) {
-						ImageHolder imust = (ImageHolder)obj;
-						if (imust.Name.Contains("objImageHolder")){
-							imust.ContextMenuStrip = null;
-							imust.MouseMove -= new System.Windows.Forms.MouseEventHandler(objMouseMove);
-							imust.MouseDown -= new System.Windows.Forms.MouseEventHandler(objMouseDown);
-							imust.MouseUp -= new System.Windows.Forms.MouseEventHandler(objMouseUp);
-							imust.MouseHover -= new EventHandler(IHMouseHover);
+						ImageHolder ih = (ImageHolder)obj;
+						if (ih.Name.Contains("objImageHolder")){
+							ih.ContextMenuStrip = null;
+							ih.MouseMove -= new System.Windows.Forms.MouseEventHandler(objMouseMove);
+							ih.MouseDown -= new System.Windows.Forms.MouseEventHandler(objMouseDown);
+							ih.MouseUp -= new System.Windows.Forms.MouseEventHandler(objMouseUp);
+							ih.MouseHover -= new EventHandler(IHMouseHover);
 
-							imust.MouseMove -= new System.Windows.Forms.MouseEventHandler(objMouseMove);
-							imust.MouseDown -= new System.Windows.Forms.MouseEventHandler(objMouseDown);
-							imust.MouseUp -= new System.Windows.Forms.MouseEventHandler(objMouseUp);
-							imust.MouseHover -= new EventHandler(IHMouseHover);
+							ih.MouseMove -= new System.Windows.Forms.MouseEventHandler(objMouseMove);
+							ih.MouseDown -= new System.Windows.Forms.MouseEventHandler(objMouseDown);
+							ih.MouseUp -= new System.Windows.Forms.MouseEventHandler(objMouseUp);
+							ih.MouseHover -= new EventHandler(IHMouseHover);
 							
 							// Data mode listens for image and focus-leave changes so entered
 							// values get stored. Design mode detaches these handlers again.
-							imust.ImageChanged += new ImageHolder.ImageChangedHandler(IHImageChanged);
+							ih.ImageChanged += new ImageHolder.ImageChangedHandler(IHImageChanged);
 						}
 					}
 					
@@ -513,15 +511,15 @@ namespace My_collection
 					}
 					
 					if (obj.GetType() == typeof(ImageHolder)) {
-						ImageHolder imust = (ImageHolder)obj;
-						if (imust.Name.Contains("objImageHolder")){
-							imust.ContextMenuStrip = contMenu;
-							imust.Text = "";
-							imust.MouseMove += new System.Windows.Forms.MouseEventHandler(objMouseMove);
-							imust.MouseDown += new System.Windows.Forms.MouseEventHandler(objMouseDown);
-							imust.MouseUp += new System.Windows.Forms.MouseEventHandler(objMouseUp);
-							imust.MouseHover += new EventHandler(IHMouseHover);
-							imust.ImageChanged -= new ImageHolder.ImageChangedHandler(IHImageChanged);
+						ImageHolder ih = (ImageHolder)obj;
+						if (ih.Name.Contains("objImageHolder")){
+							ih.ContextMenuStrip = contMenu;
+							ih.Text = "";
+							ih.MouseMove += new System.Windows.Forms.MouseEventHandler(objMouseMove);
+							ih.MouseDown += new System.Windows.Forms.MouseEventHandler(objMouseDown);
+							ih.MouseUp += new System.Windows.Forms.MouseEventHandler(objMouseUp);
+							ih.MouseHover += new EventHandler(IHMouseHover);
+							ih.ImageChanged -= new ImageHolder.ImageChangedHandler(IHImageChanged);
 						}
 					}
 					
@@ -597,7 +595,7 @@ namespace My_collection
 			// Number fields: for example, 2 decimals with thousands gives "{0:#,0.00}", so 1234.5
 			// becomes "1,234.50" with the current culture's separators.
 			if (txtObject.XcFieldType == "Number") {
-				int decimal_places = Convert.ToInt32(txtObject.XcDecimal);
+				int decimal_places = txtObject.XcDecimal;
 				try {
 					double dblValue = Convert.ToDouble(txtObject.Text);
 					if (decimal_places > 0) {
