@@ -48,8 +48,8 @@ namespace My_collection
             }
             ED.arrFields = aL;
             // Shows the detected archive type code before the import runs.
-            int ttt = ED.getArchiveType();
-            MessageBox.Show(ttt.ToString());
+            int archiveType = ED.getArchiveType();
+            MessageBox.Show(archiveType.ToString());
             //If we detect de typical server structure
             if (ED.getArchiveType() == 21 || ED.getArchiveType() == 11)
             {
@@ -72,8 +72,7 @@ namespace My_collection
             {
                 Directory.CreateDirectory(Main.dirFich);
             }
-            bool fileExists = File.Exists(coldFilePath);
-            if (fileExists)
+            if (File.Exists(coldFilePath))
             {
                 Tools.btChangeMode.Visible = true;
                 AbrirFicheiro(coldFilePath); //Opens Cold File for form design
@@ -492,33 +491,33 @@ namespace My_collection
                 }
             }
             //Orderer the new ArrayList
-            int y = 0, value = 50000000;
+            int minIndex = 0, value = 50000000;
             // A control at exactly (0,0) has key 0, which never passes the comp > last test.
             int last = 0;
             for (int a = 0; a < arr.Count; a++)
             {
                 for (int i = 0; i < arr.Count; i++)
                 {
-                    Objects obj1 = (Objects)arr[i];
+                    Objects candidate = (Objects)arr[i];
                     // Sort key packs position as y*10000+x, so a control lower on the form always
                     // sorts after one above it, as long as x stays below 10000. Example: x=120,
                     // y=40 gives 400120.
-                    int comp = obj1.y * 10000 + obj1.x;
+                    int comp = candidate.y * 10000 + candidate.x;
                     // Each pass picks the smallest key strictly greater than the previous pick.
                     // Two controls at the same position share a key, so only the first one found
-                    // is taken, and a later pass falls back to the stale index y.
+                    // is taken, and a later pass falls back to the stale index minIndex.
                     if (comp < value && comp > last)
                     {
-                        value = obj1.y * 10000 + obj1.x;
-                        y = i;
+                        value = candidate.y * 10000 + candidate.x;
+                        minIndex = i;
                     }
                 }
-                Objects obj2 = (Objects)arr[y];
-                last = obj2.y * 10000 + obj2.x;
+                Objects chosen = (Objects)arr[minIndex];
+                last = chosen.y * 10000 + chosen.x;
                 // Resets the sentinel so every pass starts above any reachable key. 50000000 holds
                 // y values below 5000.
                 value = 50000000;
-                arr2.Add(arr[y]);
+                arr2.Add(arr[minIndex]);
             }
             //Sort Controls to Array List
             int cnt = 1000;
@@ -559,26 +558,26 @@ namespace My_collection
                 }
             }
             //Orderer the new ArrayList
-            int y = 0, value = 50000000;
+            int minIndex = 0, value = 50000000;
             int last = 0;
             for (int a = 0; a < arr.Count; a++)
             {
                 for (int i = 0; i < arr.Count; i++)
                 {
-                    Objects obj1 = (Objects)arr[i];
+                    Objects candidate = (Objects)arr[i];
                     // Same packed key and selection pass as organizeControls, so the HTML fields
                     // appear top to bottom, then left to right.
-                    int comp = obj1.y * 10000 + obj1.x;
+                    int comp = candidate.y * 10000 + candidate.x;
                     if (comp < value && comp > last)
                     {
-                        value = obj1.y * 10000 + obj1.x;
-                        y = i;
+                        value = candidate.y * 10000 + candidate.x;
+                        minIndex = i;
                     }
                 }
-                Objects obj2 = (Objects)arr[y];
-                last = obj2.y * 10000 + obj2.x;
+                Objects chosen = (Objects)arr[minIndex];
+                last = chosen.y * 10000 + chosen.x;
                 value = 50000000;
-                arr2.Add(arr[y]);
+                arr2.Add(arr[minIndex]);
             }
 
             DataTable dadosLista = new DataTable();
