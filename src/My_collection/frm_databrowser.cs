@@ -132,8 +132,7 @@ namespace My_collection
 		                    obj.Text = dt.Rows[0].ItemArray[i].ToString();
 		                    if (obj.GetType() == typeof(XcTextBox))
 		                    {
-		                        XcTextBox temp = (XcTextBox)obj;
-		                        Cont.SetFieldFormat(temp);
+		                        Cont.SetFieldFormat((XcTextBox)obj);
 		                    }
 		                }
 		            }
@@ -165,20 +164,20 @@ namespace My_collection
 		            {
 		                if (obj.GetType() == typeof(XcTextBox))
 		                {
-		                    XcTextBox temp = (XcTextBox)obj;
-		                    dataGridView1.Columns[i].HeaderText = temp.XcUserName;
+		                    XcTextBox txt = (XcTextBox)obj;
+		                    dataGridView1.Columns[i].HeaderText = txt.XcUserName;
 		                }
 		                if (obj.GetType() == typeof(XcComboBox))
 		                {
-		                    XcComboBox temp = (XcComboBox)obj;
-		                    dataGridView1.Columns[i].HeaderText = temp.XcUserName;
+		                    XcComboBox cmb = (XcComboBox)obj;
+		                    dataGridView1.Columns[i].HeaderText = cmb.XcUserName;
 		                }
 		            }
 		        }
 		    }
 		    for (int i = 0; i < dataGridView1.Rows.Count; i++)
 		    {
-		        if (Convert.ToInt32(dataGridView1.Rows[i].Cells[0].Value) == Convert.ToInt32(dB.cmp_Id))
+		        if (Convert.ToInt32(dataGridView1.Rows[i].Cells[0].Value) == dB.cmp_Id)
 		        {
 		            dataGridView1.Rows[i].Selected = true;
 		        }
@@ -285,8 +284,7 @@ namespace My_collection
 		                    obj.Text = dt.Rows[lastRow].ItemArray[i].ToString();
 		                    if (obj.GetType() == typeof(XcTextBox))
 		                    {
-		                        XcTextBox temp = (XcTextBox)obj;
-		                        Cont.SetFieldFormat(temp);
+		                        Cont.SetFieldFormat((XcTextBox)obj);
 		                    }
 		                }
 		            }
@@ -296,7 +294,7 @@ namespace My_collection
 		    { }
 		    for (int i = 0; i < dataGridView1.Rows.Count; i++)
 		    {
-		        if (!Convert.IsDBNull(dataGridView1.Rows[i].Cells[0].Value) && Convert.ToInt32(dataGridView1.Rows[i].Cells[0].Value) == Convert.ToInt32(dB.cmp_Id))
+		        if (!Convert.IsDBNull(dataGridView1.Rows[i].Cells[0].Value) && Convert.ToInt32(dataGridView1.Rows[i].Cells[0].Value) == dB.cmp_Id)
 		        {
 		            dataGridView1.Rows[i].Selected = true;
 		        }
@@ -352,10 +350,10 @@ namespace My_collection
 		            {
 		                if (obj.GetType() == typeof(XcTextBox))
 		                {
-		                    XcTextBox tempBox = (XcTextBox)obj;
-		                    if (tempBox.Name == dataSet1.Tables[0].Columns[dataGridView1.CurrentCell.ColumnIndex].Caption)
+		                    XcTextBox txtBox = (XcTextBox)obj;
+		                    if (txtBox.Name == dataSet1.Tables[0].Columns[dataGridView1.CurrentCell.ColumnIndex].Caption)
 		                    {
-		                        tempBox.Text = dataGridView1.CurrentCell.Value.ToString();
+		                        txtBox.Text = dataGridView1.CurrentCell.Value.ToString();
 		                    }
 		                }
 		            }
@@ -366,10 +364,10 @@ namespace My_collection
 		            {
 		                if (obj.GetType() == typeof(XcComboBox))
 		                {
-		                    XcComboBox tempBox = (XcComboBox)obj;
-		                    if (tempBox.Name == dataSet1.Tables[0].Columns[dataGridView1.CurrentCell.ColumnIndex].Caption)
+		                    XcComboBox cmbBox = (XcComboBox)obj;
+		                    if (cmbBox.Name == dataSet1.Tables[0].Columns[dataGridView1.CurrentCell.ColumnIndex].Caption)
 		                    {
-		                        tempBox.Text = dataGridView1.CurrentCell.Value.ToString();
+		                        cmbBox.Text = dataGridView1.CurrentCell.Value.ToString();
 		                    }
 		                }
 		            }
@@ -386,37 +384,37 @@ namespace My_collection
 		    {
 		        if (obj.GetType() == typeof(XcTextBox))
 		        {
-		            XcTextBox temp = (XcTextBox)obj;
-		            if (temp.XcUserName != "")
+		            XcTextBox txt = (XcTextBox)obj;
+		            if (txt.XcUserName != "")
 		            {
-		                dB.cmp_Fields.Add(new string[2] { temp.Name, temp.XcUserName });
+		                dB.cmp_Fields.Add(new string[2] { txt.Name, txt.XcUserName });
 		            }
 		            else
 		            {
-		                dB.cmp_Fields.Add(new string[2] { temp.Name, temp.Name });
+		                dB.cmp_Fields.Add(new string[2] { txt.Name, txt.Name });
 		            }
 		        }
 		        if (obj.GetType() == typeof(XcComboBox))
 		        {
-		            XcComboBox temp = (XcComboBox)obj;
-		            if (temp.XcUserName != "")
+		            XcComboBox cmb = (XcComboBox)obj;
+		            if (cmb.XcUserName != "")
 		            {
-		                dB.cmp_Fields.Add(new string[2] { temp.Name, temp.XcUserName });
+		                dB.cmp_Fields.Add(new string[2] { cmb.Name, cmb.XcUserName });
 		            }
 		            else
 		            {
-		                dB.cmp_Fields.Add(new string[2] { temp.Name, temp.Name });
+		                dB.cmp_Fields.Add(new string[2] { cmb.Name, cmb.Name });
 		            }
 		        }
 		        if (obj.GetType() == typeof(PictureBox))
 		        {
-		            PictureBox temp = (PictureBox)obj;
-		            dB.cmp_Fields.Add(new string[2] { temp.Name, temp.Name });
+		            PictureBox pic = (PictureBox)obj;
+		            dB.cmp_Fields.Add(new string[2] { pic.Name, pic.Name });
 		        }
 		        if (obj.GetType() == typeof(ImageHolder))
 		        {
-		            ImageHolder temp = (ImageHolder)obj;
-		            dB.cmp_Fields.Add(new string[2] { temp.Name, temp.Name });
+		            ImageHolder ih = (ImageHolder)obj;
+		            dB.cmp_Fields.Add(new string[2] { ih.Name, ih.Name });
 		        }
 		    }
 		}
