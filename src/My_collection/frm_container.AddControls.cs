@@ -29,7 +29,7 @@ namespace My_collection
 
         private void rectMouseMove()
         {
-            if (dragging2 == true && selectIntersect == true)
+            if (draggingRectangle == true && selectIntersect == true)
             {
                 int[] rect = (int[])rectangulos[intersect];
                 Point pt = pnlPrincipal.PointToClient(Control.MousePosition);

@@ -147,7 +147,7 @@ namespace My_collection
 				return;
 			}
 			
-			if (dragging2)
+			if (draggingRectangle)
 			{
 			    timer1.Stop();
 				pnlPrincipal.Invalidate();
@@ -259,7 +259,7 @@ namespace My_collection
                     mouseY = -e.Y;
 				    rectMouseMove();
 			    }
-			}// fim dragging2
+			}// fim draggingRectangle
 		}
 		
 		void PnlPrincipalMouseUp(object sender, MouseEventArgs e)
@@ -292,9 +292,9 @@ namespace My_collection
 				}
 			}
 			
-			if (dragging2)
+			if (draggingRectangle)
 			{
-				dragging2=false;
+				draggingRectangle=false;
 				// Releases the pointer confinement that objMouseDown set up.
 				Cursor.Clip = Rectangle.Empty;
 				pnlPrincipal.Invalidate();

@@ -19,7 +19,7 @@ namespace My_collection
 		private Point dragPoint, m_CurrentPoint;
 		private Point m_Displace;
 		private bool dragging;
-		private bool dragging2;
+		private bool draggingRectangle;
 		private bool clickIntersect;
 		public bool selectIntersect;
 		private bool resize;
@@ -452,7 +452,7 @@ namespace My_collection
 			// the mouse without jumping.
 			if((resize == true || move == true) && selectIntersect==true) {
 				SelectedControl = null;
-				dragging2 = true;
+				draggingRectangle = true;
 				// intersect must still be a valid index into rectangulos here;
 				// rectangulos[intersect] throws if that rectangle has been removed.
 				int[] dados = (int[])rectangulos[intersect];
