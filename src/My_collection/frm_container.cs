@@ -274,10 +274,10 @@ namespace My_collection
 			// 8.267716535433072 and 11.692913385826772 are the A4 sheet size in inches (210 mm and
 			// 297 mm divided by 25.4); multiplying by the screen DPI gives pixels, e.g. at 96 DPI
 			// the page is about 794 by 1123.
-			double p=8.267716535433072*g.DpiX;
-			double t=11.692913385826772*g.DpiY;
-			pnlPrincipal.Width=Convert.ToInt32(p);
-			pnlPrincipal.Height=Convert.ToInt32(t);
+			double pageWidth=8.267716535433072*g.DpiX;
+			double pageHeight=11.692913385826772*g.DpiY;
+			pnlPrincipal.Width=Convert.ToInt32(pageWidth);
+			pnlPrincipal.Height=Convert.ToInt32(pageHeight);
 			
 			// Cria opções comboboxes
 			cmbAlinhamento.Items.Add("Esquerda");
