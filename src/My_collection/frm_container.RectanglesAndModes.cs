@@ -627,12 +627,12 @@ namespace My_collection
 					// unchanged.
 					string format = "{0:" + txtObject.XcFormat + "}";
 					if (txtObject.XcFieldSubType == "Number") {
-						double ritorno = Convert.ToDouble(txtObject.Text);
-						txtObject.Text = string.Format(format, ritorno);
+						double dblValue = Convert.ToDouble(txtObject.Text);
+						txtObject.Text = string.Format(format, dblValue);
 					}
 					if (txtObject.XcFieldSubType == "Date") {
-						DateTime ritorno = Convert.ToDateTime(txtObject.Text);
-						txtObject.Text = string.Format(format, ritorno);
+						DateTime dateValue = Convert.ToDateTime(txtObject.Text);
+						txtObject.Text = string.Format(format, dateValue);
 					}
 				} catch {
 				}
