@@ -194,18 +194,18 @@ namespace My_collection
 						nlLabel.Visible = true;
 						nlLabel.TabIndex = 0;
 						nlLabel.TabStop = true;
-						System.Drawing.FontStyle FS1;
-                        FS1 = nlLabel.Font.Style;
+						System.Drawing.FontStyle FS;
+                        FS = nlLabel.Font.Style;
 
 						if (Convert.ToBoolean(nNodeLayer.SelectSingleNode("FonteBold").InnerText))
-						   FS1 = FS1 | FontStyle.Bold;
+						   FS = FS | FontStyle.Bold;
 						if (Convert.ToBoolean(nNodeLayer.SelectSingleNode("FonteItalico").InnerText))
-						   FS1 = FS1 | FontStyle.Italic;
+						   FS = FS | FontStyle.Italic;
 						if (Convert.ToBoolean(nNodeLayer.SelectSingleNode("FonteRasurado").InnerText))
-						   FS1 = FS1 | FontStyle.Strikeout;
+						   FS = FS | FontStyle.Strikeout;
 						if (Convert.ToBoolean(nNodeLayer.SelectSingleNode("FonteSublinhado").InnerText))
-						   FS1 = FS1 | FontStyle.Underline;
-						nlLabel.Font = new Font(nNodeLayer.SelectSingleNode("FonteTipoLetra").InnerText, (float)Convert.ToDouble(nNodeLayer.SelectSingleNode("FonteTamanho").InnerText), FS1);
+						   FS = FS | FontStyle.Underline;
+						nlLabel.Font = new Font(nNodeLayer.SelectSingleNode("FonteTipoLetra").InnerText, (float)Convert.ToDouble(nNodeLayer.SelectSingleNode("FonteTamanho").InnerText), FS);
 						nlLabel.ContextMenuStrip = this.contMenu;
 						
 						nlLabel.MouseEnter += new System.EventHandler(this.objMouseEnter);
