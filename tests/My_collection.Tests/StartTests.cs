@@ -194,6 +194,9 @@ namespace My_collection.Tests
 				for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "collection.mdb")); i++)
 					System.Threading.Thread.Sleep(100);
 				second = System.Diagnostics.Process.Start(info);
+				// Until the new process runs the exe, its command line is still this one's.
+				for (int i = 0; i < 100 && !File.ReadAllText("/proc/" + second.Id + "/cmdline").Contains("My Collections.exe"); i++)
+					System.Threading.Thread.Sleep(100);
 				MainForm main = new MainForm();
 				main.Show();
 				Ui.Pump();
