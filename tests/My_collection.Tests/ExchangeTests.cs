@@ -100,10 +100,7 @@ namespace My_collection.Tests
 		// dialog opens on My Pictures (XDG_PICTURES_DIR, an empty folder here); the import's lists only zips.
 		internal static void Pick(string path)
 		{
-			string pictures = Path.Combine(Path.GetTempPath(), "My_collection.Tests.Pictures");
-			if (Directory.Exists(pictures))
-				Directory.Delete(pictures, true);
-			Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", Directory.CreateDirectory(pictures).FullName);
+			Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "My_collection.Tests.Pictures")).FullName);
 			OnDialog(f => {
 				object fd = Ui.Field(f, "owner");
 				((ComboBox)Ui.Field(fd, "fileNameComboBox")).Text = path;
