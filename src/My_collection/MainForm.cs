@@ -159,11 +159,18 @@ namespace My_collection
 		    Process[] procs = Process.GetProcesses(); //Obtenho todos os processos em execução
 		    foreach (Process p in procs) 
 		    { 
-		        // Mono names another copy's process after its runtime (mono-sgen); its command line names the exe.
-		        if (p.ProcessName == "My Collections" || (p.ProcessName.StartsWith("mono") && File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("My Collections.exe")))
-		        { 
-		            proc++; 
-		        } 
+		        // Mono reads a process's name only when asked and throws if it has ended since the list
+		        // was taken, as reading its /proc files then does; an ended process is no other copy.
+		        try
+		        {
+		            // Mono names another copy's process after its runtime (mono-sgen); its command line names the exe.
+		            if (p.ProcessName == "My Collections" || (p.ProcessName.StartsWith("mono") && File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("My Collections.exe")))
+		            { 
+		                proc++; 
+		            } 
+		        }
+		        catch (InvalidOperationException) {}
+		        catch (IOException) {}
 		    }
 		    
 		    if (proc > 1)
